@@ -1,0 +1,717 @@
+using System;
+using System.Xml.Serialization;
+
+using Android.App;
+using Android.Content;
+using Android.Database;
+using Android.Graphics;
+using Android.Locations;
+using Android.OS;
+using Android.Provider;
+using Android.Runtime;
+using Android.Text;
+using Android.Telephony;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+
+using selteDor.App_Code;
+using selteDor.LorraLor;
+
+namespace selteDor.Activities.Flight
+{
+    public class PaymentProcessWebViewClient:WebViewClient
+    {
+        WSPaymentInformation payment;
+        private bool isAddBookingDetail;
+        PaymentProcess context;
+        PaymentProcessWebViewClient web;
+        String updateString = string.Empty;
+           
+        public PaymentProcessWebViewClient()
+        {
+            web=this;
+        }
+        public PaymentProcessWebViewClient(object c)
+        {
+            context = c as PaymentProcess;
+        }
+        
+        public override void OnPageStarted(WebView view, string url, Bitmap favicon)
+        {
+            base.OnPageStarted(view, url, favicon);
+        }
+
+        public override bool ShouldOverrideUrlLoading(WebView view, string urlString)
+        {
+            view.LoadUrl(urlString);
+            return true;
+        } 
+
+        private String queueId = String.Empty;
+        private String paymentId = String.Empty;
+        private String orderId = String.Empty;
+        public String referenceId = String.Empty;
+        public override void OnPageFinished(WebView view, string url)
+        {
+            GlobalVariables.dialog1.Dismiss();
+            if (url == GlobalVariables.PaymentGatewayUrl)
+            {
+                view.LoadUrl("javascript:window.HTMLOUT.processHTML('<head>'+document.getElementsByTagName('form')[0].innerHTML+'</head>');");
+            }
+            if (url.IndexOf(GlobalVariables.PaymentGatewayUrl) > -1)
+            {
+                if (url == GlobalVariables.PaymentGatewayUrl)
+                {
+                    view.Visibility = ViewStates.Invisible;
+                    AuthenticationData adData = new AuthenticationData();
+                    BookingAPI bookingApi = new BookingAPI();
+
+                    if (GlobalVariables.useAccountCode)
+                    {
+                        adData.AccountCode = GlobalVariables.accountCode;
+                    }
+                    else
+                    {
+                        adData.SiteName = GlobalVariables.siteName;
+                    }
+                    bookingApi.AuthenticationDataValue = adData;
+
+                    GlobalVariables.PBUpdateRequest = new WSUpdatePendingBookingRequest();
+                    GlobalVariables.PBUpdateResponse = new WSUpdatePendingBookingResponse();
+
+                    GlobalVariables.PBUpdateRequest.QueueId = Convert.ToInt32(GlobalVariables.queueId);
+                    GlobalVariables.PBUpdateRequest.BookingIdOut = GlobalVariables.pbRequest.BookingIdOut;
+                    GlobalVariables.PBUpdateRequest.BookingIdIn = GlobalVariables.pbRequest.BookingIdIn;
+                    GlobalVariables.PBUpdateRequest.InPNR = GlobalVariables.pbRequest.InPNR;
+                    GlobalVariables.PBUpdateRequest.InTicketed = GlobalVariables.pbRequest.InTicketed;
+                    GlobalVariables.PBUpdateRequest.OutPNR = GlobalVariables.re.PNR;
+                    GlobalVariables.PBUpdateRequest.OutTicketed = GlobalVariables.pbRequest.OutTicketed;
+                    GlobalVariables.PBUpdateRequest.BookingStatus = GlobalVariables.pbRequest.BookingStatus;
+
+                    if (GlobalVariables.Dec.ToUpper() == "ACCEPT")
+                    {
+                        GlobalVariables.PBUpdateRequest.PaymentStatus = PaymentStatus.Accepted;
+                        GlobalVariables.PBUpdateRequest.PaymentId =  GlobalVariables.paymentID;
+                        GlobalVariables.PBUpdateRequest.OrderId = GlobalVariables.orderId;
+                        GlobalVariables.PBUpdateRequest.PaySource = GlobalVariables.pbRequest.PaySource;
+                        GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue before ticket and after successful payment.";
+                    }
+                    else
+                    {
+                        GlobalVariables.PBUpdateRequest.PaymentStatus = PaymentStatus.Rejected;
+                        GlobalVariables.PBUpdateRequest.PaymentId = "";
+                        GlobalVariables.PBUpdateRequest.PaySource = GlobalVariables.pbRequest.PaySource;
+                        GlobalVariables.PBUpdateRequest.OrderId = GlobalVariables.orderId;
+                        GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue before ticket and after unsuccessful payment.";
+                    }
+
+                    try
+                    {
+                        GlobalVariables.PBUpdateResponse = bookingApi.UpdatePendingBookingDetail(GlobalVariables.PBUpdateRequest);
+                    }
+                    catch (Exception ex)
+                    {
+                        WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+                        wsamr.EVType = EventType.Search;
+                        wsamr.EVSeverity = Severity.Normal;
+                        wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+                        wsamr.UserId = 0;
+                        wsamr.DeviceId = "Android";
+                        wsamr.MobileType = BookingTypeId.Android;
+
+                        bookingApi.AuditMobile(wsamr);
+                        Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+                    }
+                    if (GlobalVariables.Dec.ToUpper() == "ACCEPT")
+                    {
+                        
+                        payment = new WSPaymentInformation();
+                        payment.PaymentModeType = PaymentModeType.CreditCard;
+                        payment.Amount = Convert.ToDecimal(GlobalVariables.TotalAmount);
+                        payment.IPAddress = "Android";
+                        payment.PaymentGateway = PaymentGatewaySource.BillDesk;
+                        payment.PaymentId = GlobalVariables.paymentID;
+                        payment.TrackId = Convert.ToInt32(GlobalVariables.orderId);
+
+                        if (GlobalVariables.fSelectedResult.IsLcc)
+                        {
+                            GlobalVariables.bookRequest.PaymentInformation = payment;
+                        }
+
+                        WSTicketRequest ticketRequest = new WSTicketRequest();
+
+                        ticketRequest.PaymentInformation = payment;
+
+                        if (GlobalVariables.fSelectedResult.IsLcc)
+                        {
+                           
+                            FillTicketRequestObject(ticketRequest, GlobalVariables.bookRequest);
+                            ticketRequest.IsOneWayBooking = true;
+                            try
+                            {
+                                ticketRequest.BookTypeId = BookingTypeId.Android;
+                                bookingApi.TicketCompleted += new TicketCompletedEventHandler(HandleTicketCompleted);
+                                bookingApi.TicketAsync(ticketRequest);
+                                
+                            }
+                            catch (Exception ex)
+                            {
+                                WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+                                wsamr.EVType = EventType.Search;
+                                wsamr.EVSeverity = Severity.Normal;
+                                wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+                                wsamr.UserId = 0;
+                                wsamr.DeviceId = "Android";
+                                wsamr.MobileType = BookingTypeId.Android;
+
+                                bookingApi.AuditMobile(wsamr);
+                                Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+                            }
+
+                           
+                        }
+                        else
+                        {
+                            ticketRequest.Source = BookingSource.Amadeus;
+                            ticketRequest.BookingID = GlobalVariables.re.BookingId;
+                            ticketRequest.IsOneWayBooking = true;
+                            ticketRequest.BookTypeId = BookingTypeId.Android;
+                            try
+                            {
+                                bookingApi.TicketCompleted += new TicketCompletedEventHandler(HandleTicketCompleted);
+                                bookingApi.TicketAsync(ticketRequest);
+                                GlobalVariables.dialog1 = ProgressDialog.Show(context, "", "Generating Ticket.Please wait..", true); 
+                            }
+                            catch (Exception ex)
+                            {
+                                WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+                                wsamr.EVType = EventType.Search;
+                                wsamr.EVSeverity = Severity.Normal;
+                                wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+                                wsamr.UserId = 0;
+                                wsamr.DeviceId = "Android";
+                                wsamr.MobileType = BookingTypeId.Android;
+
+                                bookingApi.AuditMobile(wsamr);
+                                Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+                            }
+                        }
+                    }
+                    else
+                    {
+                        view.Visibility = ViewStates.Invisible;
+                        AlertDialog.Builder builder = new AlertDialog.Builder(context).SetTitle("").SetMessage("Payment  not done successfuly. Please try again latter.");
+                        string positiveText = "OK";
+                        builder.SetNeutralButton(positiveText, new EventHandler<DialogClickEventArgs>((sender, args) =>
+                        {
+                            context.Finish();
+                            GlobalVariables.adultCount = 0;
+                            GlobalVariables.childCount = 0;
+                            GlobalVariables.infantCount = 0;
+                            GlobalVariables.selectedResult = 0;
+                            GlobalVariables.focussedResult = 0;
+                            GlobalVariables.result = null;
+                            GlobalVariables.DobArray = null;
+                            GlobalVariables.PNR = null;
+                            GlobalVariables.response = null;
+                            GlobalVariables.bookRequest = null;
+
+                            GlobalVariables.re = null;
+                            GlobalVariables.selectedCity = null;
+                            GlobalVariables.searchType = SearchType.OneWay;
+                            GlobalVariables.ReturnStopDetails = null;
+                            GlobalVariables.OneWayStopDetails = null;
+                            GlobalVariables.txtCity = null;
+                            Intent oneWayIntent = new Intent(context, typeof(FlightSearch));
+                            oneWayIntent.AddFlags(ActivityFlags.ClearTop);
+                            context.StartActivity(oneWayIntent);
+                            context.OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_right);
+                        })).Show();
+                    }
+                }
+                else
+                {
+                    view.Visibility = ViewStates.Invisible;
+                    AlertDialog.Builder builder = new AlertDialog.Builder(context).SetTitle("").SetMessage("Payment order Cancelled.");
+                    string positiveText = "OK";
+                    builder.SetNeutralButton(positiveText, new EventHandler<DialogClickEventArgs>((sender, args) =>
+                    {
+                        context.Finish();
+                        GlobalVariables.adultCount = 0;
+                        GlobalVariables.childCount = 0;
+                        GlobalVariables.infantCount = 0;
+                        GlobalVariables.selectedResult = 0;
+                        GlobalVariables.focussedResult = 0;
+                        GlobalVariables.result = null;
+                        GlobalVariables.DobArray = null;
+                        GlobalVariables.PNR = null;
+                        GlobalVariables.response = null;
+                        GlobalVariables.bookRequest = null;
+
+                        GlobalVariables.re = null;
+                        GlobalVariables.selectedCity = null;
+                        GlobalVariables.searchType = SearchType.OneWay;
+                        GlobalVariables.ReturnStopDetails = null;
+                        GlobalVariables.OneWayStopDetails = null;
+                        GlobalVariables.txtCity = null;
+                        Intent oneWayIntent = new Intent(context, typeof(FlightSearch));
+                        oneWayIntent.AddFlags(ActivityFlags.ClearTop);
+                        context.StartActivity(oneWayIntent);
+                        context.OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_right);
+                    })).Show();
+                }
+            }
+        }
+
+        public override void OnReceivedError(WebView view, [GeneratedEnum] ClientError errorCode, string description, string failingUrl)
+        {
+            base.OnReceivedError(view, errorCode, description, failingUrl);
+        }
+
+
+
+        public void FillTicketRequestObject(WSTicketRequest tReq, WSBookRequest bookReq)
+        {
+            tReq.Destination = bookReq.Destination;
+            tReq.Fare = bookReq.Fare;
+            tReq.FareBasis = bookReq.FareBasis;
+            tReq.FareType = bookReq.FareType;
+            tReq.InstantTicket = bookReq.InstantTicket;
+            tReq.Origin = bookReq.Origin;
+            tReq.Passenger = bookReq.Passenger;
+            tReq.Remarks = bookReq.Remarks;
+            tReq.Segment = bookReq.Segment;
+            tReq.SessionId = bookReq.SessionId;
+            tReq.Source = bookReq.Source;
+            tReq.IsLcc = bookReq.IsLcc;
+
+            if (GlobalVariables.fSelectedResult.Source == BookingSource.TBOAir)
+            {
+                tReq.TboAirBookingSourceId = bookReq.TboAirBookingSourceId;
+                tReq.TboAirSessionId = bookReq.TboAirSessionId;
+            }
+
+        }
+
+       public void HandleTicketCompleted(object sender, TicketCompletedEventArgs args)
+        {
+            GlobalVariables.dialog1.Dismiss();
+            if (context != null)
+            {
+                context.RunOnUiThread(
+                    () =>
+                    {
+                        if (!String.IsNullOrEmpty(args.Result.ToString()))
+                        {
+
+
+                            AddBookingDetails(args.Result);
+                            updatePendingBooking(args.Result);
+                            SaveB2CBookingDetails();
+                           
+                            if (args.Result.Status != null && (args.Result.Status.StatusCode == "09" || args.Result.Status.StatusCode == "14"))
+                            {
+                                GlobalVariables.PNR = args.Result.PNR.ToString();
+                                Intent intent = new Intent(context, typeof(FlightBookingConfirmation));
+                                intent.SetFlags(ActivityFlags.NoAnimation);
+                                context.StartActivity(intent);
+                                context.OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_right);
+                                context.Finish();
+                            }
+                            else
+                            {
+                                GlobalVariables.orderId = payment.TrackId.ToString();
+                                GlobalVariables.TotalAmount = GlobalVariables.TotalAmount.ToString();
+                                GlobalVariables.paymentID = payment.PaymentId;
+                                GlobalVariables.referenceId = referenceId;
+                                Intent intent1 = new Intent(context, typeof(FlightBookingWithOutTickect));
+                                intent1.SetFlags(ActivityFlags.NoAnimation);
+                                context.StartActivity(intent1);
+                                context.OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_right);
+                                context.Finish();
+                            }
+                        }
+                    }
+                    );
+
+            }
+
+        }
+
+       private string GetPassengerResponseXml(WSPassenger[] passenger)
+        {
+          System.IO.MemoryStream memoryStream = null;
+          System.IO.TextWriter textWriter = null;
+          try {
+                memoryStream = new System.IO.MemoryStream();
+                textWriter = new System.IO.StreamWriter(memoryStream, System.Text.Encoding.Unicode);
+                XmlRootAttribute xmlRootAttribute = new XmlRootAttribute("Passenger");
+                XmlSerializer serializer = new XmlSerializer(typeof(WSPassenger[]), xmlRootAttribute);
+                serializer.Serialize(textWriter, passenger);
+                int count = (int)memoryStream.Length;
+                byte[] xmlArray = new byte[count];
+                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
+                memoryStream.Read(xmlArray, 0, count);
+                System.Text.UnicodeEncoding unicodeEncoding = new System.Text.UnicodeEncoding();
+             
+                return unicodeEncoding.GetString(xmlArray).Trim();
+
+            }
+          catch (Exception ex)
+          {
+              BookingAPI bookingApi = new BookingAPI();
+              
+              WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+              wsamr.EVType = EventType.Search;
+              wsamr.EVSeverity = Severity.Normal;
+              wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+              wsamr.UserId = 0;
+              wsamr.DeviceId = "Android";
+              wsamr.MobileType = BookingTypeId.Android;
+
+              bookingApi.AuditMobile(wsamr);
+              Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+
+              return string.Empty;
+            }
+            finally
+            {
+                if (memoryStream != null)
+                    memoryStream.Close();
+
+                if (textWriter != null)
+                    textWriter.Close();
+            }
+        }
+       public void AddBookingDetails(WSTicketResponse tResponse)
+       {
+
+
+           WSAddBookingResponse AddBookingResponse = new WSAddBookingResponse();
+           WSAddBookingRequest addbookYingrequest = new WSAddBookingRequest();
+            
+          addbookYingrequest.AirlineCodeOut = GlobalVariables.bookRequest.Segment[0].Airline.AirlineCode;
+
+           if (GlobalVariables.re.BookingId == null)
+           {
+               if (tResponse != null)
+               {
+                   addbookYingrequest.BookingIdOut = tResponse.BookingId;
+                   if (tResponse.PNR != null && tResponse.PNR != "")
+                   {
+                       addbookYingrequest.OutPNR = tResponse.PNR;
+                   }
+               }
+           }
+           else
+           {
+               addbookYingrequest.BookingIdOut = GlobalVariables.re.BookingId;
+               if (GlobalVariables.re.PNR != null && GlobalVariables.re.PNR != "")
+               {
+                   addbookYingrequest.OutPNR = GlobalVariables.re.PNR;
+               }
+           }
+         
+           addbookYingrequest.DepDate = GlobalVariables.bookRequest.Segment[0].DepTIme;
+           if (GlobalVariables.fSelectedResult.IbSegCount > 0)
+           {
+               addbookYingrequest.ReturnDate = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].DepTIme;
+               addbookYingrequest.FlightNumberIn = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].FlightNumber;
+               addbookYingrequest.AirlineCodeIn = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].Airline.AirlineCode;
+           }
+           addbookYingrequest.FlightNumberOut = GlobalVariables.bookRequest.Segment[0].FlightNumber;
+           addbookYingrequest.IsDomesticReturn = false;
+           if (GlobalVariables.fSelectedResult.IbSegCount > 0)
+           {
+
+               addbookYingrequest.Sector = GlobalVariables.bookRequest.Origin + "-" + GlobalVariables.bookRequest.Destination + "-" + GlobalVariables.bookRequest.Origin;
+           }
+           else
+           {
+
+               addbookYingrequest.Sector = GlobalVariables.bookRequest.Origin + "-" + GlobalVariables.bookRequest.Destination;
+           }
+           addbookYingrequest.PassengerInfo = GetPassengerResponseXml(GlobalVariables.bookRequest.Passenger);
+           addbookYingrequest.PaymentAmount = payment.Amount;
+           addbookYingrequest.PaymentId = payment.PaymentId;
+           addbookYingrequest.PaySource = payment.PaymentGateway;
+           addbookYingrequest.Phone = GlobalVariables.bookRequest.Passenger[0].Phone;
+           addbookYingrequest.IsDomestic = false;
+           addbookYingrequest.OrderId = payment.TrackId.ToString();
+           addbookYingrequest.Email = GlobalVariables.bookRequest.Passenger[0].Email;
+           addbookYingrequest.IPAddress = "Android";
+
+
+            if (tResponse.Status != null)
+            {
+                if (tResponse.Status.StatusCode == "09" || tResponse.Status.StatusCode == "14")
+                {
+                    addbookYingrequest.OutTicketed = true;
+                    addbookYingrequest.BookingStatus = ITimesBookingStatus.Ticketed;
+                }
+                else
+                {
+
+                    if (GlobalVariables.fSelectedResult.IsLcc)
+                    {
+                        addbookYingrequest.OutTicketed = false;
+                        addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                        addbookYingrequest.BookingStatus = ITimesBookingStatus.Failed;
+                    }
+                    else
+                    {
+                        addbookYingrequest.OutTicketed = false;
+                        addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                        addbookYingrequest.BookingStatus = ITimesBookingStatus.Booked;
+                    }
+
+
+                }
+            }
+            else
+            {
+
+                if (GlobalVariables.fSelectedResult.IsLcc)
+                {
+                    addbookYingrequest.OutTicketed = false;
+                    addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                    addbookYingrequest.BookingStatus = ITimesBookingStatus.Failed;
+                }
+                else
+                {
+                    addbookYingrequest.OutTicketed = false;
+                    addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                    addbookYingrequest.BookingStatus = ITimesBookingStatus.Booked;
+                }
+
+
+            }
+
+            
+		   isAddBookingDetail = true;
+          
+            AuthenticationData adData = new AuthenticationData();
+            BookingAPI bookingApi = new BookingAPI();
+            try
+            {
+                if (GlobalVariables.useAccountCode)
+                {
+                    adData.AccountCode = GlobalVariables.accountCode;
+                }
+                else
+                {
+                    adData.SiteName = GlobalVariables.siteName;
+                }
+                bookingApi.AuthenticationDataValue = adData;
+				AddBookingResponse = bookingApi.AddBookingDetail(addbookYingrequest);
+				referenceId = AddBookingResponse.ReferenceId;
+            }
+            catch (Exception ex)
+            {
+                isAddBookingDetail = false;
+                WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+                wsamr.EVType = EventType.Search;
+                wsamr.EVSeverity = Severity.Normal;
+                wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+                wsamr.UserId = 0;
+                wsamr.DeviceId = "Android";
+                wsamr.MobileType = BookingTypeId.Android;
+
+                bookingApi.AuditMobile(wsamr);
+                Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+            }
+       }
+
+
+        /// <summary>
+        /// Get StatusDesciption
+        /// </summary>
+        private string GetStatusDesciption(WSResult result, WSBookResponse bookResponse, WSTicketResponse ticketResponse)
+        {
+            string returnvalue = string.Empty;
+
+            if (result.IsLcc)
+            {
+                if (ticketResponse.Status != null && ticketResponse.Status.StatusCode != "14")
+                {
+                    returnvalue = ticketResponse.Status.Description;
+                }
+            }
+            else
+            {
+                if (bookResponse.Status != null && bookResponse.Status.StatusCode != "06")
+                {
+                    returnvalue = bookResponse.Status.Description;
+                }
+                else if (bookResponse.Status != null && bookResponse.Status.StatusCode == "06" && ticketResponse.Status != null && ticketResponse.Status.StatusCode != "09")
+                {
+                    returnvalue = ticketResponse.Status.Description;
+                }
+            }
+            return returnvalue;
+        }
+
+       public void updatePendingBooking(WSTicketResponse tResponse)
+       {
+        if(GlobalVariables.PBUpdateRequest.QueueId > 1)
+        {
+             
+
+            if (GlobalVariables.re.BookingId == null)
+            {
+                if (tResponse != null)
+                {
+                    GlobalVariables.PBUpdateRequest.BookingIdOut = Convert.ToInt32(tResponse.BookingId);
+                    if (tResponse.PNR != null && tResponse.PNR != "")
+                    {
+                        GlobalVariables.PBUpdateRequest.OutPNR = tResponse.PNR;
+                    }
+                }
+            }
+            else
+            {
+                GlobalVariables.PBUpdateRequest.BookingIdOut = Convert.ToInt32(GlobalVariables.re.BookingId);
+                if (GlobalVariables.re.PNR != null && GlobalVariables.re.PNR != "")
+                {
+                    GlobalVariables.PBUpdateRequest.OutPNR = GlobalVariables.re.PNR;
+                }
+            }
+
+            if (tResponse.Status != null)
+            {
+                if (tResponse.Status.StatusCode == "09" || tResponse.Status.StatusCode == "14")
+                {
+                    GlobalVariables.PBUpdateRequest.OutTicketed = true;
+                    GlobalVariables.PBUpdateRequest.BookingStatus = ITimesBookingStatus.Ticketed;
+                    GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue after Ticket with successful payment " + updateString;
+                }
+                else
+                {
+                    if (GlobalVariables.bookRequest.IsLcc)
+                    {
+                        GlobalVariables.PBUpdateRequest.OutTicketed = false;
+                        GlobalVariables.PBUpdateRequest.BookingStatus = ITimesBookingStatus.Failed;
+                        GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue after Ticket not created with successful payment " + updateString;
+                    }
+                    else
+                    {
+                        GlobalVariables.PBUpdateRequest.OutTicketed = false;
+                        GlobalVariables.PBUpdateRequest.BookingStatus = ITimesBookingStatus.Booked;
+                        GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue after Ticket not created with successful payment " + updateString;
+                    }
+                }
+            }
+            else
+            {
+                if (GlobalVariables.bookRequest.IsLcc)
+                {
+                    GlobalVariables.PBUpdateRequest.OutTicketed = false;
+                    GlobalVariables.PBUpdateRequest.BookingStatus = ITimesBookingStatus.Failed;
+                    GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue after Ticket not created with successful payment " + updateString;
+                }
+                else
+                {
+                    GlobalVariables.PBUpdateRequest.OutTicketed = false;
+                    GlobalVariables.PBUpdateRequest.BookingStatus = ITimesBookingStatus.Booked;
+                    GlobalVariables.PBUpdateRequest.Remarks = "Pending flight queue after Ticket not created with successful payment " + updateString;
+                }
+            }
+
+            if (isAddBookingDetail && Convert.ToInt64(referenceId) > 0)
+            {
+                GlobalVariables.PBUpdateRequest.BookingStatus = ITimesBookingStatus.Moved;
+            }
+
+
+            AuthenticationData adData = new AuthenticationData();
+            BookingAPI bookingApi = new BookingAPI();
+            try
+            {
+                if (GlobalVariables.useAccountCode)
+                {
+                    adData.AccountCode = GlobalVariables.accountCode;
+                }
+                else
+                {
+                    adData.SiteName = GlobalVariables.siteName;
+                }
+                bookingApi.AuthenticationDataValue = adData;
+
+                GlobalVariables.PBUpdateResponse = bookingApi.UpdatePendingBookingDetail(GlobalVariables.PBUpdateRequest);
+            }
+            catch (Exception ex)
+            {
+                WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+                wsamr.EVType = EventType.Search;
+                wsamr.EVSeverity = Severity.Normal;
+                wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+                wsamr.UserId = 0;
+                wsamr.DeviceId = "Android";
+                wsamr.MobileType = BookingTypeId.Android;
+
+                bookingApi.AuditMobile(wsamr);
+                Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+            }
+        }
+
+    }
+
+
+
+      public void SaveB2CBookingDetails()
+      {
+          WSSaveTicketDetailRequest SaveTicketRequest = new WSSaveTicketDetailRequest();
+          AuthenticationData adData = new AuthenticationData();
+          BookingAPI bookingApi = new BookingAPI();
+
+          if (GlobalVariables.useAccountCode)
+          {
+              adData.AccountCode = GlobalVariables.accountCode;
+
+          }
+          else
+          {
+              adData.SiteName = GlobalVariables.siteName;
+
+          }
+
+          bookingApi.AuthenticationDataValue = adData;
+
+          
+          string[] str = new string[1];
+          str[0] = GlobalVariables.bookRequest.Passenger[0].Email;
+          WSGetBookingResponse bResponse = new WSGetBookingResponse();
+
+          WSGetBookingRequest bRequest = new WSGetBookingRequest();
+          bRequest.BookingId = GlobalVariables.re.BookingId;
+          bResponse = bookingApi.GetBooking(bRequest);
+
+          SaveTicketRequest.BookingResponse = bResponse;
+          SaveTicketRequest.Booking_Id = Convert.ToInt32(GlobalVariables.re.BookingId);
+          SaveTicketRequest.CustomerId = 0;
+          SaveTicketRequest.FromEmail = GlobalVariables.AgencyEmail;
+          SaveTicketRequest.Trip_Id = referenceId;
+          SaveTicketRequest.ToArray = str;
+
+
+          try
+          {
+              bookingApi.SaveAndEmailTicketDetails(SaveTicketRequest);
+          }
+          catch (Exception ex)
+          {
+              WSAuditMobileRequest wsamr = new WSAuditMobileRequest();
+              wsamr.EVType = EventType.Search;
+              wsamr.EVSeverity = Severity.Normal;
+              wsamr.Details = "Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+              wsamr.UserId = 0;
+              wsamr.DeviceId = "Android";
+              wsamr.MobileType = BookingTypeId.Android;
+
+              bookingApi.AuditMobile(wsamr);
+          }
+      }
+    }
+
+}

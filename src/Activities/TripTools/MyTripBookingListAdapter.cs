@@ -1,0 +1,243 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Graphics;
+using Android.Widget;
+using System.Net.NetworkInformation;
+using Android.Util;
+using Android.Preferences;
+using Orientation = Android.Widget.Orientation;
+using Android.Net;
+using selteDor.App_Code;
+using Android.Runtime;
+using System.Net.Sockets;
+using Android.Provider;
+using Android.Text;
+using Android.Content.Res;
+using Android.Locations;
+using selteDor.LorraLor;
+using Android.Views.InputMethods;
+
+
+namespace selteDor.Activities.TripTools
+{
+    class MyTripBookingListAdapter : BaseAdapter
+    {
+        Activity context;
+        public List<WSGetBookingResponse> bookingItems;
+
+        public MyTripBookingListAdapter(Activity context)
+        {
+            this.context = context;
+            // The adapter holds the same list object as GlobalVariables.bookingList.
+            bookingItems = GlobalVariables.bookingList;
+        }
+
+        public override int Count
+        {
+            get { return bookingItems.Count; }
+        }
+
+        /// <summary>
+        /// This returns the position, not the booking. Use GetItemAtPosition to get the booking
+        /// itself.
+        /// </summary>
+        public override Java.Lang.Object GetItem(int position)
+        {
+            return position;
+        }
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            WSGetBookingResponse g = bookingItems[position];
+            View view = convertView; // re-use an existing view, if one is available
+
+            try
+            {
+                // A recycled view is reused only when it is a LinearLayout. Anything else is
+                // replaced by a freshly inflated row.
+                if (view == null || !(view is LinearLayout))
+                {
+                    view = context.LayoutInflater.Inflate(Resource.Layout.TripListViewRow, parent, false);
+                }
+
+                TextView tv1 = view.FindViewById(Resource.Id.txt_pnr) as TextView;
+                TextView tv2 = view.FindViewById(Resource.Id.txt_carrierFlightNo) as TextView;
+                TextView tv3 = view.FindViewById(Resource.Id.txt_destination) as TextView;
+                TextView tv4 = view.FindViewById(Resource.Id.txt_fare) as TextView;
+                TextView tv5 = view.FindViewById(Resource.Id.txt_guest_name) as TextView;
+                TextView tv6 = view.FindViewById(Resource.Id.txt_passsenger_class) as TextView;
+                TextView tv7 = view.FindViewById(Resource.Id.txt_booking_date) as TextView;
+                TextView tv8 = view.FindViewById(Resource.Id.txt_departure_date) as TextView;
+                TextView tv9 = view.FindViewById(Resource.Id.txt_ticket_last_date) as TextView;
+
+                bool isReturn = false;
+                // One segment with indicator 2 is enough to mark the trip as a return. The route
+                // then shows as Origin-Destination-Origin.
+                for (int i = 0; i < g.Segment.Length; i++)
+                {
+                    if (g.Segment[i].SegmentIndicator == 2)
+                    {
+                        isReturn = true;
+                    }
+                }
+
+                int childIndex = 0;
+                int infantIndex = 0;
+                int adultCount = 0;
+                int childCount = 0;
+                int infantCount = 0;
+                for (int i = 0; i < g.Passenger.Length; i++)
+                {
+                    if (g.Passenger[i].Type == PassengerType.Adult)
+                    {
+                        adultCount++;
+                    }
+                    if (g.Passenger[i].Type == PassengerType.Child)
+                    {
+                        childCount++;
+                        childIndex = i;
+                    }
+                    if (g.Passenger[i].Type == PassengerType.Infant)
+                    {
+                        infantCount++;
+                        infantIndex = i;
+                    }
+                }
+
+                // Charges on the whole booking are shared equally among all passengers
+                decimal bookingCharges = g.Fare.OtherCharges + g.Fare.ServiceTax + g.Fare.AdditionalTxnFee + g.Fare.AirTransFee;
+                // Booking-level charges are split evenly per head. For example, 90 in charges over
+                // 2 adults and 1 child gives 30 per passenger.
+                decimal chargesPerPassenger = bookingCharges / (adultCount + childCount + infantCount);
+
+                // The adult fare is read from the first passenger in the list.
+                decimal adultBaseFare = g.Passenger[0].Fare.BaseFare * g.Fare.AgentRoe;
+                // Taxes, fees and this passenger's share of the booking charges are converted by
+                // AgentRoe. The booking's AgentMarkUp is added after conversion, once for each
+                // adult.
+                decimal adultTax = (g.Passenger[0].Fare.Tax + chargesPerPassenger + g.Passenger[0].Fare.AdditionalTxnFee + g.Passenger[0].Fare.AirTransFee) * g.Fare.AgentRoe + g.Fare.AgentMarkUp;
+                decimal adultFare = adultBaseFare + adultTax;
+
+                decimal childFare = 0;
+                // childIndex holds the position of the last child found, and that one child's fare
+                // stands for every child in the total.
+                if (childIndex > 0)
+                {
+                    decimal childBaseFare = g.Passenger[childIndex].Fare.BaseFare * g.Fare.AgentRoe;
+                    // Unlike the adult fare, the markup here comes from the passenger's own fare.
+                    decimal childTax = (g.Passenger[childIndex].Fare.Tax + g.Passenger[childIndex].Fare.AdditionalTxnFee + g.Passenger[childIndex].Fare.AirTransFee + chargesPerPassenger) * g.Fare.AgentRoe + g.Passenger[childIndex].Fare.AgentMarkUp;
+                    childFare = childBaseFare + childTax;
+                }
+
+                decimal infantFare = 0;
+                // infantIndex holds the last infant's position, and that infant's fare is used for
+                // all infants.
+                if (infantIndex > 0)
+                {
+                    decimal infantBaseFare = g.Passenger[infantIndex].Fare.BaseFare * g.Fare.AgentRoe;
+                    decimal infantTax = (g.Passenger[infantIndex].Fare.Tax + g.Passenger[infantIndex].Fare.AdditionalTxnFee + g.Passenger[infantIndex].Fare.AirTransFee + chargesPerPassenger) * g.Fare.AgentRoe + g.Passenger[infantIndex].Fare.AgentMarkUp;
+                    infantFare = infantBaseFare + infantTax;
+                }
+
+                // One fare per passenger type is multiplied by that type's count, and the discount
+                // comes off once for the whole booking. For example, an adult fare of 100 × 2 plus
+                // a child fare of 80 × 1, less a discount of 10, gives 270.
+                decimal totalFare = adultFare * adultCount + childFare * childCount + infantFare * infantCount - g.Fare.Discount;
+                // Math.Round on a decimal rounds halves to even, so 270.5 shows as 270 and 271.5
+                // as 272.
+                totalFare = Math.Round(totalFare);
+
+                // Populate the row with the current value
+                tv1.SetText("PNR-" + g.PNR, TextView.BufferType.Normal);                
+                tv2.SetText(g.Segment[0].Airline.AirlineCode + "|" + g.Segment[0].FlightNumber, TextView.BufferType.Normal);
+                if (isReturn)
+                {
+                    tv3.SetText(g.Origin + "-" + g.Destination + "-" + g.Origin, TextView.BufferType.Normal);
+                }
+                else
+                {
+                    tv3.SetText(g.Origin + "-" + g.Destination, TextView.BufferType.Normal);
+                }
+
+                tv4.SetText(g.Fare.AgentCurrency + " " + totalFare, TextView.BufferType.Normal);
+                tv5.SetText(g.Passenger[0].Title + " " + g.Passenger[0].FirstName + " " + g.Passenger[0].LastName, TextView.BufferType.Normal);
+
+                // Child and infant parts are left out when their count is zero, for example "2
+                // ADT|1 INF".
+                if (childCount > 0 && infantCount > 0)
+                {
+                    tv6.SetText(adultCount + " ADT|" + childCount + " CNN|" + infantCount + " INF", TextView.BufferType.Normal);
+                }
+                else if (childCount > 0 && infantCount == 0)
+                {
+                    tv6.SetText(adultCount + " ADT|" + childCount + " CNN", TextView.BufferType.Normal);
+                }
+                else if (childCount == 0 && infantCount > 0)
+                {
+                    tv6.SetText(adultCount + " ADT|" + infantCount + " INF", TextView.BufferType.Normal);
+                }
+                else if (childCount == 0 && infantCount == 0)
+                {
+                    tv6.SetText(adultCount + " ADT", TextView.BufferType.Normal);
+                }
+
+                // Dates show as short day name, day, short month name and two-digit year.
+                tv7.SetText(g.CreatedOn.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
+                tv8.SetText(g.Segment[0].DepTIme.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
+                tv9.SetText(g.LastTicketDate.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
+            }
+            catch (Exception ex)
+            {
+                // Any failure while building the row is sent to the audit service and then shown
+                // in a dialog. The view is still returned, possibly only partly filled.
+                AuthenticationData auth = new AuthenticationData();
+                BookingAPI audit = new BookingAPI();
+
+                // The audit request is authenticated by either the account code or the site name,
+                // never both.
+                if (GlobalVariables.useAccountCode)
+                {
+                    auth.AccountCode = GlobalVariables.accountCode;    
+                }
+                else
+                {
+                    auth.SiteName = GlobalVariables.siteName;    
+                }
+
+                audit.AuthenticationDataValue = auth;
+                WSAuditMobileRequest request = new WSAuditMobileRequest();
+                request.EVType = EventType.Search;
+                request.EVSeverity = Severity.Normal;
+                request.Details = @"Error Message : (" + GlobalVariables.AgencyName + ") " + ex.Message + ", Stack Trace : " + ex.StackTrace;
+                request.UserId = 0;
+                request.DeviceId = GlobalVariables.deviceId;
+                request.MobileType = BookingTypeId.Android;
+                // This service call completes before the alert is built.
+                audit.AuditMobile(request);
+
+
+                AlertDialog.Builder dlgAlert = new AlertDialog.Builder(this.context);
+                dlgAlert.SetTitle("");
+                dlgAlert.SetMessage("An error has occurred while getting information for the booking.");
+                dlgAlert.SetNeutralButton("OK", delegate { return; });
+                dlgAlert.Show();
+            }
+
+            return view;
+        }
+
+        public WSGetBookingResponse GetItemAtPosition(int position)
+        {
+            return bookingItems[position];
+        }
+    }
+}
