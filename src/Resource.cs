@@ -17,8 +17,97 @@ namespace selteDor
 		{
 		}
 		
+		public class Animation
+		{
+			
+			public const int FadeIn = 2131361792;
+			
+			public const int FadeOut = 2131361793;
+			
+			public const int FlipLeft = 2131361794;
+			
+			public const int FlipRight = 2131361795;
+			
+			public const int FromRight = 2131361796;
+			
+			public const int ToLeft = 2131361797;
+			
+			public const int animation = 2131361798;
+			
+			public const int animation2 = 2131361799;
+			
+			public const int animation_enter = 2131361800;
+			
+			public const int animation_leave = 2131361801;
+			
+			public const int bottom_up = 2131361802;
+			
+			public const int fade = 2131361803;
+			
+			public const int fade_in = 2131361804;
+			
+			public const int fade_out = 2131361805;
+			
+			public const int fadein = 2131361806;
+			
+			public const int fadeout = 2131361807;
+			
+			public const int hold = 2131361808;
+			
+			public const int push_left_in = 2131361809;
+			
+			public const int push_left_out = 2131361810;
+			
+			public const int slideInLeft = 2131361811;
+			
+			public const int slideOutLeft = 2131361812;
+			
+			public const int slide_down_up_in = 2131361813;
+			
+			public const int slide_down_up_out = 2131361814;
+			
+			public const int slide_from_left = 2131361815;
+			
+			public const int slide_in_left = 2130968600;
+			
+			public const int slide_in_right = 2130968601;
+			
+			public const int slide_left = 2130968602;
+			
+			public const int slide_out_left = 2130968603;
+			
+			public const int slide_out_right = 2130968604;
+			
+			public const int slide_right = 2130968605;
+			
+			public const int slide_to_right = 2130968606;
+			
+			public const int stay_in_position = 2130968607;
+			
+			public const int zoom_enter = 2130968608;
+			
+			public const int zoom_exit = 2130968609;
+			
+			static Animation()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation()
+			{
+			}
+		}
+		
 		public class Array
 		{
+			public const int TimePeriod = 2131165194;
+			
+			public const int Titles = 2131165195;
+			
+			public const int Titles1 = 2131165196;
+			
+			public const int days = 2131165197;
+			
 			public const int Adult = 2131165186;
 			
 			public const int Category = 2131165189;
@@ -103,6 +192,114 @@ namespace selteDor
 		
 		public class Drawable
 		{
+			
+			public const int Arrowicon = 2130838495;
+			
+			public const int Background = 2130838496;
+			
+			public const int Button = 2130838497;
+			
+			public const int DisabledCity = 2130838498;
+			
+			public const int FAQ = 2130838499;
+			
+			public const int FlightImageLeft = 2130838500;
+			
+			public const int FlightImageRight = 2130838501;
+			
+			public const int MultiSelect = 2130838502;
+			
+			public const int OneWayOffer = 2130838503;
+			
+			public const int OneWayOfferUP = 2130838504;
+			
+			public const int TabSelected = 2130838505;
+			
+			public const int about_icon = 2130838506;
+			
+			public const int btnBack = 2130838507;
+			
+			public const int btn_minus_up = 2130838508;
+			
+			public const int btn_plus_down = 2130838509;
+			
+			public const int button_active = 2130838510;
+			
+			public const int button_deactive = 2130838511;
+			
+			public const int button_input_hover = 2130838512;
+			
+			public const int button_input_normal = 2130838513;
+			
+			public const int cal = 2130838514;
+			
+			public const int call = 2130838515;
+			
+			public const int caln = 2130838516;
+			
+			public const int cardProfile = 2130838517;
+			
+			public const int cardProfile1 = 2130838518;
+			
+			public const int edit_roundedshap = 2130838519;
+			
+			public const int email = 2130838520;
+			
+			public const int farerule = 2130838521;
+			
+			public const int flight_filter_drop_down_blue = 2130838522;
+			
+			public const int flight_filter_price_blue = 2130838523;
+			
+			public const int flight_filter_price_red = 2130838524;
+			
+			public const int flight_red_time_selector = 2130838525;
+			
+			public const int flight_time_selector = 2130838526;
+			
+			public const int gradientcolor2 = 2130838527;
+			
+			public const int green_corner = 2130838528;
+			
+			public const int hotelroom = 2130838529;
+			
+			public const int information = 2130838530;
+			
+			public const int minus_btn = 2130838531;
+			
+			public const int my_button = 2130838532;
+			
+			public const int newcheck = 2130838533;
+			
+			public const int noimage1 = 2130838534;
+			
+			public const int plus_btn = 2130838535;
+			
+			public const int right_slide_in = 2130838536;
+			
+			public const int right_slide_out = 2130838537;
+			
+			public const int round_cornermulti = 2130838538;
+			
+			public const int round_corners_normal = 2130838539;
+			
+			public const int round_corners_normal1 = 2130838540;
+			
+			public const int roundedetbox = 2130838541;
+			
+			public const int smalllogo = 2130838542;
+			
+			public const int stop_down = 2130838543;
+			
+			public const int time_hr = 2130838544;
+			
+			public const int time_hr_up = 2130838545;
+			
+			public const int uncheck = 2130838546;
+			
+			public const int zoom_enter = 2130838547;
+			
+			public const int zoom_exit = 2130838548;
 			
 			// aapt resource value: 0x7f020000
 			public const int A3 = 2130837504;
@@ -3089,6 +3286,618 @@ namespace selteDor
 		
 		public class Id
 		{
+			public const int ATime = 2131231066;
+			
+			public const int AirName = 2131231067;
+			
+			public const int AirportDate = 2131231068;
+			
+			public const int AirportDepartureDate = 2131231069;
+			
+			public const int AirportTab = 2131231070;
+			
+			public const int AirportTimeZone = 2131231071;
+			
+			public const int Arrival = 2131231072;
+			
+			public const int ArrivalPick = 2131231073;
+			
+			public const int Ato = 2131231074;
+			
+			public const int Back = 2131231075;
+			
+			public const int BackToSearchButton1 = 2131231076;
+			
+			public const int Button01 = 2131231077;
+			
+			public const int Button02 = 2131231078;
+			
+			public const int ButtonHelp = 2131231079;
+			
+			public const int ButtonHome = 2131231080;
+			
+			public const int CheckInDay = 2131231081;
+			
+			public const int CheckOutDay = 2131231082;
+			
+			public const int CityList = 2131231083;
+			
+			public const int ClassType = 2131231084;
+			
+			public const int ContactUs = 2131231085;
+			
+			public const int CountAdult = 2131231086;
+			
+			public const int CountChilds = 2131231087;
+			
+			public const int CountInfant = 2131231088;
+			
+			public const int DepartImage = 2131231089;
+			
+			public const int Departure = 2131231090;
+			
+			public const int DeparturePick = 2131231091;
+			
+			public const int FiveStar = 2131231092;
+			
+			public const int FlightDate = 2131231093;
+			
+			public const int FlightDetailList = 2131231094;
+			
+			public const int FlightListImageview = 2131231095;
+			
+			public const int FlightListText1 = 2131231096;
+			
+			public const int FlightListText13 = 2131231097;
+			
+			public const int FlightListText2 = 2131231098;
+			
+			public const int FlightListText3 = 2131231099;
+			
+			public const int FlightListText6 = 2131231100;
+			
+			public const int FlightListTextPriceCurreny = 2131231101;
+			
+			public const int FlightListTextPriceValue = 2131231102;
+			
+			public const int FlightListTextTime = 2131231103;
+			
+			public const int FlightListTextTime1 = 2131231104;
+			
+			public const int FlightListview = 2131231105;
+			
+			public const int FlightModifySearchResult = 2131231106;
+			
+			public const int FlightNo = 2131231107;
+			
+			public const int FlightNum = 2131231108;
+			
+			public const int FlightResultDateInfo = 2131231109;
+			
+			public const int FlightResultDepArrInfo = 2131231110;
+			
+			public const int FlightTab = 2131231111;
+			
+			public const int FlightText = 2131231112;
+			
+			public const int FourStar = 2131231113;
+			
+			public const int Home = 2131231114;
+			
+			public const int HotelTable = 2131231115;
+			
+			public const int Hotel_Name = 2131231116;
+			
+			public const int LinearImage = 2131231117;
+			
+			public const int MyTripBooingList = 2131231118;
+			
+			public const int NewBooking = 2131231119;
+			
+			public const int Pay_Gateway_WebView = 2131231120;
+			
+			public const int PaymentErrorMessage = 2131231121;
+			
+			public const int PickDate = 2131231122;
+			
+			public const int PnrNo = 2131231123;
+			
+			public const int ReferenceID = 2131231124;
+			
+			public const int RelativeLayout1 = 2131231125;
+			
+			public const int RelativeLayout2 = 2131231126;
+			
+			public const int ReturnATime = 2131231127;
+			
+			public const int ReturnATo = 2131231128;
+			
+			public const int ReturnAirName = 2131231129;
+			
+			public const int ReturnAirport = 2131231130;
+			
+			public const int ReturnFlightNo = 2131231131;
+			
+			public const int ReturnImage = 2131231132;
+			
+			public const int ReturnLin = 2131231133;
+			
+			public const int ReturnUDate = 2131231134;
+			
+			public const int ReturnUFrom = 2131231135;
+			
+			public const int ReturnUTime = 2131231136;
+			
+			public const int RouteDate = 2131231137;
+			
+			public const int RouteDefaultDate = 2131231138;
+			
+			public const int RouteDeparture = 2131231139;
+			
+			public const int RouteDestination = 2131231140;
+			
+			public const int RouteTab = 2131231141;
+			
+			public const int SearchResultListView = 2131231142;
+			
+			public const int Sel_room = 2131231143;
+			
+			public const int SortButton = 2131231144;
+			
+			public const int SortbyPriceButton = 2131231145;
+			
+			public const int SortbyStopsButton = 2131231146;
+			
+			public const int Star1 = 2131231147;
+			
+			public const int Star2 = 2131231148;
+			
+			public const int Star3 = 2131231149;
+			
+			public const int Star4 = 2131231150;
+			
+			public const int Star5 = 2131231151;
+			
+			public const int ToPay = 2131231152;
+			
+			public const int TwoStar = 2131231153;
+			
+			public const int UDate = 2131231154;
+			
+			public const int UTime = 2131231155;
+			
+			public const int Ufrom = 2131231156;
+			
+			public const int WT_txtCitySearch = 2131231157;
+			
+			public const int WT_txtCountry = 2131231158;
+			
+			public const int WT_txtDaysspnr = 2131231159;
+			
+			public const int txtWeatherCity = 2131232700;
+			
+			public const int txtWeatherTemp = 2131232701;
+			
+			public const int txtWeatherDesc = 2131232702;
+			
+			public const int txtWeatherWind = 2131232703;
+			
+			public const int txtWeatherHumidity = 2131232704;
+			
+			public const int lstWeatherDays = 2131232705;
+			
+			public const int arrCity = 2131231160;
+			
+			public const int bFlightHome = 2131231161;
+			
+			public const int bGoBackRetrivePNRMyTrip = 2131231162;
+			
+			public const int bHelp = 2131231163;
+			
+			public const int bRetriveTripMyTrip = 2131231164;
+			
+			public const int back_button = 2131231165;
+			
+			public const int btnBack = 2131231166;
+			
+			public const int btnCC = 2131231167;
+			
+			public const int btnCall = 2131231168;
+			
+			public const int btnCheckMyTrip = 2131231169;
+			
+			public const int btnContinue = 2131231170;
+			
+			public const int btnFromCity = 2131231171;
+			
+			public const int btnHelp = 2131231172;
+			
+			public const int btnHelpCustom = 2131231173;
+			
+			public const int btnHome = 2131231174;
+			
+			public const int btnMyResults = 2131231175;
+			
+			public const int btnOk = 2131231176;
+			
+			public const int btnOneWay = 2131231177;
+			
+			public const int btnPBackHome = 2131231178;
+			
+			public const int btnPhelp = 2131231179;
+			
+			public const int btnReturn = 2131231180;
+			
+			public const int btnRoomDetails = 2131231181;
+			
+			public const int btnSubmit = 2131231182;
+			
+			public const int btnToCity = 2131231183;
+			
+			public const int btn_menu = 2131231184;
+			
+			public const int btnbook = 2131231185;
+			
+			public const int buttonSearch = 2131231186;
+			
+			public const int button_date1 = 2131231187;
+			
+			public const int button_date2 = 2131231188;
+			
+			public const int buttonhelp = 2131231189;
+			
+			public const int buttonwel = 2131231190;
+			
+			public const int ccButton = 2131231191;
+			
+			public const int checkInDate = 2131231192;
+			
+			public const int checkOutDate = 2131231193;
+			
+			public const int chkEmailMeDeals = 2131231194;
+			
+			public const int chkin = 2131231195;
+			
+			public const int chkout = 2131231196;
+			
+			public const int citySearchText = 2131231197;
+			
+			public const int city_from = 2131231198;
+			
+			public const int citylist = 2131231199;
+			
+			public const int decrease_rooms = 2131231200;
+			
+			public const int depCity = 2131231201;
+			
+			public const int depStop = 2131231202;
+			
+			public const int email = 2131231203;
+			
+			public const int end_date = 2131231204;
+			
+			public const int etRetriveTripPNR = 2131231205;
+			
+			public const int faqList = 2131231206;
+			
+			public const int farerule = 2131231207;
+			
+			public const int filter = 2131231208;
+			
+			public const int flightPriceButton = 2131231209;
+			
+			public const int flightStopsSpinner = 2131231210;
+			
+			public const int flightTimeButton = 2131231211;
+			
+			public const int flight_return_resultlist = 2131231212;
+			
+			public const int forgot_pass = 2131231213;
+			
+			public const int grandtotal = 2131231214;
+			
+			public const int headerButtonHome = 2131231215;
+			
+			public const int headerButtonSendFeedback = 2131231216;
+			
+			public const int help = 2131231217;
+			
+			public const int helpButton = 2131231218;
+			
+			public const int helpListView = 2131231219;
+			
+			public const int help_btn = 2131231220;
+			
+			public const int homeButton = 2131231221;
+			
+			public const int home_btn = 2131231222;
+			
+			public const int hotelImage = 2131231223;
+			
+			public const int hotelName = 2131231224;
+			
+			public const int hotelSearch = 2131231225;
+			
+			public const int hotel_search_button = 2131231226;
+			
+			public const int hoteldetailsrow = 2131231227;
+			
+			public const int hotelimage = 2131231228;
+			
+			public const int iconImageView = 2131231229;
+			
+			public const int image3A = 2131231230;
+			
+			public const int image3B = 2131231231;
+			
+			public const int image3C = 2131231232;
+			
+			public const int image3D = 2131231233;
+			
+			public const int image3E = 2131231234;
+			
+			public const int imgAirline = 2131231235;
+			
+			public const int imgHome = 2131231236;
+			
+			public const int imgIcon = 2131231237;
+			
+			public const int imgProfile = 2131231238;
+			
+			public const int imgReservationBack = 2131231239;
+			
+			public const int imgReservationHome = 2131231240;
+			
+			public const int imgvwHotel = 2131231241;
+			
+			public const int increase_rooms = 2131231242;
+			
+			public const int innertxtDate = 2131231243;
+			
+			public const int lblCabin = 2131231244;
+			
+			public const int lblPNRNotCreatedError = 2131231245;
+			
+			public const int lblTotalCurrency = 2131231246;
+			
+			public const int lblTotalDuration = 2131231247;
+			
+			public const int linearLayout1 = 2131231248;
+			
+			public const int linlayoutDisplayFlights = 2131231249;
+			
+			public const int llHsv = 2131231250;
+			
+			public const int logIn_Button = 2131231251;
+			
+			public const int lstWeatherCitySearch = 2131231252;
+			
+			public const int menuTextView = 2131231253;
+			
+			public const int mobile = 2131231254;
+			
+			public const int modifysearchtext = 2131231255;
+			
+			public const int oneStar = 2131231256;
+			
+			public const int password = 2131231257;
+			
+			public const int paxContainer = 2131231258;
+			
+			public const int paxDetail = 2131231259;
+			
+			public const int pickDate = 2131231260;
+			
+			public const int pnrTitle = 2131231261;
+			
+			public const int ratingBar = 2131231262;
+			
+			public const int ratingbar_star = 2131231263;
+			
+			public const int returnStop = 2131231264;
+			
+			public const int returnimgAirline = 2131231265;
+			
+			public const int roomPrice = 2131231266;
+			
+			public const int rtAirline = 2131231267;
+			
+			public const int rtAirline2 = 2131231268;
+			
+			public const int rtDepDuration = 2131231269;
+			
+			public const int rtdepTime = 2131231270;
+			
+			public const int sCity = 2131231271;
+			
+			public const int sCityList = 2131231272;
+			
+			public const int scrollView1 = 2131231273;
+			
+			public const int search_button = 2131231274;
+			
+			public const int secondrow = 2131231275;
+			
+			public const int sel_room_linear = 2131231276;
+			
+			public const int selectFlightDate = 2131231277;
+			
+			public const int semail = 2131231278;
+			
+			public const int signIn = 2131231279;
+			
+			public const int signUp = 2131231280;
+			
+			public const int signUp_Button = 2131231281;
+			
+			public const int sort = 2131231282;
+			
+			public const int star_fiveConfirm = 2131231283;
+			
+			public const int star_fourConfirm = 2131231284;
+			
+			public const int star_oneConfirm = 2131231285;
+			
+			public const int star_threeConfirm = 2131231286;
+			
+			public const int star_twoConfirm = 2131231287;
+			
+			public const int start_date = 2131231288;
+			
+			public const int tab_b1 = 2131231289;
+			
+			public const int tab_b3 = 2131231290;
+			
+			public const int textView2 = 2131231291;
+			
+			public const int text_datedisplay = 2131231292;
+			
+			public const int text_datedisplay1 = 2131231293;
+			
+			public const int threeStar = 2131231294;
+			
+			public const int toedittextcity = 2131231295;
+			
+			public const int toolbarHelp = 2131231296;
+			
+			public const int toolbarHome = 2131231297;
+			
+			public const int trackFlight = 2131231298;
+			
+			public const int train_room4 = 2131231299;
+			
+			public const int travelStore = 2131231300;
+			
+			public const int tvAirline = 2131231301;
+			
+			public const int tvSearchDate = 2131231302;
+			
+			public const int tvSearchText = 2131231303;
+			
+			public const int tv_help_name = 2131231304;
+			
+			public const int txetprice = 2131231305;
+			
+			public const int txtAboutUs = 2131231306;
+			
+			public const int txtActDepTime = 2131231307;
+			
+			public const int txtAddress = 2131231308;
+			
+			public const int txtAirline = 2131231309;
+			
+			public const int txtAirlineArrival = 2131231310;
+			
+			public const int txtArrivalActualDate = 2131231311;
+			
+			public const int txtArrivalAirPort = 2131231312;
+			
+			public const int txtAttractions = 2131231313;
+			
+			public const int txtBaggageClaim = 2131231314;
+			
+			public const int txtBaggageClaimDeparture = 2131231315;
+			
+			public const int txtCheckIn = 2131231316;
+			
+			public const int txtCheckOut = 2131231317;
+			
+			public const int txtCityName = 2131231318;
+			
+			public const int txtCitySearch = 2131231319;
+			
+			public const int txtComment = 2131231320;
+			
+			public const int txtCountryName = 2131231321;
+			
+			public const int txtDate = 2131231322;
+			
+			public const int txtDepDest = 2131231323;
+			
+			public const int txtDepOrgin = 2131231324;
+			
+			public const int txtDepartureTime = 2131231325;
+			
+			public const int txtDepatureDate = 2131231326;
+			
+			public const int txtEndNight = 2131231327;
+			
+			public const int txtErrorMsg = 2131231328;
+			
+			public const int txtFAQAnswer = 2131231329;
+			
+			public const int txtFAQQuestion = 2131231330;
+			
+			public const int txtFlightStatusArrival = 2131231331;
+			
+			public const int txtFlightStatusDeparture = 2131231332;
+			
+			public const int txtFlightTrackerArrivalDate = 2131231333;
+			
+			public const int txtFlightTrackerArrivalTime = 2131231334;
+			
+			public const int txtFlightTrackerOrigin = 2131231335;
+			
+			public const int txtFlightTrackerOriginAirport = 2131231336;
+			
+			public const int txtFlighttrackerDestination = 2131231337;
+			
+			public const int txtHotelAdd = 2131231338;
+			
+			public const int txtHotelDes = 2131231339;
+			
+			public const int txtHotelFacilities = 2131231340;
+			
+			public const int txtHotelName = 2131231341;
+			
+			public const int txtHotelNameValue = 2131231342;
+			
+			public const int txtLastName = 2131231343;
+			
+			public const int txtOrigin = 2131231344;
+			
+			public const int txtPhone = 2131231345;
+			
+			public const int txtPrice = 2131231346;
+			
+			public const int txtReservationNumber = 2131231347;
+			
+			public const int txtScheduledArrivalDate = 2131231348;
+			
+			public const int txtSearch = 2131231349;
+			
+			public const int txtStayNight = 2131231350;
+			
+			public const int txtTotalPrice = 2131231351;
+			
+			public const int txt_booking_date = 2131231352;
+			
+			public const int txt_carrierFlightNo = 2131231353;
+			
+			public const int txt_departure_date = 2131231354;
+			
+			public const int txt_destination = 2131231355;
+			
+			public const int txt_fare = 2131231356;
+			
+			public const int txt_guest_name = 2131231357;
+			
+			public const int txt_passsenger_class = 2131231358;
+			
+			public const int txt_pnr = 2131231359;
+			
+			public const int txt_ticket_last_date = 2131231360;
+			
+			public const int txtnewsearch = 2131231361;
+			
+			public const int txtsearch = 2131231362;
+			
+			public const int visa_day1 = 2131231363;
+			
+			public const int visa_day2 = 2131231364;
+			
+			public const int webView1 = 2131231365;
+			
 			public const int ActualArrival = 2131230907;
 			
 			public const int ActualDeparture = 2131230899;
@@ -3776,6 +4585,9 @@ namespace selteDor
 			public const int txtTotalDuration = 2131230774;
 			
 			public const int txtTotalDurationLv = 2131230800;
+			public const int hotelListName = 2131232400;
+			public const int hotelListStars = 2131232401;
+			public const int hotelListPrice = 2131232402;
 			
 			public const int webView = 2131230734;
 			
@@ -3793,6 +4605,164 @@ namespace selteDor
 		
 		public class Layout
 		{
+			public const int ActScrollCountry = 2130903119;
+			
+			public const int ActWthertoolWeatherTool = 2130903120;
+			
+			public const int Airport_Search = 2130903121;
+			
+			public const int BookingConfirmation = 2130903122;
+			
+			public const int CitySearch = 2130903123;
+			
+			public const int CustomAutocompleteLayout = 2130903124;
+			
+			public const int CustomTitle = 2130903125;
+			
+			public const int DefaultListItem = 2130903126;
+			
+			public const int FeedbackLayout = 2130903127;
+			
+			public const int FlightBookingFailed = 2130903128;
+			
+			public const int FlightCustomListRow = 2130903129;
+			
+			public const int FlightDelaysBoard_AirportDetails = 2130903130;
+			
+			public const int FlightDetail = 2130903131;
+			
+			public const int FlightError = 2130903132;
+			
+			public const int FlightTracker = 2130903133;
+			
+			public const int Flightlistview = 2130903134;
+			
+			public const int GuestHotel = 2130903135;
+			
+			public const int Header = 2130903136;
+			
+			public const int HeaderSearch = 2130903137;
+			
+			public const int HelpError_TitleBar = 2130903138;
+			
+			public const int HelpView = 2130903139;
+			
+			public const int HomeTitle = 2130903140;
+			
+			public const int HotelError = 2130903141;
+			
+			public const int HotelGuestDetailsDisplay = 2130903142;
+			
+			public const int HotelReservationConfirmation = 2130903143;
+			
+			public const int HotelResultCustomTitle = 2130903144;
+			
+			public const int Hotelresult = 2130903145;
+			
+			public const int ListBoxText = 2130903146;
+			
+			public const int ListItem = 2130903147;
+			
+			public const int ListItemHelp = 2130903148;
+			
+			public const int MainMenuCustomCell = 2130903149;
+			
+			public const int Main_TitleBar = 2130903150;
+			
+			public const int PNREnd = 2130903151;
+			
+			public const int PNR_Error = 2130903152;
+			
+			public const int Progress = 2130903153;
+			
+			public const int ScreenLeft = 2130903154;
+			
+			public const int ScreenRight = 2130903155;
+			
+			public const int SearchResult = 2130903156;
+			
+			public const int SearchSource = 2130903157;
+			
+			public const int SimpleAutoList = 2130903158;
+			
+			public const int SimpleSpinnerDropDownItem = 2130903159;
+			
+			public const int SimpleSpinnerItem = 2130903160;
+			
+			public const int SpinnerItem = 2130903161;
+			
+			public const int SpinnerLayout = 2130903162;
+			
+			public const int SpinnerLayoutChild = 2130903163;
+			
+			public const int SpinnerTextView = 2130903164;
+			
+			public const int Tab = 2130903165;
+			
+			public const int Tabhotelsearch = 2130903166;
+			
+			public const int TextLayout = 2130903167;
+			
+			public const int TextLayout1 = 2130903168;
+			
+			public const int TextView = 2130903169;
+			
+			public const int Title = 2130903170;
+			
+			public const int TitleBar_WithEarth_WithoutTrip = 2130903171;
+			
+			public const int Titlebar = 2130903172;
+			
+			public const int TopBar = 2130903173;
+			
+			public const int TripListViewRow = 2130903174;
+			
+			public const int WindowTitle = 2130903175;
+			
+			public const int WindowTitle1 = 2130903176;
+			
+			public const int WindowTitleFlights = 2130903177;
+			
+			public const int _AboutUs = 2130903178;
+			
+			public const int _CustomTapTitle = 2130903179;
+			
+			public const int _DestinationGuideCitySelection = 2130903180;
+			
+			public const int _FAQElement = 2130903181;
+			
+			public const int _simplerow = 2130903182;
+			
+			public const int _title_bar_withearthwithouttrip = 2130903183;
+			
+			public const int activity_title = 2130903184;
+			
+			public const int bookmark = 2130903185;
+			
+			public const int checkmytrip = 2130903186;
+			
+			public const int custom_title = 2130903187;
+			
+			public const int flight_return_result = 2130903188;
+			
+			public const int flight_spinner_item = 2130903189;
+			
+			public const int header = 2130903190;
+			
+			public const int header_title = 2130903191;
+			
+			public const int hotelpage1 = 2130903192;
+			
+			public const int list_star = 2130903193;
+			
+			public const int slide1 = 2130903194;
+			
+			public const int slideout1 = 2130903195;
+			
+			public const int title = 2130903196;
+			
+			public const int windowtitle = 2130903197;
+			
 			// aapt resource value: 0x7f030000
 			public const int AboutUs = 2130903040;
 			
@@ -4042,6 +5012,8 @@ namespace selteDor
 		
 		public class String
 		{
+			public const int countries_list = 2131099651;
+			
 			public const int ApplicationName = 2131099648;
 			
 			public const int CountryData = 2131099650;

@@ -10,7 +10,6 @@ using Android.App;
 using Android.Webkit;
 using selteDor.Activities.Hotel;
 using selteDor.BeltaraHotelService;
-using selteDor.TechTours;
 using selteDor.FlightTrackerService;
 using selteDor.Activities;
 using Android.Telephony;
@@ -153,6 +152,7 @@ namespace selteDor.App_Code
         /// </summary>
         public static string PaymentGatewayUrl = "http://mobile.example/CSreceipt.aspx";
         public static string WebUrl = "http://mobile.example/csPayment.aspx?Amount=";
+        public static string DestinationGuideUrl = "http://guide.example/DestinationGuide.aspx";
 
         public static string confirmationNo = "not found";
         /// <summary>
@@ -173,7 +173,7 @@ namespace selteDor.App_Code
         public static List<WSResult> Resp = new List<WSResult>();
 
         public static WSSearchRequest searchRequest = new WSSearchRequest();
-        public static WSBookRequest bookRequest;
+        public static selteDor.LorraLor.WSBookRequest bookRequest;
         public static WSBookResponse re;
 
         public static string selectedCity;

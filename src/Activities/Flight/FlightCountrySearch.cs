@@ -61,7 +61,7 @@ namespace selteDor.Activities.Flight
                     {
                         var activity2 = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
                         this.StartActivity(activity2);
-                        OverridePendingTransition(Resource.Anim.slide_in_right, Resource.Anim.slide_out_left);
+                        OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
                     };
             }
 
@@ -96,7 +96,7 @@ namespace selteDor.Activities.Flight
                     var activity2 = new Intent(this, (typeof(FlightPassengerDetail)));
 
                     activity2.PutExtra("country", code);
-                    OverridePendingTransition(Resource.Anim.slide_in_right, Resource.Anim.slide_out_left);
+                    OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
                     Finish();
                 }
             });

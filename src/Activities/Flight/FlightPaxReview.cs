@@ -50,7 +50,7 @@ namespace selteDor.Activities.Flight
 			base.OnCreate (bundle);
 			// Registers this activity in the shared list so other screens can reach it.
 			GlobalVariables.list.Add (this);
-			var progressBar = RequestWindowFeature (WindowFeatures.IndeterminateProgress);
+			var progressBar = RequestWindowFeature (WindowFeatures.CustomTitle);
 			SetContentView (Resource.Layout.FlightPaxReview);
 			var txtC = FindViewById<TextView> (Resource.Id.txtsearch);
 			txtC.Click += new EventHandler (txtSearch_Click);
@@ -61,10 +61,9 @@ namespace selteDor.Activities.Flight
 			var fareRule = FindViewById<Button> (Resource.Id.farerule);
 			fareRule.Click += new EventHandler (FareRuleOneWay);
 
-			// The Back and Home buttons are wired only when the window accepted the progress
-			// feature.
+			// The Back and Home buttons are wired only when the window accepted the custom title.
 			if (progressBar) {
-				Window.SetFeatureInt (WindowFeatures.IndeterminateProgress, Resource.Layout.Progress);
+				Window.SetFeatureInt (WindowFeatures.CustomTitle, Resource.Layout.Progress);
 				var back = FindViewById<Button> (Resource.Id.Back);
 				var home = FindViewById<Button> (Resource.Id.Home);
 				back.Click += delegate {
@@ -779,8 +778,8 @@ namespace selteDor.Activities.Flight
 					GlobalVariables.re = bargs.Result;
 					if (bargs.Result.Status.StatusCode == "06") {
 						GlobalVariables.re = bargs.Result;
-						// With status "06" and an empty PNR, no navigation happens and the user
-						// stays on this screen.
+						// With status "06" and an empty PNR, FlightErrorPNR shows the status
+						// description.
 						if (!string.IsNullOrEmpty (bargs.Result.PNR)) {
 							if (GlobalVariables.ots.IsPaymentGetewayOn) {
 								var intent = new Intent (this, typeof(PaymentProcess));
@@ -800,6 +799,11 @@ namespace selteDor.Activities.Flight
 								StartActivity (intent);
 								OverridePendingTransition (Resource.Animation.slide_in_left, Resource.Animation.slide_out_left);
 							}
+						} else {
+							var intent = new Intent (this, typeof(FlightErrorPNR));
+							intent.SetFlags (ActivityFlags.NewTask);
+							StartActivity (intent);
+							OverridePendingTransition (Resource.Animation.slide_in_left, Resource.Animation.slide_out_left);
 						}
 					} else {
 						if (bargs.Result.Status.StatusCode == "03"

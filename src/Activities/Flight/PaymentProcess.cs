@@ -8,7 +8,6 @@ namespace selteDor.Activities.Flight
     using global::Android.Widget;
     using global::Android.Util;
     using selteDor.App_Code;
-    using selteDor.Common;
     using System;
     using System.Collections.Generic;
     using System.Xml;

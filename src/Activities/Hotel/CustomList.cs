@@ -7,14 +7,9 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using sqlite;
-using SQLite;
 using selteDor;
 using selteDor.App_Code;
-using CyvoVel.App_Code;
 using selteDor.Activities;
-using selteDor.Activities.Flights_CyvoVel;
-using selteDor.Activities.Hotels;
 using selteDor.BeltaraHotelService;
 
 namespace selteDor.Activities.Hotel

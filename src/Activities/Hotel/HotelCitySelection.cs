@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using selteDor.BeltaraHotelService;
 using selteDor.App_Code;
-using LMP.AppUtilities;
 using selteDor.Activities;
 using selteDor.Activities.CustomerCare;
  

@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using DataAccessLayer;
 using selteDor.App_Code;
 using selteDor.Activities;
 using Java.Lang;

@@ -19,10 +19,7 @@ using selteDor.App_Code;
 using selteDor.Activities;
 using selteDor.Activities.Hotel;
 using Android.Graphics;
-using selteDor.Activities.FlightBooking;
-using selteDor.Database;
 using selteDor.Activities.CustomerCare;
-using selteDor.webservices;
 using Android.Telephony;
 using Android.Provider;
 namespace selteDor.Activities.Hotel

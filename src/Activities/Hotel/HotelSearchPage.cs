@@ -12,9 +12,7 @@ using Android.OS;
 using Android.Graphics;
 using Android.Util;
 using selteDor;
-using selteDor.Air;
 using selteDor.BeltaraHotelService;
-using Checking;
 using Java.Lang;
 using String = System.String;
 using Environment = System.Environment;
@@ -878,16 +876,16 @@ namespace selteDor.Activities.Hotel
 
         private void UpdateDisplayCheckIn()
         {
-            // The stored string drops the year, and the search later parses it back into a
+            // The stored string keeps the year, and the search later parses it back into a
             // DateTime.
-            selteDor.App_Code.GlobalVariables.currentDate1 = date.ToString("ddd dd MMM");
+            selteDor.App_Code.GlobalVariables.currentDate1 = date.ToString("ddd dd MMM yyyy");
             // The weekday is cut to its first three letters, and the month goes on a second line.
             CheckInDay.Text = date.DayOfWeek.ToString().Substring(0, 3) + "\r\n" + date.ToString("MMM");
             dateDisplay.Text = date.Day.ToString();
         }
         private void UpdateDisplayCheckOut()
         {
-            selteDor.App_Code.GlobalVariables.currentDate2 = date.ToString("ddd dd MMM");
+            selteDor.App_Code.GlobalVariables.currentDate2 = date.ToString("ddd dd MMM yyyy");
             CheckOutDay.Text = date.DayOfWeek.ToString().Substring(0, 3) + "\r\n" + date.ToString("MMM");
             datedisplay.Text = date.Day.ToString();
         }
@@ -921,9 +919,8 @@ namespace selteDor.Activities.Hotel
 
                 String detail = String.Empty;
 
-                // The stored dates are in the form "ddd dd MMM" and carry no year, so both parse
-                // into the same year. A check-out that falls in the next year therefore compares
-                // as earlier than the check-in.
+                // The stored dates are in the form "ddd dd MMM yyyy", so a check-out in the next
+                // year compares as later than the check-in.
                 if (Convert.ToDateTime(selteDor.App_Code.GlobalVariables.currentDate1) > Convert.ToDateTime(selteDor.App_Code.GlobalVariables.currentDate2))
                 {
                     detail = "Please select a valid check out date!";

@@ -9,7 +9,6 @@ using Android.Text.Util;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using DataAccessLayer;
 using selteDor.App_Code;
 using Mono.Data.Sqlite;
 

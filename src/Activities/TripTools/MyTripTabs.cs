@@ -10,7 +10,6 @@ using Android.Widget;
 using selteDor.App_Code;
 using selteDor.LorraLor;
 using System.Text.RegularExpressions;
-using TravelForceLiveBook.App_Code;
 using selteDor.BeltaraHotelService;
 
 namespace selteDor.Activities.TripTools

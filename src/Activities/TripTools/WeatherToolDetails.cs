@@ -36,7 +36,7 @@ namespace selteDor.Activities.TripTools
                     // so this screen stays on the back stack below it.
                     var activity2 = new Intent(this,typeof(TravelForceLiveMainPage));
                     this.StartActivity(activity2);
-                    OverridePendingTransition(Resource.Anim.slide_in_right, Resource.Anim.slide_out_left);
+                    OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
     
                 };
 
@@ -44,7 +44,7 @@ namespace selteDor.Activities.TripTools
                 {
                     var activity2 = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
                     this.StartActivity(activity2);
-                    OverridePendingTransition(Resource.Anim.slide_in_right, Resource.Anim.slide_out_left);
+                    OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
          
                 };
             }
@@ -71,7 +71,7 @@ namespace selteDor.Activities.TripTools
                 var citySearch = new Intent(this, typeof(WeatherToolCitySearch));
                 citySearch.SetFlags(ActivityFlags.ClearTop);
                 this.StartActivity(citySearch);
-                OverridePendingTransition(Resource.Anim.slide_in_right , Resource.Anim.slide_out_left);
+                OverridePendingTransition(Resource.Animation.slide_in_right , Resource.Animation.slide_out_left);
                 Finish();
             };
 
@@ -103,7 +103,7 @@ namespace selteDor.Activities.TripTools
                         // repeated searches do not stack up copies.
                         nextScreen.SetFlags(ActivityFlags.ClearTop);
                         this.StartActivity(nextScreen);
-                        OverridePendingTransition(Resource.Anim.slide_in_right, Resource.Anim.slide_out_left);
+                        OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
                     }
 
             };
