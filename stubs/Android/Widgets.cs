@@ -13,6 +13,8 @@ using Android.Text;
 using Android.Util;
 using Android.Views;
 
+#pragma warning disable CS0067 // events the app subscribes to that the phone never has cause to raise
+
 namespace Android.Widget
 {
     public enum Orientation { Horizontal = 0, Vertical = 1 }
@@ -245,7 +247,7 @@ namespace Android.Widget
             if (name == "src") Drawable = new Drawable { ResourceId = AppResources.Drawable(value), XmlName = value.Substring(value.IndexOf('/') + 1) };
             else base.ApplyAttribute(name, value);
         }
-        internal override string Describe() => (Drawable?.Describe() ?? "(no image)") + (Enabled ? "" : " (disabled)");
+        internal override string Describe() => ((Drawable ?? Background)?.Describe() ?? "(no image)") + (Enabled ? "" : " (disabled)");
     }
 
     public class ImageButton : ImageView
@@ -500,12 +502,12 @@ namespace Android.Widget
         public override int Count => Items.Count;
         public override Java.Lang.Object GetItem(int position) => Java.Lang.Object.Wrap(Items[position]);
         public override long GetItemId(int position) => position;
-        void Changed() { if (NotifyOnChange) NotifyDataSetChanged(); }
-        public void Add(Java.Lang.Object item) { Items.Add(Java.Lang.Object.Unwrap(item)); Changed(); }
-        public void Insert(Java.Lang.Object item, int index) { Items.Insert(index, Java.Lang.Object.Unwrap(item)); Changed(); }
-        public void Remove(Java.Lang.Object item) { Items.Remove(Java.Lang.Object.Unwrap(item)); Changed(); }
+        void ItemsChanged() { if (NotifyOnChange) NotifyDataSetChanged(); }
+        public void Add(Java.Lang.Object item) { Items.Add(Java.Lang.Object.Unwrap(item)); ItemsChanged(); }
+        public void Insert(Java.Lang.Object item, int index) { Items.Insert(index, Java.Lang.Object.Unwrap(item)); ItemsChanged(); }
+        public void Remove(Java.Lang.Object item) { Items.Remove(Java.Lang.Object.Unwrap(item)); ItemsChanged(); }
         public int GetPosition(Java.Lang.Object item) => Items.IndexOf(Java.Lang.Object.Unwrap(item));
-        public void Clear() { Items.Clear(); Changed(); }
+        public void Clear() { Items.Clear(); ItemsChanged(); }
         public override View GetView(int position, View convertView, ViewGroup parent) => Row(position, convertView, parent, resource);
         public override View GetDropDownView(int position, View convertView, ViewGroup parent) => Row(position, convertView, parent, dropDownResource);
         View Row(int position, View convertView, ViewGroup parent, int layout)
