@@ -8,7 +8,8 @@
 // Airport names come from the booking server's airports (data/flightsearch_airports.txt).
 // Every flight runs daily. A request gets the flights of the days its date range touches that match its
 // airline and number, departure airport, arrival airport and departure or arrival time window. Status
-// and actual gate times follow the server's clock; no matching flight → no FlightHistory.
+// and actual gate times follow the server's clock; flights come in departure order, and no matching
+// flight gives no FlightHistory.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -70,7 +71,7 @@ namespace AppServer
                     found.Add(Record(f, dep, arr, airlines, airports));
                 }
             Print("FlightHistoryGetRecords " + (airline + " " + number).Trim() + " " + origin + "-" + destination + " " + from + " .. " + to + ": " + found.Count + " flight(s)");
-            return new FT.FlightHistoryGetRecordsResponse { FlightHistory = found.Count > 0 ? found.ToArray() : null };
+            return new FT.FlightHistoryGetRecordsResponse { FlightHistory = found.Count > 0 ? found.OrderBy(h => h.DepartureDate).ToArray() : null };
         }
 
         static FT.FlightHistoryGetRecordsResponse Failure(string code, string message) =>
