@@ -10,15 +10,17 @@
 //   <percent> of the stay (the first rule the booking meets), e.g. "7:0;2:50;0:100".
 // data/hotelsearch_rooms.txt   hotelCode|roomTypeCode|roomTypeName|ratePlanCode|nightlyRate|extraAdultPerNight|childPerNight|maxGuests|amenities
 //   the nightly rate is for one room with up to two adults; each further adult and each child adds its charge
-//   a night. A room type is offered when the guests of every requested room fit (adults + children <= maxGuests).
+//   a night. A room type is offered for a room when its guests fit (adults + children <= maxGuests); a hotel is
+//   found when every requested room has an offer.
 //
 // One room's price for the stay: TotalRoomRate = nights x (rate + extra adults x extraAdult + children x child),
 // TotalRoomTax = taxPercent of it, one WSDayRate a night; AgentRoe 1, the other charges 0, the hotel's currency.
-// GTA, HotelsPro and TBOHotel answer one RoomDetails entry per room type and rate plan for all the rooms
-// (NoOfUnits = rooms, SequenceNo "", the rates those of one room, averaged over the rooms); Tourico answers one
-// entry per room type and rate plan for each requested room (SequenceNo "1".."4", NoOfUnits 1, the rates of
-// that room's guests). Entries are cheapest first (per room for Tourico). Index is 1-based. Each search is kept
-// for the run in Sessions under its SessionId, with the request, the results and the hotel of each Index.
+// GTA, HotelsPro and TBOHotel answer one RoomDetails entry per room type and rate plan that fits all the
+// rooms, for all of them (NoOfUnits = rooms, SequenceNo "", the rates those of one room, averaged over the
+// rooms); Tourico answers one entry per room type and rate plan for each requested room it fits (SequenceNo
+// "1".."4", NoOfUnits 1, the rates of that room's guests). Entries are cheapest first (per room for Tourico).
+// Index is 1-based. Each search is kept for the run in Sessions under its SessionId, with the request, the
+// results and the hotel of each Index.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -189,8 +191,9 @@ namespace AppServer
             if (h.Source != HotelBookingSource.Tourico)
                 return fit.Select(t => Offer(t, "", r.NoOfRooms, Math.Round(r.RoomGuest.Sum(t.Nightly) / r.NoOfRooms, 2)))
                           .OrderBy(d => d.RoomRate.TotalRoomRate).ToArray();
-            return r.RoomGuest.SelectMany((g, k) => fit.Select(t => Offer(t, (k + 1).ToString(), 1, t.Nightly(g)))
-                                                       .OrderBy(d => d.RoomRate.TotalRoomRate)).ToArray();
+            var perRoom = r.RoomGuest.Select((g, k) => h.Rooms.Where(t => t.Fits(g)).Select(t => Offer(t, (k + 1).ToString(), 1, t.Nightly(g)))
+                                                       .OrderBy(d => d.RoomRate.TotalRoomRate).ToList()).ToList();
+            return perRoom.Any(l => l.Count == 0) ? new WSHotelRoomsDetails[0] : perRoom.SelectMany(l => l).ToArray();
         }
 
         public WSGetHotelDetailResponse GetHotelDetails(WSGetHotelDetailRequest hotelDetailRequest, AuthenticationData auth)

@@ -126,11 +126,8 @@ namespace selteDor.Activities.Hotel
             var Guest_Details = GlobalVariables.Response.Result[GlobalVariables.Selected_Hotel_Index - 1].RoomGuestDetails;
 
             Decimal total;
-            // The price is built from the first room only. Its per-room charges, less the
-            // discount, are converted by AgentRoe and multiplied by the room count, and then
-            // AgentMarkUp and WlCharge are added once, unconverted. For example, (100 + 10 + 5 + 0
-            // - 15) * 2 * 3 + 20 + 5 = 625.
-            total = ((Details[0].RoomRate.TotalRoomRate + Details[0].RoomRate.TotalRoomTax + Details[0].RoomRate.ServiceTax + Details[0].RoomRate.OtherCharges - Details[0].RoomRate.DisCount) * Details[0].RoomRate.AgentRoe * GlobalVariables.hReq.NoOfRooms) + Details[0].RoomRate.AgentMarkUp + Details[0].RoomRate.WlCharge;
+            // The price is the one the result list computed for this hotel, over all the rooms.
+            total = GlobalVariables.selected_item.Price;
             // "N2" gives two decimals with group separators from the current culture. The currency
             // code is shown on the next line.
             txtPrice.Text = total.ToString("N2") + "\r\n" + Details[0].RoomRate.AgentCurrency;
