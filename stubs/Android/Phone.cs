@@ -313,7 +313,8 @@ namespace Android.App
             var d = OpenDialog;
             if (d != null) roots.Add(d.Window.Decor);
             if (Top != null) roots.Add(Top.Window.Decor);
-            return roots.Select(r => Walk(r, true).FirstOrDefault(v => Named(v, idName))).FirstOrDefault(v => v != null);
+            // An exact id wins over one that differs only in case (CityList / citylist on one screen).
+            return roots.Select(r => Walk(r, true).FirstOrDefault(v => v.IdName == idName) ?? Walk(r, true).FirstOrDefault(v => Named(v, idName))).FirstOrDefault(v => v != null);
         }
         static bool Named(View v, string name) => v.IdName == name || v.IdName != null && string.Equals(v.IdName, name, StringComparison.OrdinalIgnoreCase);
         bool IsShown(View v)
@@ -467,6 +468,8 @@ namespace Android.App
         string Render()
         {
             handles.Clear();
+            // Views the app numbered alike (several text fields with Id 100) get their own handles.
+            sharedIds = new HashSet<string>(Roots().SelectMany(r => Walk(r, true)).Select(v => v.IdName).Where(n => n != null && n.StartsWith("#")).GroupBy(n => n).Where(g => g.Count() > 1).Select(g => g.Key));
             var sb = new StringBuilder();
             var top = Top;
             if (top == null) sb.AppendLine(killed ? "== (the app's process was killed) ==" : "== (home screen: the app is closed) ==");
@@ -499,11 +502,12 @@ namespace Android.App
             return sb.ToString();
         }
 
+        HashSet<string> sharedIds = new HashSet<string>();
         string Handle(View v)
         {
             var name = v.IdName;
-            if (name != null) return name;
-            if (!v.Interactive) return "-";
+            if (name != null && !sharedIds.Contains(name)) return name;
+            if (!v.Interactive) return name ?? "-";
             name = "~" + (handles.Count + 1);
             handles[name] = v;
             return name;

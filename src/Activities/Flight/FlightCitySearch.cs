@@ -157,9 +157,8 @@ namespace selteDor.Activities.Flight
 
             RunOnUiThread(() =>
             {
-                // An empty reply leaves the previous list on screen. cityList still changes, so
-                // taps are checked against the new array.
-                if (cityList.Length > 0)
+                // Every reply replaces the list, an empty one too, so no row of an earlier reply
+                // stays on screen to be tapped.
                 {
                     var CityListView = FindViewById<ListView>(Resource.Id.CityList);
                     var dAdapter = new ArrayAdapter<string>(this, Resource.Layout.DefaultListItem, cityList);

@@ -228,8 +228,7 @@ namespace selteDor.Activities.Flight
             lblCabin.Text = GlobalVariables.searchRequest.CabinClass.ToString();
 
             TextView lblDepartureTime = _dummyDetails.FindViewById(Resource.Id.depTime) as TextView;
-            // Hour and Minute are not zero-padded, so 9:05 shows as "9:5Hrs".
-            lblDepartureTime.Text = Segment.DepTIme.Hour + ":" + Segment.DepTIme.Minute + "Hrs";
+            lblDepartureTime.Text = Segment.DepTIme.ToString("HH:mm") + "Hrs";
 
             TextView lbltotalDuration = _dummyDetails.FindViewById(Resource.Id.lblTotalDuration) as TextView;
             lbltotalDuration.Text = searchResponse[position].ObDuration.ToString();
@@ -328,7 +327,7 @@ namespace selteDor.Activities.Flight
 
             TextView returnDepTime = _dummyDetails.FindViewById(Resource.Id.rtdepTime) as TextView;
 
-            returnDepTime.Text = returnSegment.DepTIme.Hour + ":" + returnSegment.DepTIme.Minute + "Hrs";
+            returnDepTime.Text = returnSegment.DepTIme.ToString("HH:mm") + "Hrs";
 
             TextView txtReturnDuration = _dummyDetails.FindViewById(Resource.Id.rtDepDuration) as TextView;
             txtReturnDuration.Text = searchResponse[position].IbDuration.ToString();

@@ -215,8 +215,8 @@ namespace selteDor.Activities.Flight
                // Both labels start from the same date, so the return date initially equals the
                // departure date.
                UpdateDisplayCheckIn();
+               dateReturn = date;
                UpdateDisplayCheckOut();
-               dateReturn = DateTime.Today;
 
                //Call Search Button
                Button btnCall = FindViewById<Button>(Resource.Id.btnCall);
@@ -261,13 +261,13 @@ namespace selteDor.Activities.Flight
         }
         private void UpdateDisplayCheckOut()
         {
-            GlobalVariables.currentDate2 = date.ToString("ddd dd MMM yyyy");
-            CheckOutDay.Text =date.DayOfWeek.ToString().Substring(0, 3)+"\r\n"+ date.ToString("MMM");
-            datedisplay.Text = date.Day.ToString();
+            GlobalVariables.currentDate2 = dateReturn.ToString("ddd dd MMM yyyy");
+            CheckOutDay.Text =dateReturn.DayOfWeek.ToString().Substring(0, 3)+"\r\n"+ dateReturn.ToString("MMM");
+            datedisplay.Text = dateReturn.Day.ToString();
         }
        /// <summary>
-       /// Both pickers write the one date field. The search reads the stored strings rather than
-       /// this field, so picking a return date does not change the departure.
+       /// Each picker writes its own date field (departure: date, return: dateReturn) and the
+       /// string the search reads.
        /// </summary>
        private void OnDateSet(object sender, DatePickerDialog.DateSetEventArgs e)
         {
@@ -276,7 +276,7 @@ namespace selteDor.Activities.Flight
         }
        private void OnDateSet2(object sender, DatePickerDialog.DateSetEventArgs e)
        {
-           date = e.Date;
+           dateReturn = e.Date;
            UpdateDisplayCheckOut();
        }
        
