@@ -382,10 +382,10 @@ namespace selteDor.Activities.Hotel
                     int[] selected_room_array = new int[App_Code.GlobalVariables.hReq.NoOfRooms];
                     Slec_Room.Text = "Select Any One Room Combination";
 
-                    // The list gets ten entries, and all of them reference the one shared array.
-                    // That count becomes number_of_combinations, which btn_click uses as its loop
-                    // bound over the cards.
-                    for (int i = 0; i < 10; i++)
+                    // The list gets one entry per room option (the same option in every room), and
+                    // all of them reference the one shared array. That count becomes
+                    // number_of_combinations, which btn_click uses as its loop bound over the cards.
+                    for (int i = 0; i < items_count; i++)
                     {
                         Sequence.Add(selected_room_array);
                     }
@@ -396,10 +396,10 @@ namespace selteDor.Activities.Hotel
                     LinearLayout insertPointmulti = FindViewById<LinearLayout>(Resource.Id.sel_room_linear);
                     for (int seq = 0; seq < combination_count; seq++)
                     {
-                        // Each Details entry is added NoOfRooms times in a row. With 3 entries and
-                        // 2 rooms the set holds 6 items: A, A, B, B, C, C.
+                        // Card seq's Details entry is added NoOfRooms times: with 2 rooms card 1
+                        // holds B, B.
                         Combination_Set = new List<WSHotelRoomsDetails>();
-                        for (int state = 0; state < items_count; state++)
+                        int state = seq;
                         {
                             for (int temp = 0; temp < App_Code.GlobalVariables.hReq.NoOfRooms; temp++)
                             {
@@ -459,7 +459,7 @@ namespace selteDor.Activities.Hotel
 
                     for (int rooms = 0; rooms < Combination_Set.Count; rooms++)
                     {
-                        App_Code.GlobalVariables.RoomDetails[rooms] = Combination_Set[rooms];
+                        if (seq == 0) App_Code.GlobalVariables.RoomDetails[rooms] = Combination_Set[rooms];
 
                         TableRow tr = new TableRow(this);
 
@@ -729,9 +729,8 @@ namespace selteDor.Activities.Hotel
                             text1.SetTypeface(Android.Graphics.Typeface.SansSerif, TypefaceStyle.Bold);
                             
 
-                            // A single space is added on each side of the name.
-                            // Othersrc_Multiroom_ClXpolicy_btn_click cuts one character from each
-                            // end before matching.
+                            // Two spaces go before the name and one after.
+                            // Othersrc_Multiroom_ClXpolicy_btn_click trims them before matching.
                             text.Text = "  " + sequence[g][i].RoomTypeName + " ";
                            
                             text1.Text = sequence[g][i].RoomRate.AgentCurrency + " \r\n" + ((sequence[g][i].RoomRate.TotalRoomRate + sequence[g][i].RoomRate.TotalRoomTax + sequence[g][i].RoomRate.ServiceTax + sequence[g][i].RoomRate.OtherCharges + sequence[g][i].RoomRate.ExtraGuestCharges - sequence[g][i].RoomRate.DisCount) * sequence[g][i].RoomRate.AgentRoe + sequence[g][i].RoomRate.AgentMarkUp + sequence[g][i].RoomRate.WlCharge).ToString("N2");
@@ -817,10 +816,10 @@ namespace selteDor.Activities.Hotel
 
                 if (k == row_source)
                 {
-                    // The amount subtracted is the one on row 0 of the tapped table, not the row
-                    // that was previously checked. For example, with a total of 255.00, row 0 at
-                    // 90.00 and the tapped row at 110.00, the new total is 275.00.
-                    var abc = parent1.GetChildAt(0) as TableRow;
+                    // The amount subtracted is the one on the row chosen before in this room (row 0
+                    // by default). For example, with a total of 255.00, that row at 90.00 and the
+                    // tapped row at 110.00, the new total is 275.00.
+                    var abc = parent1.GetChildAt(sequence[No_of_Rooms / 2].IndexOf(App_Code.GlobalVariables.RoomDetails[No_of_Rooms / 2])) as TableRow;
                     var prev_rmprice = abc.GetChildAt(2) as TextView;
                     string[] strprev = prev_rmprice.Text.Split('\n');
 
@@ -842,11 +841,11 @@ namespace selteDor.Activities.Hotel
                     Price.Text = App_Code.GlobalVariables.DisplayPrice;
 
 
-                    // The offset maps a list index back to a room slot. In a two-room search,
-                    // index 2 minus (2 - 1) gives slot 1.
+                    // Tables sit at even list indexes, so half the index is the room slot: index 2
+                    // gives slot 1, index 4 slot 2.
                     if (No_of_Rooms > 0)
                     {
-                        App_Code.GlobalVariables.RoomDetails[No_of_Rooms - (App_Code.GlobalVariables.hReq.NoOfRooms - 1)] = sequence[No_of_Rooms - (App_Code.GlobalVariables.hReq.NoOfRooms - 1)][row_source];
+                        App_Code.GlobalVariables.RoomDetails[No_of_Rooms / 2] = sequence[No_of_Rooms / 2][row_source];
                     }
                     else if (No_of_Rooms == 0)
                     {
@@ -929,10 +928,10 @@ namespace selteDor.Activities.Hotel
                     App_Code.GlobalVariables.DisplayPrice = display[length - 2] + "\r\n" + display_price.ToString("N2");
 
                     Price.Text = App_Code.GlobalVariables.DisplayPrice;
-                    // The list built here starts empty, so the copy loop below changes no room
-                    // slots.
+                    // Card index is Details entry index taken for every room; the loop below
+                    // copies it into each room slot.
                     var sss = Sequence[index];
-                    List<WSHotelRoomsDetails> Sel_room_details_two = new List<WSHotelRoomsDetails>();
+                    List<WSHotelRoomsDetails> Sel_room_details_two = Enumerable.Repeat(Details[index], App_Code.GlobalVariables.hReq.NoOfRooms).ToList();
 
                     for (int count = 0; count < Sel_room_details_two.Count; count++)
                     {
@@ -995,7 +994,7 @@ namespace selteDor.Activities.Hotel
         }
 
         /// <summary>
-        /// Looks up the room type and rate plan for the tapped card by matching its displayed name,
+        /// Looks up the room type and rate plan for the tapped card by its position in the list,
         /// then requests the cancellation policy asynchronously.
         /// </summary>
         public void ClXPolicy_Click(Object sender, EventArgs arg)
@@ -1025,11 +1024,11 @@ namespace selteDor.Activities.Hotel
 
             WSHotelRoomsDetails[] details = App_Code.GlobalVariables.Response.Result[App_Code.GlobalVariables.Selected_Hotel_Index - 1].RoomDetails;
 
-            // If several rooms share a name, the last match wins. If none match, both codes stay
-            // null and are sent as null.
+            // Cards are added in details order, so the card's position picks its entry, also when
+            // several rooms share a name.
             for (int i = 0; i < details.Length; i++)
             {
-                if (details[i].RoomTypeName == txt)
+                if (i == selectedRoomIndex)
                 {
                     AccRoomTypeCode = details[i].RoomTypeCode;
                     AccRatePlanCode = details[i].RatePlanCode;
@@ -1083,8 +1082,8 @@ namespace selteDor.Activities.Hotel
 
             int length = temp_txt.Text.Length;
 
-            // Drops only the first and last character of the name text.
-            String txt = temp_txt.Text.Substring(1, length - 2);
+            // Drops the spaces padding the name text.
+            String txt = temp_txt.Text.Trim();
 
             WSHotelRoomsDetails[] details = App_Code.GlobalVariables.Response.Result[App_Code.GlobalVariables.Selected_Hotel_Index - 1].RoomDetails;
 
