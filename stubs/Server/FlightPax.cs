@@ -6,7 +6,7 @@
 //   data/flightpax_farerules.txt   airline code|fare class (Y, C, F)|rules, lines joined by <br/>
 //   data/flightpax_inventory.txt   airline code|flight number|seats left on each departure|
 //                                  live adult base fare (empty = as in the schedule)|PNR ("request" = the
-//                                  airline confirms later)   flights not listed: 9 seats, schedule fare, PNR at once
+//                                  airline confirms later)   flights not listed: 60 seats, schedule fare, PNR at once
 // Book answers, in this order: "02" a passenger name that is not letters only; "03" a flight that no
 // longer operates or has fewer seats left than the adults and children; "04" a fare that differs from
 // the live price (schedule fare, or the inventory's live fare, priced as Search prices); "05" a
@@ -35,7 +35,7 @@ namespace AppServer
         public WSGetBookingResponse FindBooking(string idOrPnr) =>
             Bookings.Values.FirstOrDefault(b => b.BookingId == idOrPnr || !string.IsNullOrEmpty(b.PNR) && string.Equals(b.PNR, idOrPnr?.Trim(), StringComparison.OrdinalIgnoreCase));
 
-        class Inventory { public int Seats = 9; public decimal? Fare; public bool OnRequest; }
+        class Inventory { public int Seats = 60; public decimal? Fare; public bool OnRequest; }
 
         Inventory InventoryOf(string airline, string number)
         {

@@ -519,7 +519,7 @@ namespace selteDor.Activities.Flight
                 lin.AddView(l1, new TableLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent));
 
                 // Only adult rows use an AutoCompleteTextView and this handler. The field last
-                // typed into becomes FirstName, which autofill and SaveData read.
+                // typed into becomes FirstName, which autofill reads.
                 FirstName.TextChanged += new EventHandler<Android.Text.TextChangedEventArgs>(firstname_textchanged);
 
                 TableLayout tl = new TableLayout(this);
@@ -1236,9 +1236,9 @@ namespace selteDor.Activities.Flight
                 string arr = target.Destination.CityName;
                 sumDepAirport =  dep + "-" + arr;
                 depAirlines = target.Airline.AirlineName + "-" + target.Airline.AirlineCode + target.FlightNumber;
-                string sumDepString = target.Origin.CityCode + "-" + target.DepTIme.Day.ToString() + "/" + target.DepTIme.Month.ToString() + "/" + target.DepTIme.Year.ToString() + "||" + target.DepTIme.Hour.ToString()+ ":" + target.DepTIme.Minute.ToString();
+                string sumDepString = target.Origin.CityCode + "-" + target.DepTIme.Day.ToString() + "/" + target.DepTIme.Month.ToString() + "/" + target.DepTIme.Year.ToString() + "||" + target.DepTIme.ToString("HH:mm");
                 string sumDurationString = "Duration : " + result.IbDuration.ToString();
-                string sumArrString = target.Destination.CityCode+ "-" + target.ArrTime.Day.ToString() + "/" + target.ArrTime.Month.ToString() + "/" + target.ArrTime.Year.ToString() + "||" + target.ArrTime.Hour.ToString()+ ":" + target.ArrTime.Minute.ToString();
+                string sumArrString = target.Destination.CityCode+ "-" + target.ArrTime.Day.ToString() + "/" + target.ArrTime.Month.ToString() + "/" + target.ArrTime.Year.ToString() + "||" + target.ArrTime.ToString("HH:mm");
                 GlobalVariables.ReturnStopDetails = GlobalVariables.ReturnStopDetails+ sumDepAirport;
                 GlobalVariables.ReturnStopDetails = GlobalVariables.ReturnStopDetails + "\n.................................";
                 GlobalVariables.ReturnStopDetails = GlobalVariables.ReturnStopDetails + "\n" + depAirlines + "\n" + sumDepString + "\n" + sumArrString + "\n" + sumDurationString;
@@ -1273,6 +1273,7 @@ namespace selteDor.Activities.Flight
             isValidDateError = false;
             isDOBFormatError = false;
             isDOBfuturedate = false;
+            isDOBadulterror = false;
 
             isMobileValid = true;
             bool address = true, passportnumber = true, country = true;
@@ -1405,11 +1406,9 @@ namespace selteDor.Activities.Flight
                     }
                     else
                     {
-                        // A passport number must have at least 10 characters after trimming. The
-                        // flag is reassigned for each passenger in turn.
-                        if (PassportNo[i].Text.Trim().Length >= 10)
-                            passportnumber = true;
-                        else
+                        // A passport number must have at least 10 characters after trimming. Any
+                        // passenger's short number clears the flag.
+                        if (PassportNo[i].Text.Trim().Length < 10)
                             passportnumber = false;
                     }
 
@@ -1892,7 +1891,7 @@ namespace selteDor.Activities.Flight
         /// Checks a date of birth typed as d/m/yyyy against the age band for the passenger type and
         /// returns true when it passes. Failures also set the matching error flag (infant, child,
         /// adult, format or other) that Validate reads to choose a dialog. The flags are only ever
-        /// set here, never cleared, so Validate resets most of them before each pass.
+        /// set here, never cleared, so Validate resets them before each pass.
         /// </summary>
         public bool checkDOB(string dob, PassengerType paxType)
         {
@@ -2452,7 +2451,7 @@ namespace selteDor.Activities.Flight
                 // email creates a separate row.
                 string count = "SELECT COUNT(*) FROM PaxDetails where Fname= @countFname and EmailId= @countEmailId ";               
                 SqliteCommand cmd1 = new SqliteCommand(count, conn);
-                cmd1.Parameters.Add(new SqliteParameter("@countFname", FirstName.Text));
+                cmd1.Parameters.Add(new SqliteParameter("@countFname", FNameArray[0].Text));
                 cmd1.Parameters.Add(new SqliteParameter("@countEmailId", EmailId.Text));
                 conn.Open();
                 int paxCount = Convert.ToInt32(cmd1.ExecuteScalar());
@@ -2530,7 +2529,7 @@ namespace selteDor.Activities.Flight
                 }
                 else
                 {
-                    cmd.Parameters.Add(new SqliteParameter("@keyFname", FirstName.Text));
+                    cmd.Parameters.Add(new SqliteParameter("@keyFname", FNameArray[0].Text));
                     cmd.Parameters.Add(new SqliteParameter("@keyEmailId", EmailId.Text));
                     _stringQuery = "update PaxDetails set Title =@Title ,Lname= @Lname, MobileNo=@MobileNo, PaxType= @PaxType, PassportExp=@passportExp, DOB=@DOB, PassportNo=@passportNo, PassportExp=@passportExp, CountryCode=@CountryCode, Address=@address where FName=@keyFname and EmailId=@keyEmailId";
                     cmd.CommandText = _stringQuery;
@@ -2581,8 +2580,8 @@ namespace selteDor.Activities.Flight
         protected void loadPaxAutoData()
         {
             string resultCCNum = string.Empty;
-            // Row i in sequence matches entry i in the adapter, so the clicked position finds that
-            // row's details. At most 200 rows fit.
+            // Row i in sequence matches entry i in autovalue, so the picked text finds that row's
+            // details. At most 200 rows fit.
             List<String>[] sequence = new List<String>[200];
             string sPersonal = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             string dbPath = System.IO.Path.Combine(sPersonal, dbname);
@@ -2668,7 +2667,10 @@ namespace selteDor.Activities.Flight
             {
                 try
                 {
-                    int i = args.Position;
+                    // The picked text finds its record, as the drop-down's position counts only the
+                    // rows left by the filter; its field finds the passenger's slot.
+                    int i = autovalue.IndexOf(FirstName.Text);
+                    int slot = Array.IndexOf(FNameArray, FirstName);
                     this.FirstName.PerformCompletion();
                     FirstName.Text = FirstName.Text.Replace(sequence[i][0], string.Empty);
                     FirstName.Text = FirstName.Text.Replace(sequence[i][3], string.Empty);
@@ -2676,7 +2678,7 @@ namespace selteDor.Activities.Flight
                     string[] ms = FirstName.Text.Split(' ');
                     // Only the first space-separated word is kept as the first name.
                     FirstName.Text = ms[0];
-                    LNameArray[0].Text = sequence[i][0];
+                    LNameArray[slot].Text = sequence[i][0];
                     CCNo.Text = sequence[i][1];
                     EmailId.Text = sequence[i][2];
                     MobileNo.Text = sequence[i][3];
@@ -2684,17 +2686,17 @@ namespace selteDor.Activities.Flight
                     // actually entered. Otherwise they are set to a single space.
                     if (!GlobalVariables.ots.DefaultPaxDetail || result.Source == BookingSource.TBOAir)
                     {
-                        DOBArray[0].Text = sequence[i][4];
-                        PassportNo[0].Text = sequence[i][5];
-                        PassportExp[0].Text = sequence[i][6];
+                        DOBArray[slot].Text = sequence[i][4];
+                        PassportNo[slot].Text = sequence[i][5];
+                        PassportExp[slot].Text = sequence[i][6];
                     }
                     else
                     {
-                        DOBArray[0].Text = " ";
-                        PassportNo[0].Text = " ";
-                        PassportExp[0].Text = " ";
+                        DOBArray[slot].Text = " ";
+                        PassportNo[slot].Text = " ";
+                        PassportExp[slot].Text = " ";
                     }
-                    Country[0].Text = sequence[i][7];
+                    Country[slot].Text = sequence[i][7];
                     Address.Text = sequence[i][8];
 
                 }

@@ -125,22 +125,22 @@ namespace selteDor.Activities.Flight
 				var RetAirName = FindViewById<TextView> (Resource.Id.ReturnAirName);
 				RetAirName.Text = returnSegment.Airline.AirlineName;
 				var RetUDate = FindViewById<TextView> (Resource.Id.ReturnUDate);
-				// The return header reuses Depart and Arrive and the same Origin and Destination
-				// as the outbound header. Only the times, airline and flight number come from the
-				// return segments.
-				RetUDate.Text = GlobalVariables.Depart;
+				// The return header swaps Depart and Arrive and the Origin and Destination of the
+				// outbound header. The times, airline and flight number come from the return
+				// segments.
+				RetUDate.Text = GlobalVariables.Arrive;
 				var RetUTime = FindViewById<TextView> (Resource.Id.ReturnUTime);
 				RetUTime.Text = returnSegment.DepTIme.ToString ("HH:mm");
 				var RetUFrom = FindViewById<Button> (Resource.Id.ReturnUFrom);
-				RetUFrom.Text = GlobalVariables.searchRequest.Origin;
+				RetUFrom.Text = GlobalVariables.searchRequest.Destination;
 				var RetAirport = FindViewById<TextView> (Resource.Id.ReturnAirport);
-				RetAirport.Text = GlobalVariables.Arrive;
+				RetAirport.Text = GlobalVariables.Depart;
 				var RetATime = FindViewById<TextView> (Resource.Id.ReturnATime);
 				RetATime.Text = rSegment.ArrTime.ToString ("HH:mm");
 				var RetFlightNo = FindViewById<TextView> (Resource.Id.ReturnFlightNo);
 				RetFlightNo.Text = "" + returnSegment.FlightNumber;
 				var RetATo = FindViewById<Button> (Resource.Id.ReturnATo);
-				RetATo.Text = GlobalVariables.searchRequest.Destination;
+				RetATo.Text = GlobalVariables.searchRequest.Origin;
 				var RetImage = FindViewById<ImageView> (Resource.Id.ReturnImage);
 				RetImage.SetImageResource (AirLineIcon.GetAirLineIcon (returnSegment.Airline.AirlineCode));
 				var RetLin = FindViewById<LinearLayout> (Resource.Id.ReturnLin);

@@ -103,7 +103,6 @@ namespace selteDor.Activities.Flight
 
                 #endregion
                 Intent intent = new Intent(this, typeof(FlightPassengerDetail));
-                intent.SetFlags(ActivityFlags.NoHistory);
                 StartActivity(intent);
                 OverridePendingTransition(Resource.Animation.FromRight, Resource.Animation.ToLeft);
 
