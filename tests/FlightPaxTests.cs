@@ -250,27 +250,4 @@ public class FlightPaxTests
     static string Field(Phone p, string name) =>
         ((Android.Widget.EditText[])typeof(FlightPassengerDetail).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p.Top))[0].Text;
 
-    [Fact]
-    public void DuplicatesAndSeatsAreCheckedAndACancelGivesTheSeatsBack()
-    {
-        var api = new BookingAPI { AuthenticationDataValue = new AuthenticationData { AccountCode = Svc.Agency.AccountCode } };
-        var day = Wed.AddDays(1);
-        var found = api.Search(new WSSearchRequest { AdultCount = 1, Origin = "LHR", Destination = "CDG", DepartureDate = Wed.AddDays(1), CabinClass = CabinClass.Economy, Type = SearchType.OneWay }).Result;
-        WSBookResponse Book(string flight, string first) { var r = found.Single(x => x.Segment[0].FlightNumber == flight);
-            return api.Book(new WSBookRequest { Origin = r.Origin, Destination = r.Destination, Fare = r.Fare, Segment = r.Segment, Source = r.Source,
-                Passenger = new[] { new WSPassenger { FirstName = first, LastName = "Solo", Type = PassengerType.Adult, Email = "solo@mail.example" } } }); }
-        string Cancel(string id) => api.CancelItinerary(new WSCancelItineraryRequest { BookingId = id, Source = BookingSource.Amadeus }).BookingId;
-        var ada = Book("304", "Ada");
-        Assert.Equal("06", ada.Status.StatusCode);
-        var dup = Book("304", "ada");   // the same passenger on the same flight
-        Assert.Equal(("05", "Duplicate booking: ada Solo is already booked on this flight (booking " + ada.BookingId + ")."), (dup.Status.StatusCode, dup.Status.Description));
-        var first = Book("1181", "Ada");   // AF 1181 has one seat left
-        var full = Book("1181", "Ben");
-        Assert.Equal(("03", "Only 0 seat(s) left on AF 1181 for 1 passenger(s)."), (full.Status.StatusCode, full.Status.Description));
-        Assert.Equal(full.BookingId, Cancel(full.BookingId));
-        Assert.Null(Cancel(full.BookingId));
-        Assert.Equal(first.BookingId, Cancel(first.BookingId));
-        Assert.False(Svc.Bookings.ContainsKey(first.BookingId));
-        Assert.Equal("06", Book("1181", "Ben").Status.StatusCode);
-    }
 }

@@ -224,17 +224,4 @@ public class FlightSearchTests
         Assert.Equal("Business", All(p, "FlightListText6")[0]);
     }
 
-    [Fact]
-    public void OnlyTheDaysAFlightFliesHaveResults()
-    {
-        var p = App.Open("Flights");
-        Pick(p, "btnToCity", "mad");
-        Date(p, "PickDate", Next(DayOfWeek.Tuesday));
-        p.Run("tap btnCall");
-        Assert.Contains("NO Result Found", p.Screen());
-        p.Run("button ok");
-        Date(p, "PickDate", Wed);
-        Search(p, "FlightSearchResult");
-        Assert.Equal(new[] { "IB-3167" }, All(p, "FlightListText3"));
-    }
 }

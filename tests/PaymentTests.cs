@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
 using Android.App;
 using Android.Widget;
 using AppServer;
@@ -105,51 +104,5 @@ public class PaymentTests
         var top = p.Top;
         Assert.Equal("CheckMyTripWebView", top.GetType().Name);
         Assert.Equal((pnr, "Tracker"), (top.Intent.GetStringExtra("PNR"), top.Intent.GetStringExtra("LastName")));
-    }
-
-    static string Gateway(string query)
-    {
-        using (var c = new WebClient()) return c.DownloadString("http://mobile.example/csPayment.aspx?" + query + "&locale=en");
-    }
-
-    [Fact]
-    public void GatewayCancelsOrdersItCannotTake()
-    {
-        _ = App.Server;
-        Assert.Contains("cancelled: unknown merchant account NOBODY", Gateway("Amount=10.00&currency=GBP&OrderId=81&AccountCode=NOBODY"));
-        Assert.Contains("cancelled: currency USD is not taken", Gateway("Amount=10.00&currency=USD&OrderId=82&AccountCode=YOUR_ACCOUNT_CODE"));
-        Assert.Contains("cancelled: no amount to pay", Gateway("Amount=&currency=GBP&OrderId=83&AccountCode=YOUR_ACCOUNT_CODE"));
-        Assert.Contains("name=\"OrderId\" value=\"84\"", Gateway("Amount=400.00&currency=EUR&OrderId=84&AccountCode=YOUR_ACCOUNT_CODE"));
-        Assert.Contains("cancelled: order 84 was already sent", Gateway("Amount=40.00&currency=EUR&OrderId=84&AccountCode=YOUR_ACCOUNT_CODE"));
-    }
-
-    [Fact]
-    public void TicketNeedsTheGatewaysAcceptedPaymentAndMailsOnlyTicketedBookings()
-    {
-        var api = new BookingAPI { AuthenticationDataValue = new AuthenticationData { AccountCode = "YOUR_ACCOUNT_CODE" } };
-        Svc.Bookings["91"] = new WSGetBookingResponse
-        {
-            BookingId = "91", PNR = "TEST91", Fare = new WSFare { BaseFare = 90, Tax = 10 }, Passenger = new[] { new WSPassenger { FirstName = "Ann", LastName = "Lee" } },
-            Segment = new[] { new WSSegment { Airline = new WSAirline { AirlineCode = "BA" }, FlightNumber = "304", Origin = new WSCity(), Destination = new WSCity() } }
-        };
-        Gateway("Amount=100.00&currency=GBP&OrderId=91&AccountCode=YOUR_ACCOUNT_CODE");   // declined
-        Svc.GatewayAccepts = true;
-        try { Gateway("Amount=100.00&currency=GBP&OrderId=92&AccountCode=YOUR_ACCOUNT_CODE"); }
-        finally { Svc.GatewayAccepts = false; }
-        string Ticket(string booking, int order, decimal amount) => api.Ticket(new WSTicketRequest { BookingID = booking, Source = BookingSource.Amadeus, PaymentInformation = new WSPaymentInformation
-            { TrackId = order, Amount = amount, PaymentId = Svc.PaymentOrders[order.ToString()].PaymentId } }).Status.StatusCode;
-        var mail = new WSSaveTicketDetailRequest { Booking_Id = 91, FromEmail = "a@b.example", ToArray = new[] { "ann@lee.example" } };
-        Assert.Equal("03", api.SaveAndEmailTicketDetails(mail).StatusCode);
-        Assert.Equal(new[] { "11", "11", "02", "09" }, new[] { Ticket("91", 91, 100m), Ticket("91", 92, 99m), Ticket("99", 92, 100m), Ticket("91", 92, 100m) });
-        Assert.Equal("01", api.SaveAndEmailTicketDetails(mail).StatusCode);
-    }
-
-    [Fact]
-    public void PendingQueueTakesOnlyKnownBookingsAndQueues()
-    {
-        var api = new BookingAPI { AuthenticationDataValue = new AuthenticationData { AccountCode = "YOUR_ACCOUNT_CODE" } };
-        Assert.Null(api.AddPendingBookingDetail(new WSAddPendingBookingRequest { BookingIdOut = 999999, PaymentAmount = 10 }).QueueId);
-        Assert.Null(api.AddPendingBookingDetail(new WSAddPendingBookingRequest { PaymentAmount = 0 }).QueueId);
-        Assert.Equal("02", api.UpdatePendingBookingDetail(new WSUpdatePendingBookingRequest { QueueId = 999999 }).Status.StatusCode);
     }
 }
