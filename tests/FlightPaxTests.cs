@@ -7,6 +7,7 @@ using selteDor.Activities.Flight;
 using selteDor.App_Code;
 using selteDor.LorraLor;
 using Xunit;
+using static App;
 
 /// <summary>Issue 5: passenger details, country picker, fare rules, saved passengers, review and booking
 /// (the agency's payment gateway off).</summary>
@@ -55,7 +56,6 @@ public class FlightPaxTests
     static void Book(Phone p) { p.Run("tap btnbook"); p.Run("tap btnBook"); Assert.Null(p.LastCrash); }
 
     static string Msg(Phone p) => Regex.Match(p.Screen(), @"message: ""(.*)""\n(?![\s\S]*message:)").Groups[1].Value.Replace("\\n", "\n");
-    static string Text(Phone p, string id) => ((Android.Widget.TextView)p.Find(id)).Text;
     static readonly Random random = new Random();
     static string Letters(int n) => new string(Enumerable.Range(0, n).Select(_ => (char)('a' + random.Next(26))).ToArray());
     static string Ago(int years, int months = 0) => DateTime.Today.AddYears(-years).AddMonths(-months).ToString("dd/MM/yyyy");

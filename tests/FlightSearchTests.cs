@@ -6,6 +6,7 @@ using Android.Widget;
 using AppServer;
 using selteDor.App_Code;
 using Xunit;
+using static App;
 
 /// <summary>Issue 4: airport picker, one-way and return search, result sorting and stop filter.</summary>
 public class FlightSearchTests
@@ -17,7 +18,6 @@ public class FlightSearchTests
     /// <summary>The texts of every shown view with that id, in screen order (list rows included).</summary>
     static string[] All(Phone p, string id) =>
         Regex.Matches(p.Screen(), @"(?<!\w)" + id + @" \w+ ""([^""]*)""").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
-    static string Text(Phone p, string id) => ((TextView)p.Find(id)).Text;
 
     static void Pick(Phone p, string button, string typed, int row = 0)
     {
@@ -26,7 +26,6 @@ public class FlightSearchTests
         p.Run("pick CityList " + row);
     }
 
-    static void Date(Phone p, string picker, DateTime d) { p.Run("tap " + picker); p.Run("date " + d.ToString("yyyy-MM-dd")); }
 
     /// <summary>The form, London (the agency default) to Delhi, departing on Wed.</summary>
     static Phone ToDelhi(int adults = 1, int children = 0)

@@ -5,10 +5,10 @@ using Android.App;
 using Android.Widget;
 using selteDor.App_Code;
 using Xunit;
+using static App;
 
 public class GuideTests
 {
-    static string Text(Phone phone, string id) => ((TextView)phone.Find(id)).Text;
 
     /// <summary>Weather with a city picked from the list for the typed text and the Nth day count.</summary>
     static Phone Weather(string typed, int dayChoice)

@@ -46,4 +46,13 @@ public static class App
         phone.Run("pick MainPageItem " + n);
         return phone;
     }
+
+    public static string Text(Phone phone, string id) => ((Android.Widget.TextView)phone.Find(id)).Text;
+
+    /// <summary>Opens a date picker and sets its date.</summary>
+    public static void Date(Phone phone, string picker, System.DateTime day)
+    {
+        phone.Run("tap " + picker);
+        phone.Run("date " + day.ToString("yyyy-MM-dd"));
+    }
 }

@@ -7,6 +7,7 @@ using Android.Widget;
 using AppServer;
 using selteDor.App_Code;
 using Xunit;
+using static App;
 
 public class HotelBookingTests
 {
@@ -48,7 +49,6 @@ public class HotelBookingTests
 
     /// <summary>The screen without the carriage returns the app leaves in its texts.</summary>
     static string Screen(Phone phone) => phone.Screen().Replace("\r", "");
-    static string Text(Phone phone, string id) => ((TextView)phone.Find(id)).Text;
     static string Codes() => string.Join(",", GlobalVariables.RoomDetails.Select(d => d.RoomTypeCode + "/" + d.RatePlanCode));
 
     /// <summary>The lead guest's form of a one-room stay: title, first, last, country code, number, e-mail.</summary>

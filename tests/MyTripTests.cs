@@ -5,12 +5,12 @@ using Android.App;
 using AppServer;
 using selteDor.LorraLor;
 using Xunit;
+using static App;
 
 public class MyTripTests
 {
     static string NewEmail() => "ann" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@mail.example";
     static string Alert(Phone phone) => Regex.Match(phone.Screen(), "message: \"(.*)\"").Groups[1].Value;
-    static string Text(Phone phone, string id) => ((Android.Widget.TextView)phone.Find(id)).Text;
     /// <summary>The password in the last mail the server printed to this address.</summary>
     static string MailedPassword(string email) { lock (App.Server.Printed) return App.Server.Printed.Last(l => l.Contains("MAIL") && l.Contains(" to " + email + ":")).Split(' ').Last(); }
 

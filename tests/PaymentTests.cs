@@ -6,12 +6,12 @@ using AppServer;
 using selteDor.App_Code;
 using selteDor.LorraLor;
 using Xunit;
+using static App;
 
 /// <summary>Issue 6: payment through the agency's gateway page, ticketing and the e-ticket.</summary>
 public class PaymentTests
 {
     static BookingService Svc => App.Server.Get<BookingService>();
-    static string Text(Phone p, string id) => ((TextView)p.Find(id)).Text;
 
     /// <summary>Flights (London-Paris tomorrow, one adult), result row, the passenger's details, Review, Book.</summary>
     static Phone Book(string lastName, int row = 1, int cabin = 0, bool accept = false)

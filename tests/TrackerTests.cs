@@ -6,18 +6,13 @@ using Android.App;
 using Android.Widget;
 using selteDor.App_Code;
 using Xunit;
+using static App;
 
 public class TrackerTests
 {
     static readonly DateTime Tomorrow = DateTime.Today.AddDays(1);
-    static string Text(Phone phone, string id) => ((TextView)phone.Find(id)).Text;
     static string At(DateTime day, int h, int m) => day.AddHours(h).AddMinutes(m).ToString(new CultureInfo("en-US"));
 
-    static void Date(Phone phone, string picker, DateTime day)
-    {
-        phone.Run("tap " + picker);
-        phone.Run("date " + day.ToString("yyyy-MM-dd"));
-    }
 
     /// <summary>Picks the first airport the airport search lists for the typed text.</summary>
     static void Airport(Phone phone, string field, string typed)
