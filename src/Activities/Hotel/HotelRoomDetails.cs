@@ -1010,18 +1010,6 @@ namespace selteDor.Activities.Hotel
 
             int selectedRoomIndex = parent2.IndexOfChild(parent1);
 
-            var parent3 = parent2.GetChildAt(selectedRoomIndex) as TableLayout;
-
-            var temp_tr = parent3.GetChildAt(0) as TableRow;
-
-            var temp_txt = temp_tr.GetChildAt(0) as TextView;
-
-            int length = temp_txt.Text.Length;
-
-            // Removes the two leading and three trailing spaces added when the card's name text
-            // was built.
-            String txt = temp_txt.Text.Substring(2, length - 5);
-
             WSHotelRoomsDetails[] details = App_Code.GlobalVariables.Response.Result[App_Code.GlobalVariables.Selected_Hotel_Index - 1].RoomDetails;
 
             // Cards are added in details order, so the card's position picks its entry, also when
