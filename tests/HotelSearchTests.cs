@@ -116,6 +116,13 @@ public class HotelSearchTests
     }
 
     [Fact]
+    public void TheStarChoiceKeepsHotelsOfAtMostThoseStars()
+    {
+        var phone = Search("rom", In, Out, "type ratingbar_star 2");
+        Assert.Equal(new[] { "Hotel Colosseum Budget | 2 Star" }, Rows(phone).Select(r => r.Substring(0, r.LastIndexOf(" | "))));
+    }
+
+    [Fact]
     public void ACityWithoutHotelsFindsNoResult()
     {
         var phone = Search("reyk", In, Out);

@@ -1202,9 +1202,6 @@ namespace selteDor.Activities.Hotel
 
                     
 
-                    // Rating is set to All here, whatever star choice was mapped above.
-                    selteDor.App_Code.GlobalVariables.hReq.Rating = WSHotelRatingInput.All;
-
                     // The handler is attached to a new API instance on every search, so each
                     // instance has only one subscriber.
                     api.SearchCompleted += HandleHotelsSearchCompleted;
