@@ -143,8 +143,10 @@ public class MyTripTests
     }
 
     [Fact]
-    public void CheckMyTripLoadsTheLookupPageForThePnrAndNameAndClosesItsProgress()
+    public void CheckMyTripShowsTheBookingForItsPnrAndSurnameAndClosesItsProgress()
     {
+        PaymentTests.Book("Lookup");
+        string booked = selteDor.App_Code.GlobalVariables.re.PNR;
         var phone = App.Open("Check My Trip");
         foreach (var (pnr, name, message) in new[] { ("", "", "Please enter details."), ("", "Lee", "Please enter Reservation number."), ("DVLF6N", "", "Please enter Last Name."), ("DVL", "Lee", "Please enter a 6 digit Registration number."), ("DVLF6N", "L", "Please enter a valid Last Name.") })
         {
@@ -154,11 +156,17 @@ public class MyTripTests
             Assert.Equal(message, Alert(phone));
             phone.Run("button OK");
         }
-        phone.Run("type txtLastName Lee");
-        phone.Run("tap btnCheckMyTrip");
-        Assert.Equal("CheckMyTripWebView", phone.Top.GetType().Name);
-        Assert.Equal("https://www.checkmytrip.com/cmt/apf/cmtng/pnr_retrieve?SITE=NCMTNCMT&LANGUAGE=GB&R=DVLF6N&N=Lee", ((Android.Webkit.WebView)phone.Find("webView1")).Url);
-        Assert.Null(phone.OpenDialog);
-        Assert.Null(phone.LastCrash);
+        foreach (var (reference, found) in new[] { (booked, "Mr. Anna Lookup"), ("ZZZZZZ", "No booking matches reference ZZZZZZ and name Lookup.") })
+        {
+            phone = App.Open("Check My Trip");
+            phone.Run("type txtReservationNumber " + reference);
+            phone.Run("type txtLastName Lookup");
+            phone.Run("tap btnCheckMyTrip");
+            string page = phone.Screen();
+            Assert.Contains(found, page);
+            Assert.Equal(reference == booked, page.Contains("BA 304 from LHR to CDG"));
+            Assert.Null(phone.OpenDialog);
+            Assert.Null(phone.LastCrash);
+        }
     }
 }

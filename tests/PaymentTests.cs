@@ -14,7 +14,7 @@ public class PaymentTests
     static BookingService Svc => App.Server.Get<BookingService>();
 
     /// <summary>Flights (London-Paris tomorrow, one adult), result row, the passenger's details, Review, Book.</summary>
-    static Phone Book(string lastName, int row = 1, int cabin = 0, bool accept = false)
+    internal static Phone Book(string lastName, int row = 1, int cabin = 0, bool accept = false)
     {
         var p = App.Open("Flights");
         p.Run("pick ClassType " + cabin);

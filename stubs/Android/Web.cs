@@ -1,6 +1,7 @@
 // Stand-in of Android (Mono.Android) for running the app off-device: Android.Webkit.WebView. Pages are fetched with
 // HttpWebRequest (default proxy, cookies, redirects followed and offered to ShouldOverrideUrlLoading) as a counted async
-// operation, parsed with AngleSharp, and the WebViewClient is called back on the UI thread. JavaScript (javascript: URLs,
+// operation, parsed with AngleSharp, and the WebViewClient is called back on the UI thread. An https page that goes
+// through a proxy is asked of it as plain http (the stand-in server answers every host by path and tunnels none). JavaScript (javascript: URLs,
 // the page's inline scripts and onload) runs at once with Jint against the document, with AddJavascriptInterface objects
 // as window.<name> exposing their [Export] methods.
 using System;
@@ -157,7 +158,9 @@ namespace Android.Webkit
             if (uri.Scheme != "http" && uri.Scheme != "https") return new Fetched { Error = "Unsupported scheme", Code = ClientError.UnsupportedScheme };
             try
             {
-                var req = (HttpWebRequest)WebRequest.Create(uri);
+                var proxy = WebRequest.DefaultWebProxy;
+                bool plain = uri.Scheme == "https" && proxy != null && !proxy.IsBypassed(uri);
+                var req = (HttpWebRequest)WebRequest.Create(plain ? new UriBuilder(uri) { Scheme = "http", Port = -1 }.Uri : uri);
                 req.AllowAutoRedirect = false;
                 req.Method = nav.Method;
                 req.CookieContainer = Cookies;

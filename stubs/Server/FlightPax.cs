@@ -1,6 +1,7 @@
 // Stand-in of the app's servers: BookingAPI fare rules, booking and cancelling of a flight itinerary
-// (GetFareRule, Book, CancelItinerary), and the store of booked itineraries that My Trip, Check My Trip
-// and ticketing read (Bookings, FindBooking).
+// (GetFareRule, Book, CancelItinerary), the store of booked itineraries that My Trip, Check My Trip
+// and ticketing read (Bookings, FindBooking), and Check My Trip's lookup page (pnr_retrieve?R=PNR&N=last
+// name: the booking's PNR, status, flights and passengers when N is one of their last names).
 //
 // Data, plain text, '#' lines are comments, fields separated by '|':
 //   data/flightpax_farerules.txt   airline code|fare class (Y, C, F)|rules, lines joined by <br/>
@@ -16,6 +17,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using selteDor.LorraLor;
 
 namespace AppServer
@@ -34,6 +36,19 @@ namespace AppServer
         /// <summary>The booked itinerary with this BookingId or PNR (case-insensitive), or null.</summary>
         public WSGetBookingResponse FindBooking(string idOrPnr) =>
             Bookings.Values.FirstOrDefault(b => b.BookingId == idOrPnr || !string.IsNullOrEmpty(b.PNR) && string.Equals(b.PNR, idOrPnr?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+        [Route("/cmt/apf/cmtng/pnr_retrieve")]
+        public Response CheckMyTripPage(Request request)
+        {
+            string pnr = request.Query["R"], name = request.Query["N"];
+            var b = FindBooking(pnr);
+            if (b == null || !b.Passenger.Any(p => string.Equals(p.LastName?.Trim(), name?.Trim(), StringComparison.OrdinalIgnoreCase)))
+                return Response.Html(Page("Check My Trip", "<body><p>No booking matches reference " + WebUtility.HtmlEncode(pnr) + " and name " + WebUtility.HtmlEncode(name) + ".</p></body>"));
+            return Response.Html(Page("Check My Trip", "<body><h2>Booking " + b.PNR + "</h2>\n<p>" + WebUtility.HtmlEncode(b.Status?.Description) + "</p>\n<ul>" +
+                string.Concat(b.Segment.Select(s => "<li>" + s.Airline?.AirlineCode + " " + s.FlightNumber + " from " + s.Origin?.AirportCode + " to " + s.Destination?.AirportCode + ", departs " +
+                                                    s.DepTIme.ToString("dd MMM yyyy HH:mm", CultureInfo.InvariantCulture) + "</li>\n")) + "</ul>\n<ul>" +
+                string.Concat(b.Passenger.Select(p => "<li>" + WebUtility.HtmlEncode(p.Title + " " + p.FirstName + " " + p.LastName) + "</li>\n")) + "</ul></body>"));
+        }
 
         class Inventory { public int Seats = 60; public decimal? Fare; public bool OnRequest; }
 
