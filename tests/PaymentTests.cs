@@ -13,10 +13,11 @@ public class PaymentTests
 {
     static BookingService Svc => App.Server.Get<BookingService>();
 
-    /// <summary>Flights (London-Paris tomorrow, one adult), result row, the passenger's details, Review, Book.</summary>
-    internal static Phone Book(string lastName, int row = 1, int cabin = 0, bool accept = false)
+    /// <summary>Flights (London-Paris tomorrow, or the route's commands, one adult), result row, the passenger's details, Review, Book.</summary>
+    internal static Phone Book(string lastName, int row = 1, int cabin = 0, bool accept = false, params string[] route)
     {
         var p = App.Open("Flights");
+        foreach (var c in route) p.Run(c);
         p.Run("pick ClassType " + cabin);
         p.Run("tap btnCall");
         p.Run("pick SearchResultListView " + row);
@@ -71,6 +72,17 @@ public class PaymentTests
         Assert.Equal(ITimesBookingStatus.Moved, Svc.PendingBookings[int.Parse(GlobalVariables.queueId)].BookingStatus);
         Assert.Contains(App.Server.Printed, l => l.Contains("MAIL from bookings@agency.example to anna@example.org: E-ticket, PNR " + b.PNR + ", trip " + trip.Key)
                                                  && l.Contains("Anna Paidwell (Adult), e-ticket " + Svc.Tickets[b.BookingId][0]));
+    }
+
+    [Fact]
+    public void PaidLowCostFareIsBookedByItsTicketConfirmedAndTheETicketMailed()
+    {
+        var p = Book("Lowcost", 0, 0, true, "tap btnFromCity", "type txtCity LGW", "pick CityList 0", "tap btnToCity", "type txtCity ORY", "pick CityList 0");
+        Assert.Equal("FlightBookingConfirmation", p.Top.GetType().Name);
+        var b = Svc.Bookings.Values.Single(x => x.Passenger[0].LastName == "Lowcost");
+        Assert.Equal(("14", "PNR: " + b.PNR + "  "), (b.Status.StatusCode, Text(p, "pnrTitle")));
+        Assert.Equal(b.BookingId, Svc.PendingBookings[int.Parse(GlobalVariables.queueId)].BookingIdOut.ToString());
+        Assert.Contains(App.Server.Printed, l => l.Contains("MAIL from bookings@agency.example to anna@example.org: E-ticket, PNR " + b.PNR) && l.Contains("U2 8011 LGW-ORY"));
     }
 
     [Fact]

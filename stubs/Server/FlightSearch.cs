@@ -4,12 +4,14 @@
 //   data/flightsearch_airports.txt   code|city|country|airport name
 //   data/flightsearch_schedule.txt   airline code|airline name|flight number|from|to|departs HH:mm|
 //                                    duration HH:mm|days it flies (digits, 1=Mon .. 7=Sun)|
-//                                    adult economy base fare|adult tax   (GBP; times on one clock)
+//                                    adult economy base fare|adult tax   (GBP; times on one clock)|
+//                                    "lcc" for a low-cost airline's flight (empty = not)
 // Search builds, for the request's route and date, every non-stop flight and every one-stop pair whose
 // second flight leaves 45 minutes to 6 hours after the first lands; a return search pairs each outbound
 // itinerary with each inbound one on the return date. Prices per passenger: adult = fare, child = 75 %
 // of the base fare with full tax, infant = 10 % of the base fare and no tax; Business costs 2.5 and First
-// 4 times the economy base fare; plus a booking fee of 5.00 per itinerary (Fare.OtherCharges).
+// 4 times the economy base fare; plus a booking fee of 5.00 per itinerary (Fare.OtherCharges). An itinerary
+// with a low-cost flight is an LCC fare (IsLcc).
 // No itinerary → Result null (the app's "no result"). Each answered search is kept under its session id.
 using System;
 using System.Collections.Generic;
@@ -35,6 +37,7 @@ namespace AppServer
         public string Airline, AirlineName, Number, From, To, Days;
         public TimeSpan Departs, Duration;
         public decimal Fare, Tax;
+        public bool LowCost;
         public bool FliesOn(DateTime day) => Days.Contains(((int)day.DayOfWeek == 0 ? 7 : (int)day.DayOfWeek).ToString());
     }
 
@@ -55,7 +58,8 @@ namespace AppServer
             {
                 Airline = r[0], AirlineName = r[1], Number = r[2], From = r[3], To = r[4],
                 Departs = TimeSpan.Parse(r[5], CultureInfo.InvariantCulture), Duration = TimeSpan.Parse(r[6], CultureInfo.InvariantCulture),
-                Days = r[7], Fare = decimal.Parse(r[8], CultureInfo.InvariantCulture), Tax = decimal.Parse(r[9], CultureInfo.InvariantCulture)
+                Days = r[7], Fare = decimal.Parse(r[8], CultureInfo.InvariantCulture), Tax = decimal.Parse(r[9], CultureInfo.InvariantCulture),
+                LowCost = r.Length > 10 && r[10] == "lcc"
             }).ToList();
 
         /// <summary>Airports whose code or city starts with the typed text (the app sends it as both).</summary>
@@ -165,7 +169,7 @@ namespace AppServer
                 ObSegCount = ob.Count, IbSegCount = ib?.Count ?? 0,
                 ObDuration = Duration(ob), IbDuration = ib == null ? null : Duration(ib),
                 FareBasis = all.Select(s => s.F.Airline + s.F.From + s.F.To + fareClass).ToArray(),
-                Source = BookingSource.Amadeus, IsRefundable = true
+                Source = BookingSource.Amadeus, IsRefundable = true, IsLcc = all.Any(s => s.F.LowCost)
             };
         }
     }

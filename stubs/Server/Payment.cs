@@ -13,7 +13,8 @@
 // the bare receipt address, whose first form holds the inputs in the order the app reads them (decision,
 // reference number, order, message, amount, currency). Ticket answers "02" for an unknown booking, "11"
 // when the gateway holds no accepted payment matching the request, "10" for a flight the airline does not
-// let the agency ticket, else "09" ("14" for an LCC request) with e-ticket numbers per passenger.
+// let the agency ticket, else "09" ("14" for an LCC request) with e-ticket numbers per passenger. An LCC
+// request without a booking id is booked once paid, by Book's rules (its answer when it does not book).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -116,11 +117,17 @@ namespace AppServer
             var pay = ticketRequest?.PaymentInformation;
             Bookings.TryGetValue(ticketRequest?.BookingID ?? "", out var b);
             PaymentOrders.TryGetValue(pay?.TrackId.ToString(CultureInfo.InvariantCulture) ?? "", out var o);
+            bool paid = o != null && o.Decision == "ACCEPT" && o.PaymentId == pay.PaymentId && o.Amount == pay.Amount;
+            bool lcc = ticketRequest?.IsLcc == true && string.IsNullOrEmpty(ticketRequest.BookingID);
+            var booked = lcc && paid ? Book(new WSBookRequest { Origin = ticketRequest.Origin, Destination = ticketRequest.Destination, Fare = ticketRequest.Fare,
+                                                                Passenger = ticketRequest.Passenger, Segment = ticketRequest.Segment, Source = ticketRequest.Source }, auth) : null;
+            if (booked?.Status.StatusCode == "06") b = Bookings[booked.BookingId];
             var closed = b == null ? null : Rows(DataFile("payment_ticketing.txt")).FirstOrDefault(x => b.Segment.Any(s => s.Airline?.AirlineCode == x[0] && s.FlightNumber == x[1]));
             string code = "10", text;
-            if (b == null) { code = "02"; text = "No booking " + ticketRequest?.BookingID + " to ticket."; }
-            else if (o == null || o.Decision != "ACCEPT" || o.PaymentId != pay.PaymentId || o.Amount != pay.Amount)
+            if (b == null && !lcc) { code = "02"; text = "No booking " + ticketRequest?.BookingID + " to ticket."; }
+            else if (!paid)
             { code = "11"; text = "The gateway has no accepted payment " + pay?.PaymentId + " of " + Money(pay?.Amount ?? 0) + " for order " + pay?.TrackId + "."; }
+            else if (b == null) { code = booked.Status.StatusCode; text = booked.Status.Description; }
             else if (closed != null) text = "Ticket not issued for " + closed[0] + " " + closed[1] + ": " + closed[2];
             else
             {
@@ -130,7 +137,7 @@ namespace AppServer
                 text = "Ticketed, PNR " + b.PNR + ", e-tickets " + string.Join(", ", Tickets[b.BookingId]) + ".";
                 b.Status = Status(code, text);
             }
-            Print("Ticket booking " + ticketRequest?.BookingID + ": " + code + " " + text);
+            Print("Ticket booking " + (b?.BookingId ?? ticketRequest?.BookingID) + ": " + code + " " + text);
             return new WSTicketResponse { BookingId = b?.BookingId, PNR = b?.PNR, Status = Status(code, text) };
         }
 

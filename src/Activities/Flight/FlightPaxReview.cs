@@ -32,10 +32,10 @@ namespace selteDor.Activities.Flight
 		public WSSegment segment;
 		public WSSegment returnSegment;
 		/// <summary>
-		/// Stays a freshly constructed WSResult unless something else assigns it. btnBook_Click
-		/// reads IsLcc and the TBOAir ids from this object, not from fSelectedResult.
+		/// The result chosen on the results screen; btnBook_Click reads IsLcc and the TBOAir ids
+		/// from it.
 		/// </summary>
-		public WSResult SelectedRes = new WSResult ();
+		public WSResult SelectedRes = GlobalVariables.fSelectedResult;
 		public int selectedResult;
 		private ProgressDialog dialog;
 		private WSBookRequest wsBookReq;
@@ -734,6 +734,8 @@ namespace selteDor.Activities.Flight
 						}
 					} else {
 						if (GlobalVariables.ots.IsPaymentGetewayOn) {
+							// No booking is made before payment: the ticket brings its id and PNR.
+							GlobalVariables.re = new WSBookResponse ();
 							// This instance is never used. The activity is started from the
 							// intent.
 							var objPaymentProcess = new PaymentProcess ();

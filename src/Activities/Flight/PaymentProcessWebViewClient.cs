@@ -308,7 +308,7 @@ namespace selteDor.Activities.Flight
 
                             AddBookingDetails(args.Result);
                             updatePendingBooking(args.Result);
-                            SaveB2CBookingDetails();
+                            SaveB2CBookingDetails(args.Result);
                            
                             if (args.Result.Status != null && (args.Result.Status.StatusCode == "09" || args.Result.Status.StatusCode == "14"))
                             {
@@ -659,7 +659,7 @@ namespace selteDor.Activities.Flight
 
 
 
-      public void SaveB2CBookingDetails()
+      public void SaveB2CBookingDetails(WSTicketResponse tResponse)
       {
           WSSaveTicketDetailRequest SaveTicketRequest = new WSSaveTicketDetailRequest();
           AuthenticationData adData = new AuthenticationData();
@@ -684,11 +684,12 @@ namespace selteDor.Activities.Flight
           WSGetBookingResponse bResponse = new WSGetBookingResponse();
 
           WSGetBookingRequest bRequest = new WSGetBookingRequest();
-          bRequest.BookingId = GlobalVariables.re.BookingId;
+          // An LCC fare has no booking before its ticket, which brings the booking id.
+          bRequest.BookingId = GlobalVariables.re.BookingId ?? tResponse.BookingId;
           bResponse = bookingApi.GetBooking(bRequest);
 
           SaveTicketRequest.BookingResponse = bResponse;
-          SaveTicketRequest.Booking_Id = Convert.ToInt32(GlobalVariables.re.BookingId);
+          SaveTicketRequest.Booking_Id = Convert.ToInt32(bRequest.BookingId);
           SaveTicketRequest.CustomerId = 0;
           SaveTicketRequest.FromEmail = GlobalVariables.AgencyEmail;
           SaveTicketRequest.Trip_Id = referenceId;
