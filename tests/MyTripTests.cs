@@ -14,6 +14,25 @@ public class MyTripTests
     /// <summary>The password in the last mail the server printed to this address.</summary>
     static string MailedPassword(string email) { lock (App.Server.Printed) return App.Server.Printed.Last(l => l.Contains("MAIL") && l.Contains(" to " + email + ":")).Split(' ').Last(); }
 
+    /// <summary>Runs a command with the servers out of reach: the proxy points at a closed port.</summary>
+    internal static void Offline(Phone phone, string command)
+    {
+        var proxy = System.Net.WebRequest.DefaultWebProxy;
+        System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
+        try { phone.Run(command); }
+        finally { System.Net.WebRequest.DefaultWebProxy = proxy; }
+    }
+
+    /// <summary>Runs the steps with the app set to name its agency by site name, with no account code.</summary>
+    internal static void BySiteName(Action steps)
+    {
+        string code = selteDor.App_Code.GlobalVariables.accountCode;
+        selteDor.App_Code.GlobalVariables.useAccountCode = false;
+        selteDor.App_Code.GlobalVariables.accountCode = "";
+        try { steps(); }
+        finally { selteDor.App_Code.GlobalVariables.useAccountCode = true; selteDor.App_Code.GlobalVariables.accountCode = code; }
+    }
+
     static Phone SignUp(string email)
     {
         var phone = App.Open("My Trip");
@@ -120,6 +139,36 @@ public class MyTripTests
         phone.Run("button OK");
         LogIn(phone, email, MailedPassword(email));
         Assert.Equal("You have no bookings to show.", Alert(phone));
+    }
+
+    [Fact]
+    public void MyTripWorksForAnAppThatNamesItsSite()
+    {
+        string email = NewEmail();
+        BySiteName(() =>
+        {
+            var phone = SignUp(email);
+            Assert.Equal("Sign Up succesful! Your password has been mailed to your email id.", Alert(phone));
+            phone.Run("button OK");
+            LogIn(phone, email, MailedPassword(email));
+            Assert.Equal("You have no bookings to show.", Alert(phone));
+            phone.Run("button OK");
+            phone.Run("tap forgot_pass");
+            phone.Run("type etRetriveTripPNR " + email);
+            phone.Run("tap bRetriveTripMyTrip");
+            Assert.Equal("New password has been sent to email id, please check", Alert(phone));
+        });
+    }
+
+    [Fact]
+    public void AFailedPasswordResetShowsItsAlert()
+    {
+        var phone = App.Open("My Trip");
+        phone.Run("tap forgot_pass");
+        phone.Run("type etRetriveTripPNR ann@mail.example");
+        Offline(phone, "tap bRetriveTripMyTrip");
+        Assert.Equal("An error Occured please try again latter.", Alert(phone));
+        Assert.Null(phone.LastCrash);
     }
 
     [Fact]

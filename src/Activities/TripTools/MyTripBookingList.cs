@@ -85,9 +85,14 @@ namespace selteDor.Activities.TripTools
                 request.UserId = 0;
                 request.DeviceId = GlobalVariables.deviceId;
                 request.MobileType = selteDor.LorraLor.BookingTypeId.Android;
-                // This call is itself outside any try block, so a failure reaching the service
-                // here escapes the handler before the alert is shown.
-                api.AuditMobile(request);
+                // The audit may fail too (e.g. offline); the alert is shown either way.
+                try
+                {
+                    api.AuditMobile(request);
+                }
+                catch (Exception)
+                {
+                }
                 new AlertDialog.Builder(this).SetTitle("").SetMessage("An error has occurrred.The application cannot proceed further.").SetNeutralButton("OK", delegate
                 {
                 }).Show();

@@ -128,9 +128,9 @@ namespace selteDor.Activities.TripTools
                 decimal adultFare = adultBaseFare + adultTax;
 
                 decimal childFare = 0;
-                // childIndex holds the position of the last child found, and that one child's fare
-                // stands for every child in the total.
-                if (childIndex > 0)
+                // childIndex holds the position of the last child found (0 when a child is listed
+                // first), and that one child's fare stands for every child in the total.
+                if (childCount > 0)
                 {
                     decimal childBaseFare = g.Passenger[childIndex].Fare.BaseFare * g.Fare.AgentRoe;
                     // Unlike the adult fare, the markup here comes from the passenger's own fare.

@@ -184,7 +184,14 @@ namespace selteDor.Activities.TripTools
                     selteDor.LorraLor.AuthenticationData objAuthenticationData = new selteDor.LorraLor.AuthenticationData();
                     try
                     {
-                        objAuthenticationData.AccountCode = GlobalVariables.accountCode;
+                        if (GlobalVariables.useAccountCode)
+                        {
+                            objAuthenticationData.AccountCode = GlobalVariables.accountCode;
+                        }
+                        else
+                        {
+                            objAuthenticationData.SiteName = GlobalVariables.siteName;
+                        }
                         bookingAPI.AuthenticationDataValue = objAuthenticationData;                        
                         bookingAPI.SingUpMobileUserCompleted += new selteDor.LorraLor.SingUpMobileUserCompletedEventHandler(bookingAPI_SingUpMobileUserCompleted);
 
@@ -192,13 +199,14 @@ namespace selteDor.Activities.TripTools
                         // the request is started.
                         dialog = ProgressDialog.Show(this, "", "Loading please wait...", true);
 
+                        // The trimmed e-mail that the checks above accepted is sent.
                         if (EMD)
                         {
-                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, emailSignUp.Text, true, GlobalVariables.accountCode);
+                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, Str, true, GlobalVariables.accountCode);
                         }
                         else
                         {
-                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, emailSignUp.Text, false, GlobalVariables.accountCode);
+                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, Str, false, GlobalVariables.accountCode);
                         }
                     }
                     catch (Exception ex)
@@ -279,7 +287,14 @@ namespace selteDor.Activities.TripTools
                 {
                     objAuthenticationData.UserName = emailLogIn.Text;
                     objAuthenticationData.Password = password.Text;
-                    objAuthenticationData.AccountCode = GlobalVariables.accountCode;
+                    if (GlobalVariables.useAccountCode)
+                    {
+                        objAuthenticationData.AccountCode = GlobalVariables.accountCode;
+                    }
+                    else
+                    {
+                        objAuthenticationData.SiteName = GlobalVariables.siteName;
+                    }
                     service.AuthenticationDataValue = objAuthenticationData;
                     try
                     {
@@ -432,7 +447,15 @@ namespace selteDor.Activities.TripTools
                 WSAuditMobileRequest1.UserId = 0;
                 WSAuditMobileRequest1.DeviceId = GlobalVariables.deviceId;
                 WSAuditMobileRequest1.MobileType = selteDor.LorraLor.BookingTypeId.Android;
-                bookingAPI1.AuditMobile(WSAuditMobileRequest1);
+                // The audit may fail for the same reason as the request; the alert is shown
+                // either way.
+                try
+                {
+                    bookingAPI1.AuditMobile(WSAuditMobileRequest1);
+                }
+                catch (Exception)
+                {
+                }
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
                 alert.SetTitle("");
                 alert.SetMessage("An error has occurrred.Please restart application.");
@@ -519,7 +542,15 @@ namespace selteDor.Activities.TripTools
                 WSAuditMobileRequest1.UserId = 0;
                 WSAuditMobileRequest1.DeviceId = GlobalVariables.deviceId;
                 WSAuditMobileRequest1.MobileType = selteDor.LorraLor.BookingTypeId.Android;
-                bookingAPI1.AuditMobile(WSAuditMobileRequest1);
+                // The audit may fail for the same reason as the request; the alert is shown
+                // either way.
+                try
+                {
+                    bookingAPI1.AuditMobile(WSAuditMobileRequest1);
+                }
+                catch (Exception)
+                {
+                }
                 new Android.App.AlertDialog.Builder(this).SetTitle("").SetMessage("An error has occurrred.Please restart application.").SetNeutralButton("OK", delegate
                 {
                     return;

@@ -92,17 +92,22 @@ namespace selteDor.Activities.TripTools.MyTrip
                                    try
                                    {
                                        #region If webservice method for forget password implemented
-                                       // Only the account code is set on this path, unlike the
-                                       // audit paths below, which choose between account code and
-                                       // site name.
-                                       AuthenticationDataValue.AccountCode = GlobalVariables.accountCode;
+                                       // Like the audit paths below, this chooses between account
+                                       // code and site name.
+                                       if (GlobalVariables.useAccountCode)
+                                       {
+                                           AuthenticationDataValue.AccountCode = GlobalVariables.accountCode;
+                                       }
+                                       else
+                                       {
+                                           AuthenticationDataValue.SiteName = GlobalVariables.siteName;
+                                       }
                                        ws.AuthenticationDataValue = AuthenticationDataValue;
                                        // The handler is attached before the async call so the
                                        // completion event cannot be missed.
                                        ws.ResetPasswordCompleted += new ResetPasswordCompletedEventHandler(HandleResetPasswordCompleted);
-                                       // Sends the untrimmed text, so leading or trailing spaces
-                                       // accepted by the check above still reach the service.
-                                       ws.ResetPasswordAsync(email.Text.ToString());
+                                       // Sends the trimmed text that the check above accepted.
+                                       ws.ResetPasswordAsync(txtEmail);
                                        #endregion
                                    }
                                    catch (Exception ex)
@@ -152,11 +157,10 @@ namespace selteDor.Activities.TripTools.MyTrip
         {
             try
             {
-                // The try only covers posting the action; exceptions thrown inside the lambda,
-                // such as reading args.Result, are not caught by this block.
+                // A failed or cancelled call is not read; it gets the same alert as a null result.
                 RunOnUiThread(() =>
                 {
-                    if (args.Result != null)
+                    if (args.Error == null && !args.Cancelled && args.Result != null)
                     {
                         // "01" means the password was sent, "02" means the address is unknown, and
                         // any other code is treated as a technical error.
@@ -164,11 +168,11 @@ namespace selteDor.Activities.TripTools.MyTrip
                         {
                             new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("New password has been sent to email id, please check").SetNeutralButton("OK", (object isender, DialogClickEventArgs iargs) =>
                             {
-                                // This intent is built but never started, so pressing OK just
-                                // closes this screen and returns to whatever is beneath it.
+                                // Back to the trip tabs, as the other replies go.
                                 Intent tabsIntent = new Intent(this, typeof(MyTripTabs));
                                 tabsIntent.SetFlags(ActivityFlags.NoHistory);
                                 tabsIntent.AddFlags(ActivityFlags.ClearTop);
+                                StartActivity(tabsIntent);
                                 Finish();
                             }).Show();
 
@@ -199,7 +203,8 @@ namespace selteDor.Activities.TripTools.MyTrip
                     }
                     else
                     {
-                        // A null result is handled the same way as an unknown status code.
+                        // A failed call or a null result is handled the same way as an unknown
+                        // status code.
                         new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("An error Occured please try again latter.").SetNeutralButton("OK", (object isender, DialogClickEventArgs iargs) =>
                         {
                             Intent tabsIntent = new Intent(this, typeof(MyTripTabs));
