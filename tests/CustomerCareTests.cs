@@ -93,6 +93,22 @@ public class CustomerCareTests
     }
 
     [Fact]
+    public void FeedbackIsSentUnderTheSiteNameAndAFailedSendShowsItsAlert()
+    {
+        var phone = App.Open("Feedback");
+        phone.Run("type txtComment Good");
+        phone.Run("type txtEmail me@home.example");
+        MyTripTests.BySiteName(() => phone.Run("tap btnSubmit"));
+        Assert.Contains("Feedback sent.", phone.Screen());
+        phone.Run("button OK");
+        phone.Run("type txtComment Good");
+        phone.Run("type txtEmail me@home.example");
+        MyTripTests.Offline(phone, "tap btnSubmit");
+        Assert.Contains("Unable to send feedback right now.", phone.Screen());
+        Assert.Null(phone.LastCrash);
+    }
+
+    [Fact]
     public void TitleButtonsGoToTheMenuAndToHelp()
     {
         var phone = App.Open("Feedback");

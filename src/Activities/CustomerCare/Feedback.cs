@@ -114,8 +114,8 @@ namespace selteDor.Activities.CustomerCare
                      message = message + "\n\nEmail :" + Email.Text;
                       message += "\n\n";
 
-                     // Only whole values 0 to 5 add a rating line; a fractional rating such as 3.5
-                     // adds none.
+                     // Whole values 0 to 5 add their own rating line; a fractional rating such as
+                     // 3.5 adds its value as it is.
                      if (Rating.Rating == 0)
                      {
                          message += "\n\nRating: 0";
@@ -140,15 +140,26 @@ namespace selteDor.Activities.CustomerCare
                      {
                          message += "\n\nRating: 5";
                      }
+                     else
+                     {
+                         message += "\n\nRating: " + Rating.Rating;
+                     }
 
 
 
-                     // Only the account code is set here, unlike the error handlers below that
-                     // choose between account code and site name.
+                     // Like the error handlers below, the send chooses between account code and
+                     // site name.
                      AuthenticationData authData = new AuthenticationData();
                      BookingAPI objBook = new BookingAPI();
 
-                     authData.AccountCode = GlobalVariables.accountCode;
+                     if (GlobalVariables.useAccountCode)
+                     {
+                         authData.AccountCode = GlobalVariables.accountCode;
+                     }
+                     else
+                     {
+                         authData.SiteName = GlobalVariables.siteName;
+                     }
 
                      objBook.AuthenticationDataValue = authData;
 
@@ -252,7 +263,14 @@ namespace selteDor.Activities.CustomerCare
 
                 wsAudit.DeviceId = GlobalVariables.DeviceID(this);
                 wsAudit.MobileType = BookingTypeId.Android;
-                objBook.AuditMobile( wsAudit);
+                // The audit may fail for the same reason as the send; the alert is shown either way.
+                try
+                {
+                    objBook.AuditMobile( wsAudit);
+                }
+                catch (Exception)
+                {
+                }
 
                 new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("Unable to send feedback right now.Please try again later. ").SetNeutralButton("OK", delegate
                 {
