@@ -47,6 +47,33 @@ public class TrackerTests
     }
 
     [Fact]
+    public void AirlineLookupKeepsOneProgressAndEmptiesItsListWhenNothingMatches()
+    {
+        var phone = App.Open("Flight Tracker");
+        phone.Run("tab 1");
+        phone.Run("tap Airline");
+        var field = (EditText)phone.Find("FlightText");
+        phone.OnUi(() => { field.Text = "luf"; field.Text = "luft"; });   // the fourth letter before the first reply
+        Assert.Contains("LH( Lufthansa) LH,DLH", phone.Screen());
+        Assert.Null(phone.OpenDialog);
+        phone.Run("type FlightText zzzz");
+        Assert.Contains("FlightListview ListView (0 rows)", phone.Screen());
+    }
+
+    [Fact]
+    public void AFailedFlightSearchShowsItsError()
+    {
+        var phone = App.Open("Flight Tracker");
+        phone.Run("tab 1");
+        phone.Run("type Airline BA");
+        phone.Run("type FlightNum 117");
+        Date(phone, "selectFlightDate", Tomorrow);
+        MyTripTests.Offline(phone, "tap SearchByFlight");
+        Assert.Contains("An error has occurred while getting information.", phone.Screen());
+        Assert.Null(phone.LastCrash);
+    }
+
+    [Fact]
     public void ByFlightShowsDepartureAndArrivalOfThatFlight()
     {
         var phone = ByFlight("ba", "117", Tomorrow);

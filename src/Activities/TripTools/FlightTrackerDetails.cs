@@ -789,7 +789,11 @@ namespace selteDor.Activities.TripTools {
 				wSAud.UserId = 0;
 				wSAud.DeviceId = selteDor.App_Code.GlobalVariables.deviceId;
 				wSAud.MobileType = selteDor.LorraLor.BookingTypeId.Android;
-				LSR.AuditMobile (wSAud);
+				// The audit may fail for the same reason as the search; the error is shown either way.
+				try {
+					LSR.AuditMobile (wSAud);
+				} catch (Exception) {
+				}
 
 				global::Android.App.AlertDialog.Builder al = new
 					global::Android.App.AlertDialog.Builder (this);
@@ -868,7 +872,11 @@ namespace selteDor.Activities.TripTools {
 				wSAud.UserId = 0;
 				wSAud.DeviceId = selteDor.App_Code.GlobalVariables.deviceId;
 				wSAud.MobileType = selteDor.LorraLor.BookingTypeId.Android;
-				LSR.AuditMobile (wSAud);
+				// The audit may fail for the same reason as the search; the error is shown either way.
+				try {
+					LSR.AuditMobile (wSAud);
+				} catch (Exception) {
+				}
 
 				global::Android.App.AlertDialog.Builder al = new
 					global::Android.App.AlertDialog.Builder (this);

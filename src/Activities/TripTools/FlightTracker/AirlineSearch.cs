@@ -25,6 +25,8 @@ namespace selteDor.Activities.TripTools.FlightTracker
         private ProgressDialog dialog;
         private EditText SearchText;
         private List<string> airline_elements2;
+        /// <summary>The binding of the latest lookup; replies from earlier ones are dropped.</summary>
+        private object lastLookup;
         /// <summary>
         /// Minimum number of typed characters before a lookup is sent; shorter text sends nothing
         /// and leaves the last list on screen.
@@ -74,9 +76,8 @@ namespace selteDor.Activities.TripTools.FlightTracker
                         if (airline_elements2 != null)
                         {
                             // The list is rebuilt from the same results, so Position normally
-                            // falls inside it; a position equal to Count still throws here and
-                            // lands in the catch below.
-                            if (airline_elements2.Count >= args.Position)
+                            // falls inside it; a position outside it is ignored.
+                            if (airline_elements2.Count > args.Position)
                             {
                                 string full_airline = airline_elements2[args.Position].ToString();
                                 // Entries look like "CODE( Name) IATA,ICAO", so the text before
@@ -168,8 +169,10 @@ namespace selteDor.Activities.TripTools.FlightTracker
             // to dismiss later.
             if (s1.Length >= keyCount)
             {
-                // Dismissed in the completion handler; a second keystroke replaces this field
-                // before the first reply comes, leaving the earlier dialog without a reference.
+                // Dismissed in the completion handler; a second keystroke before the first reply
+                // closes the earlier dialog before this field takes the new one.
+                if (dialog != null)
+                    dialog.Dismiss();
                 dialog = ProgressDialog.Show(this, "", "Loading Airline list.Please wait...", true);
 
 
@@ -197,7 +200,8 @@ namespace selteDor.Activities.TripTools.FlightTracker
                     getairlineInfo.SpecificationMatching = SpecMatch;
                     getAirlineRequest.AirlineGetAirlinesInfo = getairlineInfo;
                     // A new binding is made per keystroke, so each handler attaches to its own
-                    // call and fires once for that reply.
+                    // call and fires once for that reply; only the latest one's reply is used.
+                    lastLookup = getAirlines;
                     getAirlines.AirlineGetAirlinesOperationCompleted += new selteDor.FlightTrackerAirlineService.AirlineGetAirlinesOperationCompletedEventHandler(this.HandleAirlineGetAirlinesOperationCompleted);
                     // Only errors raised while the request is being sent land in the catch below;
                     // failures after that reach the completion handler.
@@ -248,13 +252,18 @@ namespace selteDor.Activities.TripTools.FlightTracker
         {
             var smallData = Intent.GetStringExtra("select");
             var mainData = Intent.GetStringExtra("key");
+            // A reply for older text would overwrite the list of the newer one.
+            if (sender != lastLookup)
+                return;
             try
             {
                 // The progress dialog is closed first so it does not stay up when the result is
                 // empty or reading it throws.
                 dialog.Dismiss();
-                // Cleared before filling so a click never picks an entry from an earlier search.
+                // Cleared before filling so a click never picks an entry from an earlier search,
+                // and the list shows none of its rows.
                 airline_elements2 = new List<string>();
+                FindViewById<ListView>(Resource.Id.FlightListview).Adapter = null;
 
               
                 if (e.Result.Airline != null && e.Result.Airline.Length > 0)
@@ -276,8 +285,7 @@ namespace selteDor.Activities.TripTools.FlightTracker
                     RunOnUiThread(() =>
                     {
                         List<string> elements = new List<string>();
-                        // With zero matches the adapter is left alone, so the previous list stays
-                        // visible while airline_elements2 is already empty.
+                        // With zero matches the list stays empty, as airline_elements2 is.
                         if (e.Result.Airline.ToList().Count > 0)
                         {
                             for (int i = 0; i < e.Result.Airline.Count(); i++)
