@@ -91,6 +91,21 @@ public class GuideTests
     }
 
     [Fact]
+    public void WeatherCitySearchKeepsOneProgressAndShowsTheHintWhenOffline()
+    {
+        var phone = App.Open("Weather");
+        phone.Run("tap WT_txtCitySearch");
+        var field = (EditText)phone.Find("txtCitySearch");
+        phone.OnUi(() => { field.Text = "tok"; field.Text = "toky"; });   // the fourth letter before the first reply
+        Assert.Contains("\"Tokyo, Japan\"", phone.Screen());
+        Assert.Null(phone.OpenDialog);
+        MyTripTests.Offline(phone, "type txtCitySearch par");
+        Assert.Contains("\"Enter valid city OR Check your internet connection.\"", phone.Screen());
+        Assert.Null(phone.OpenDialog);
+        Assert.Null(phone.LastCrash);
+    }
+
+    [Fact]
     public void WeatherFeedRefusesAWrongKey()
     {
         var phone = Weather("par", 0);

@@ -29,6 +29,8 @@ namespace selteDor.Activities.TripTools
         List<string> cityListWithoutCode;
         List<string> cityCode;
         ProgressDialog dialog;
+        /// <summary>The service of the latest lookup; replies from earlier ones are dropped.</summary>
+        object lastLookup;
         EditText SearchText;
         /// <summary>
         /// Minimum number of typed characters before a city lookup is sent to the service.
@@ -153,9 +155,12 @@ namespace selteDor.Activities.TripTools
             SearchText = ((EditText)sender);
             string txt = SearchText.Text;
             // Every change at or above keyCount characters sends a new request and opens a new
-            // progress dialog, so each keystroke past the third triggers another lookup.
+            // progress dialog, so each keystroke past the third triggers another lookup; the
+            // dialog of an earlier one is closed first.
             if (txt.Length >= keyCount)
             {
+                if (dialog != null)
+                    dialog.Dismiss();
                 dialog = ProgressDialog.Show(this, "", "Loading city list.Please wait...", true);
                 string destination = txt;
                 WSIPhoneHotelCityListRequest cityReq = new WSIPhoneHotelCityListRequest();
@@ -163,13 +168,17 @@ namespace selteDor.Activities.TripTools
                 cityReq.CityName = destination;
                 HotelBookingAPI hotelAPI = new HotelBookingAPI();
                 selteDor.BeltaraHotelService.AuthenticationData authentication = new selteDor.BeltaraHotelService.AuthenticationData();
-                authentication.AccountCode = selteDor.App_Code.GlobalVariables.accountCode;
+                if (selteDor.App_Code.GlobalVariables.useAccountCode)
+                    authentication.AccountCode = selteDor.App_Code.GlobalVariables.accountCode;
+                else
+                    authentication.SiteName = selteDor.App_Code.GlobalVariables.siteName;
                 hotelAPI.AuthenticationDataValue = authentication;
 
                 try
                 {
                     // The completed handler is attached to a fresh HotelBookingAPI each time, so
-                    // one handler runs per request.
+                    // one handler runs per request; only the latest one's reply is used.
+                    lastLookup = hotelAPI;
                     hotelAPI.GetAllCityListCompleted += new GetAllCityListCompletedEventHandler(hotelAPI_GetAllCityListCompleted);
                     hotelAPI.GetAllCityListAsync(cityReq);
                 }
@@ -189,18 +198,20 @@ namespace selteDor.Activities.TripTools
         }
 
         /// <summary>
-        /// Runs when the city list call returns. The three lists are recreated first, so a later
-        /// response replaces the results of an earlier one.
+        /// Runs when the city list call returns. A reply to an earlier lookup is dropped; for the
+        /// latest one the three lists are recreated first.
         /// </summary>
         protected void hotelAPI_GetAllCityListCompleted(object sender, GetAllCityListCompletedEventArgs arg)
         {
+            if (sender != lastLookup)
+                return;
 
             cityListWithoutCode = new List<string>();
             cityListWithCode = new List<string>();
             cityCode = new List<string>();
-            // Only status "01" with at least one city is treated as a result; any other status or
-            // an empty list leaves a single "Unable to load list." marker.
-            if (arg.Result.Status.StatusCode == "01")
+            // Only status "01" with at least one city is treated as a result; a failed call, any
+            // other status or an empty list leaves a single "Unable to load list." marker.
+            if (arg.Error == null && !arg.Cancelled && arg.Result.Status.StatusCode == "01")
             {
                 if (arg.Result.HotelCityList.Length > 0)
                     cityListWithCode = arg.Result.HotelCityList.ToList<string>();
