@@ -76,11 +76,10 @@ namespace selteDor.Activities.TripTools
                 GlobalVariables.dialog1 = ProgressDialog.Show(this, "", "Loading information.Please wait..", true);
 
                 string url = "https://www.checkmytrip.com/cmt/apf/cmtng/pnr_retrieve?SITE=NCMTNCMT&LANGUAGE=GB&R=";
-                // Values are appended without URL encoding, so spaces or '&' in a name change the
-                // query.
+                // The name is URL-encoded, so spaces, apostrophes or '&' in it keep the query whole.
                 url += pnr;
                 url += "&N=";
-                url += lastname;
+                url += System.Net.WebUtility.UrlEncode(lastname);
 
 
                 try
