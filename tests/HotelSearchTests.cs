@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Android.App;
 using selteDor.App_Code;
 using Xunit;
@@ -135,8 +138,11 @@ public class HotelSearchTests
     {
         var phone = Search("lon", In, Out);
         int savoy = Array.FindIndex(Rows(phone), r => r.StartsWith("The Savoy"));
+        lock (PictureRequests.Threads) PictureRequests.Threads.Clear();
         phone.Run("pick listView " + savoy);
         var screen = phone.Screen();
+        for (int t = 0; t < 100 && Regex.Matches(screen, "ImageView bitmap bmp 64x40").Count < 3; t++) { Thread.Sleep(50); screen = phone.Screen(); }
+        lock (PictureRequests.Threads) Assert.DoesNotContain("main", PictureRequests.Threads);   // the pictures load off the UI thread
         Assert.Equal("HotelDetails", phone.Top.GetType().Name);
         foreach (var text in new[] { "txtHotelName TextView \"The Savoy\"", "\"Strand, London WC2R 0EZ\"", "Riverside hotel on the Strand",
                                      "image3E ImageView @star", "\\nButler service", "\\nLondon Eye 1.0 km",
@@ -184,5 +190,13 @@ public class HotelSearchTests
         Assert.Contains("Enter valid city OR Check your internet connection.", phone.Screen());
         phone.Run("pick citylist 0");
         Assert.Contains("Application encountered error. Please try again.", phone.Screen());
+    }
+
+    /// <summary>Notes the thread (the UI thread is "main") of each request for a hotel picture, then makes it as usual.</summary>
+    class PictureRequests : IWebRequestCreate
+    {
+        public static readonly List<string> Threads = new List<string>();
+        static PictureRequests() { WebRequest.RegisterPrefix("http://images.hotels.example/", new PictureRequests()); }
+        public WebRequest Create(Uri uri) { lock (Threads) Threads.Add(Thread.CurrentThread.Name); return WebRequest.CreateDefault(uri); }
     }
 }

@@ -7,6 +7,7 @@ using Android.Graphics;
 using selteDor.App_Code;
 using Android.Net;
 using Java.Net;
+using System.Threading;
 using Android.Views;
 using Android.Text;
 
@@ -133,167 +134,200 @@ namespace selteDor.Activities.Hotel
             txtPrice.Text = total.ToString("N2") + "\r\n" + Details[0].RoomRate.AgentCurrency;
 
             
-            // There are three image paths. A null ImageUrls shows the single Image at 170x170. An
-            // empty array shows that same Image at full size. Otherwise each URL is shown at full
-            // width and 170 high, with 3 px side margins.
-            if (GlobalVariables.Selected_hotel.ImageUrls != null)
+            // The pictures are fetched off the UI thread, where Android allows no network access;
+            // each view change is posted back to it.
+            ThreadPool.QueueUserWorkItem(_ =>
             {
-                if (GlobalVariables.Selected_hotel.ImageUrls.Length == 0)
+                // There are three image paths. A null ImageUrls shows the single Image at 170x170. An
+                // empty array shows that same Image at full size. Otherwise each URL is shown at full
+                // width and 170 high, with 3 px side margins.
+                if (GlobalVariables.Selected_hotel.ImageUrls != null)
                 {
-                    ImageView roomImage = new ImageView(this);
-
-                    LinearLayout.LayoutParams roomParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);
-                    roomParams.SetMargins(0, 0, 0, 0);
-                    roomImage.LayoutParameters = roomParams;
-           
-
-
-                    try
-                    {
-
-                        // Any failure in building the URL, downloading or decoding is caught
-                        // below, and the noimage1 drawable is shown in place of the photo.
-                        URL url = new URL(GlobalVariables.Selected_hotel.Image);
-                        Bitmap roomBitmap = BitmapFactory.DecodeStream(url.OpenStream());
-                        url.OpenStream();
-
-
-                        roomImage.SetImageBitmap(roomBitmap);
-                        layout.AddView(roomImage);
-                        roomImage.SetPadding(0, 0, 0, 0);
-                        roomImage.SetBackgroundColor(Color.Black);
-                        layout.SetBackgroundColor(Color.Black);
-
-                    }
-                    catch (Exception e)
-                    {
-
-                        roomImage.SetImageResource(Resource.Drawable.noimage1);
-                        layout.AddView(roomImage);
-                        roomImage.SetPadding(0, 0, 0, 0);
-                        roomImage.SetBackgroundColor(Color.Black);
-                        layout.SetBackgroundColor(Color.Black);
-                    }
-                }
-                else
-                {
-                    for (Int32 i = 0; i < GlobalVariables.Selected_hotel.ImageUrls.Length; i++)
+                    if (GlobalVariables.Selected_hotel.ImageUrls.Length == 0)
                     {
                         ImageView roomImage = new ImageView(this);
 
-                        LinearLayout.LayoutParams roomParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, 170);
-                        roomParams.SetMargins(3, 0, 3, 0);
+                        LinearLayout.LayoutParams roomParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);
+                        roomParams.SetMargins(0, 0, 0, 0);
                         roomImage.LayoutParameters = roomParams;
+           
 
-                        // issue becomes 1 only after an image has been added. A failure before
-                        // that point leads to the fallback below.
-                        Int32 issue = 0;
+
                         try
                         {
-                            string imageUrl = GlobalVariables.Selected_hotel.ImageUrls[i];
-                            URL urlvalue = new URL(imageUrl);
-                            // The URL is rebuilt through the multi-argument URI constructor, which
-                            // quotes characters such as spaces in the path and query that a raw
-                            // URL would send unencoded.
-                            URI uri1 = new URI(urlvalue.Protocol, urlvalue.UserInfo, urlvalue.Host, urlvalue.Port, urlvalue.Path, urlvalue.Query, urlvalue.Ref);
-                         
-                             urlvalue = uri1.ToURL();
+
+                            // Any failure in building the URL, downloading or decoding is caught
+                            // below, and the noimage1 drawable is shown in place of the photo.
+                            URL url = new URL(GlobalVariables.Selected_hotel.Image);
+                            Bitmap roomBitmap;
+                            using (var stream = url.OpenStream())
+                                roomBitmap = BitmapFactory.DecodeStream(stream);
 
 
-                            Bitmap roomBitmap = BitmapFactory.DecodeStream(urlvalue.OpenStream());
-                            urlvalue.OpenStream();
+                            RunOnUiThread(() =>
+                            {
+                                roomImage.SetImageBitmap(roomBitmap);
+                                layout.AddView(roomImage);
+                                roomImage.SetPadding(0, 0, 0, 0);
+                                roomImage.SetBackgroundColor(Color.Black);
+                                layout.SetBackgroundColor(Color.Black);
+                            });
 
-
-                            roomImage.SetImageBitmap(roomBitmap);
-                            layout.AddView(roomImage);
-                            roomImage.SetPadding(0, 0, 0, 0);
-                            roomImage.SetBackgroundColor(Color.Black);
-                            layout.SetBackgroundColor(Color.Black);
-                            issue = 1;
                         }
-                        catch
+                        catch (Exception e)
                         {
-                            if (issue == 1)
+
+                            RunOnUiThread(() =>
                             {
                                 roomImage.SetImageResource(Resource.Drawable.noimage1);
                                 layout.AddView(roomImage);
                                 roomImage.SetPadding(0, 0, 0, 0);
                                 roomImage.SetBackgroundColor(Color.Black);
                                 layout.SetBackgroundColor(Color.Black);
-                            }
-                            // When a URL fails, the fallback tries Selected_hotel.Image instead.
-                            // If that succeeds the loop breaks, so the remaining URLs are never
-                            // tried. If it also fails, a placeholder is added and the loop moves
-                            // on to the next URL.
-                            if (issue == 0)
+                            });
+                        }
+                    }
+                    else
+                    {
+                        for (Int32 i = 0; i < GlobalVariables.Selected_hotel.ImageUrls.Length; i++)
+                        {
+                            ImageView roomImage = new ImageView(this);
+
+                            LinearLayout.LayoutParams roomParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, 170);
+                            roomParams.SetMargins(3, 0, 3, 0);
+                            roomImage.LayoutParameters = roomParams;
+
+                            // issue becomes 1 only after an image has been fetched. A failure before
+                            // that point leads to the fallback below.
+                            Int32 issue = 0;
+                            try
                             {
-                                try
+                                string imageUrl = GlobalVariables.Selected_hotel.ImageUrls[i];
+                                URL urlvalue = new URL(imageUrl);
+                                // The URL is rebuilt through the multi-argument URI constructor, which
+                                // quotes characters such as spaces in the path and query that a raw
+                                // URL would send unencoded.
+                                URI uri1 = new URI(urlvalue.Protocol, urlvalue.UserInfo, urlvalue.Host, urlvalue.Port, urlvalue.Path, urlvalue.Query, urlvalue.Ref);
+                         
+                                 urlvalue = uri1.ToURL();
+
+
+                                Bitmap roomBitmap;
+                                using (var stream = urlvalue.OpenStream())
+                                    roomBitmap = BitmapFactory.DecodeStream(stream);
+
+
+                                RunOnUiThread(() =>
                                 {
-
-
-                                    URL url = new URL(GlobalVariables.Selected_hotel.Image);
-                                    Bitmap roomBitmap = BitmapFactory.DecodeStream(url.OpenStream());
-                                    url.OpenStream();
-
-
                                     roomImage.SetImageBitmap(roomBitmap);
                                     layout.AddView(roomImage);
                                     roomImage.SetPadding(0, 0, 0, 0);
                                     roomImage.SetBackgroundColor(Color.Black);
                                     layout.SetBackgroundColor(Color.Black);
-                                    break;
-
-                                }
-                                catch (Exception e)
+                                });
+                                issue = 1;
+                            }
+                            catch
+                            {
+                                if (issue == 1)
                                 {
+                                    RunOnUiThread(() =>
+                                    {
+                                        roomImage.SetImageResource(Resource.Drawable.noimage1);
+                                        layout.AddView(roomImage);
+                                        roomImage.SetPadding(0, 0, 0, 0);
+                                        roomImage.SetBackgroundColor(Color.Black);
+                                        layout.SetBackgroundColor(Color.Black);
+                                    });
+                                }
+                                // When a URL fails, the fallback tries Selected_hotel.Image instead.
+                                // If that succeeds the loop breaks, so the remaining URLs are never
+                                // tried. If it also fails, a placeholder is added and the loop moves
+                                // on to the next URL.
+                                if (issue == 0)
+                                {
+                                    try
+                                    {
 
-                                    roomImage.SetImageResource(Resource.Drawable.noimage1);
-                                    layout.AddView(roomImage);
-                                    roomImage.SetPadding(0, 0, 0, 0);
-                                    roomImage.SetBackgroundColor(Color.Black);
-                                    layout.SetBackgroundColor(Color.Black);
+
+                                        URL url = new URL(GlobalVariables.Selected_hotel.Image);
+                                        Bitmap roomBitmap;
+                                        using (var stream = url.OpenStream())
+                                            roomBitmap = BitmapFactory.DecodeStream(stream);
+
+
+                                        RunOnUiThread(() =>
+                                        {
+                                            roomImage.SetImageBitmap(roomBitmap);
+                                            layout.AddView(roomImage);
+                                            roomImage.SetPadding(0, 0, 0, 0);
+                                            roomImage.SetBackgroundColor(Color.Black);
+                                            layout.SetBackgroundColor(Color.Black);
+                                        });
+                                        break;
+
+                                    }
+                                    catch (Exception e)
+                                    {
+
+                                        RunOnUiThread(() =>
+                                        {
+                                            roomImage.SetImageResource(Resource.Drawable.noimage1);
+                                            layout.AddView(roomImage);
+                                            roomImage.SetPadding(0, 0, 0, 0);
+                                            roomImage.SetBackgroundColor(Color.Black);
+                                            layout.SetBackgroundColor(Color.Black);
+                                        });
+                                    }
                                 }
                             }
                         }
                     }
                 }
-            }
-            else 
-            {
-                ImageView roomImage = new ImageView(this);
-
-                LinearLayout.LayoutParams roomParams = new LinearLayout.LayoutParams(170, 170);
-                roomParams.SetMargins(3,0,3,0);
-                roomImage.LayoutParameters = roomParams;
-
-                try{
-                    URL url = new URL(GlobalVariables.Selected_hotel.Image);
-                    Bitmap roomBitmap = BitmapFactory.DecodeStream(url.OpenStream());
-                    url.OpenStream();
-
-
-                    roomImage.SetImageBitmap(roomBitmap);
-                    layout.AddView(roomImage);
-                    roomImage.SetPadding(0,0,0,0);
-                    roomImage.SetBackgroundColor(Color.Black);
-                    layout.SetBackgroundColor(Color.Black);
-
-                }
-                catch (Exception e)
+                else 
                 {
+                    ImageView roomImage = new ImageView(this);
+
+                    LinearLayout.LayoutParams roomParams = new LinearLayout.LayoutParams(170, 170);
+                    roomParams.SetMargins(3,0,3,0);
+                    roomImage.LayoutParameters = roomParams;
+
+                    try{
+                        URL url = new URL(GlobalVariables.Selected_hotel.Image);
+                        Bitmap roomBitmap;
+                        using (var stream = url.OpenStream())
+                            roomBitmap = BitmapFactory.DecodeStream(stream);
+
+
+                        RunOnUiThread(() =>
+                        {
+                            roomImage.SetImageBitmap(roomBitmap);
+                            layout.AddView(roomImage);
+                            roomImage.SetPadding(0,0,0,0);
+                            roomImage.SetBackgroundColor(Color.Black);
+                            layout.SetBackgroundColor(Color.Black);
+                        });
+
+                    }
+                    catch (Exception e)
+                    {
                 
-                    roomImage.SetImageResource(Resource.Drawable.noimage1);
-                    layout.AddView(roomImage);
-                    roomImage.SetPadding(0, 0, 0, 0);
-                    roomImage.SetBackgroundColor(Color.Black);
-                    layout.SetBackgroundColor(Color.Black);
-                }
+                        RunOnUiThread(() =>
+                        {
+                            roomImage.SetImageResource(Resource.Drawable.noimage1);
+                            layout.AddView(roomImage);
+                            roomImage.SetPadding(0, 0, 0, 0);
+                            roomImage.SetBackgroundColor(Color.Black);
+                            layout.SetBackgroundColor(Color.Black);
+                        });
+                    }
   
             
 
             
 
-            }
+                }
+            });
             string Address = "";
             // Each facility is preceded by spaces and a line break, so the text starts with an
             // empty line. An empty array leaves the text empty, and a null HotelFacilities throws.
