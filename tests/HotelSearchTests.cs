@@ -49,6 +49,10 @@ public class HotelSearchTests
         var phone = App.Open("Hotels");
         phone.Run("tap toedittextcity");
         phone.Run("type citySearchText new");
+        // Typed on while the list loads: no loading dialog stays behind, and the list is the last text's.
+        var field = (Android.Widget.EditText)phone.Find("citySearchText");
+        phone.OnUi(() => { field.Text = "new d"; field.Text = "new"; });
+        Assert.DoesNotContain("Loading city list", phone.Screen());
         Assert.Contains("\"New York, United States\"", phone.Screen());
         Assert.Contains("\"New Delhi, India\"", phone.Screen());
         phone.Run("pick citylist 1");

@@ -22,6 +22,7 @@ namespace selteDor.Activities.Hotel
      List<string> cityCode = null;
 
      ProgressDialog dialog;
+     HotelBookingAPI hotelAPI;
      EditText SearchText;
      private int keyCount = 3;
 
@@ -144,11 +145,12 @@ namespace selteDor.Activities.Hotel
 
             // A search only starts once three characters are typed. Every further change of the
             // text at or above that length starts another request with its own progress dialog, so
-            // callbacks can arrive in any order.
+            // callbacks can arrive in any order; only the latest request's answer is shown.
             if(SearchedText.Length >= keyCount)
             {
-                // The dialog field is overwritten on each request. Only the latest one is
-                // dismissed on completion.
+                // The dialog of an earlier request still loading is dismissed before the field
+                // takes the new one, which the latest answer dismisses.
+                if (dialog != null) dialog.Dismiss();
                 dialog = ProgressDialog.Show(this,"","Loading city list.Please wait...",true);
 
                 string pickCityCode = SearchedText;
@@ -158,7 +160,7 @@ namespace selteDor.Activities.Hotel
                 BeltaraHotelAPI.Language = "ENG";
                 BeltaraHotelAPI.CityName = pickCityCode;
 
-                HotelBookingAPI hotelAPI = new HotelBookingAPI();
+                hotelAPI = new HotelBookingAPI();
                 AuthenticationData objAuth = new AuthenticationData();
 
                 objAuth.AccountCode = GlobalVariables.accountCode;
@@ -193,12 +195,13 @@ namespace selteDor.Activities.Hotel
 
 
         /// <summary>
-        /// Runs when the web service call finishes, possibly off the UI thread. It always replaces
-        /// all three lists, so results from an earlier search are dropped. Only the adapter work
-        /// inside RunOnUiThread touches views.
+        /// Runs when the web service call finishes, possibly off the UI thread. The answer to an
+        /// earlier request than the latest is dropped; the latest replaces all three lists. Only
+        /// the adapter work inside RunOnUiThread touches views.
         /// </summary>
         protected void hotelAPI_GetAllCityListCompleted(Object sender, GetAllCityListCompletedEventArgs arg)
         {
+            if (sender != hotelAPI) return;
 
             cityListWithoutCode = new List<string>();
             cityListWithCode = new List<string> ();
