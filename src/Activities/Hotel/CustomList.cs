@@ -162,8 +162,8 @@ namespace selteDor.Activities.Hotel
         }
 
         /// <summary>
-        /// Runs when the detail request completes. If Result is null, nothing happens and the
-        /// progress dialog is not dismissed.
+        /// Runs when the detail request completes. A null Result, like a failed request, opens the
+        /// error page, and the progress dialog is dismissed on every path.
         /// </summary>
         public void HandleHotelDetailsCompletedForDesc(object sender, GetHotelDetailsCompletedEventArgs args)
         {
@@ -208,6 +208,14 @@ namespace selteDor.Activities.Hotel
                     GlobalVariables.Selected_hotel = args.Result.HotelDetail;
                     //call res page
                     Intent i = new Intent(this, typeof(HotelDetails));
+                    i.SetFlags(ActivityFlags.NoAnimation);
+                    this.StartActivity(i);
+                    OverridePendingTransition(Resource.Animation.slide_from_left, Resource.Animation.slide_to_right);
+                    dialog.Dismiss();
+                }
+                else
+                {
+                    Intent i = new Intent(this, typeof(HotelErrorPage));
                     i.SetFlags(ActivityFlags.NoAnimation);
                     this.StartActivity(i);
                     OverridePendingTransition(Resource.Animation.slide_from_left, Resource.Animation.slide_to_right);
@@ -354,6 +362,9 @@ namespace selteDor.Activities.Hotel
                 ListView lv = FindViewById<ListView>(Resource.Id.listView);
                 lv.Adapter = listAdapter;
             }
+            // The new list takes the price order the sort button is set to.
+            sort_count--;
+            Sort_click(this, EventArgs.Empty);
         }
 
 
