@@ -182,9 +182,9 @@ public class HotelSearchTests
         phone.Run("tap hotel_search_button");
         Assert.Contains("Please make sure you have entered all data correctly.", phone.Screen());
 
-        // The same day in and out: the server refuses the search, and the app shows its error page.
+        // The same day in and out: no night to stay, and the form's own alert.
         phone = Search("par", In, In);
-        Assert.Equal("HotelErrorPage", phone.Top.GetType().Name);
+        Assert.Contains("Please select a valid check out date!", phone.Screen());
 
         // Text no city matches: the hint row, and tapping it is an error that leads back to the form.
         phone.Run("back");

@@ -920,8 +920,8 @@ namespace selteDor.Activities.Hotel
                 String detail = String.Empty;
 
                 // The stored dates are in the form "ddd dd MMM yyyy", so a check-out in the next
-                // year compares as later than the check-in.
-                if (Convert.ToDateTime(selteDor.App_Code.GlobalVariables.currentDate1) > Convert.ToDateTime(selteDor.App_Code.GlobalVariables.currentDate2))
+                // year compares as later than the check-in. A stay needs at least one night.
+                if (Convert.ToDateTime(selteDor.App_Code.GlobalVariables.currentDate1) >= Convert.ToDateTime(selteDor.App_Code.GlobalVariables.currentDate2))
                 {
                     detail = "Please select a valid check out date!";
                 }
