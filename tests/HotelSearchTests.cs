@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Android.App;
 using selteDor.App_Code;
 using Xunit;
@@ -46,6 +49,10 @@ public class HotelSearchTests
         var phone = App.Open("Hotels");
         phone.Run("tap toedittextcity");
         phone.Run("type citySearchText new");
+        // Typed on while the list loads: no loading dialog stays behind, and the list is the last text's.
+        var field = (Android.Widget.EditText)phone.Find("citySearchText");
+        phone.OnUi(() => { field.Text = "new d"; field.Text = "new"; });
+        Assert.DoesNotContain("Loading city list", phone.Screen());
         Assert.Contains("\"New York, United States\"", phone.Screen());
         Assert.Contains("\"New Delhi, India\"", phone.Screen());
         phone.Run("pick citylist 1");
@@ -135,8 +142,11 @@ public class HotelSearchTests
     {
         var phone = Search("lon", In, Out);
         int savoy = Array.FindIndex(Rows(phone), r => r.StartsWith("The Savoy"));
+        lock (PictureRequests.Threads) PictureRequests.Threads.Clear();
         phone.Run("pick listView " + savoy);
         var screen = phone.Screen();
+        for (int t = 0; t < 100 && Regex.Matches(screen, "ImageView bitmap bmp 64x40").Count < 3; t++) { Thread.Sleep(50); screen = phone.Screen(); }
+        lock (PictureRequests.Threads) Assert.DoesNotContain("main", PictureRequests.Threads);   // the pictures load off the UI thread
         Assert.Equal("HotelDetails", phone.Top.GetType().Name);
         foreach (var text in new[] { "txtHotelName TextView \"The Savoy\"", "\"Strand, London WC2R 0EZ\"", "Riverside hotel on the Strand",
                                      "image3E ImageView @star", "\\nButler service", "\\nLondon Eye 1.0 km",
@@ -172,9 +182,9 @@ public class HotelSearchTests
         phone.Run("tap hotel_search_button");
         Assert.Contains("Please make sure you have entered all data correctly.", phone.Screen());
 
-        // The same day in and out: the server refuses the search, and the app shows its error page.
+        // The same day in and out: no night to stay, and the form's own alert.
         phone = Search("par", In, In);
-        Assert.Equal("HotelErrorPage", phone.Top.GetType().Name);
+        Assert.Contains("Please select a valid check out date!", phone.Screen());
 
         // Text no city matches: the hint row, and tapping it is an error that leads back to the form.
         phone.Run("back");
@@ -184,5 +194,13 @@ public class HotelSearchTests
         Assert.Contains("Enter valid city OR Check your internet connection.", phone.Screen());
         phone.Run("pick citylist 0");
         Assert.Contains("Application encountered error. Please try again.", phone.Screen());
+    }
+
+    /// <summary>Notes the thread (the UI thread is "main") of each request for a hotel picture, then makes it as usual.</summary>
+    class PictureRequests : IWebRequestCreate
+    {
+        public static readonly List<string> Threads = new List<string>();
+        static PictureRequests() { WebRequest.RegisterPrefix("http://images.hotels.example/", new PictureRequests()); }
+        public WebRequest Create(Uri uri) { lock (Threads) Threads.Add(Thread.CurrentThread.Name); return WebRequest.CreateDefault(uri); }
     }
 }
