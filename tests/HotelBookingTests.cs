@@ -123,6 +123,19 @@ public class HotelBookingTests
     }
 
     [Fact]
+    public void TheBookingScreensOpenWithoutAHotelPictureThatCannotBeHad()
+    {
+        // The hotel's picture, and the not-found one, cannot be had: each screen opens without it.
+        var phone = Rooms("new y", "Hilton Garden");
+        phone.OnUi(() => GlobalVariables.Selected_hotel.Image = HotelService.ImageHost + "NYC03/gone.bmp");
+        Do(phone, "back", "tap btnRoomDetails", "tap btnBook");
+        Lead(phone, "Ines", "Duarte", "351", "912345678", "ines@mail.example");
+        Do(phone, "tap ~7", "tap ~1");
+        Assert.Equal("HotelConfirmation", phone.Top.GetType().Name);
+        Assert.Contains("imgvwHotel ImageView (no image)", Screen(phone));
+    }
+
+    [Fact]
     public void TheGuestFormChecksItsFieldsAndOffersTheSavedLeadGuest()
     {
         var phone = Rooms("new y", "Hilton Garden");

@@ -1,6 +1,7 @@
 namespace selteDor.Activities.Hotel
 {
     using System;
+    using System.Threading;
     using Android.App;
     using Android.Content;
     using Android.Graphics;
@@ -63,34 +64,46 @@ namespace selteDor.Activities.Hotel
             txtcheckInDate.Text = " " + GlobalVariables.currentDate1;
             txtcheckOutDate.Text = " " + GlobalVariables.currentDate2;
 
-            try {
-                string path = GlobalVariables.Selected_hotel.Image;
-                URL HotelImage = new URL(path);
-                // Rebuilding through the multi-argument URI constructor quotes characters such as
-                // spaces in the path and query that a raw URL would send as-is.
-                URI HotelImageUrl = new URI(HotelImage.Protocol, 
-              HotelImage.UserInfo, 
-              HotelImage.Host, 
-              HotelImage.Port, 
-              HotelImage.Path, 
-              HotelImage.Query, 
-              HotelImage.Ref);
-                      HotelImage = HotelImageUrl.ToURL();
+            // The downloads run off the UI thread, which may not use the network, and the bitmap
+            // is set back on it.
+            ThreadPool.QueueUserWorkItem(_ =>
+            {
+                try {
+                    string path = GlobalVariables.Selected_hotel.Image;
+                    URL HotelImage = new URL(path);
+                    // Rebuilding through the multi-argument URI constructor quotes characters such as
+                    // spaces in the path and query that a raw URL would send as-is.
+                    URI HotelImageUrl = new URI(HotelImage.Protocol, 
+                  HotelImage.UserInfo, 
+                  HotelImage.Host, 
+                  HotelImage.Port, 
+                  HotelImage.Path, 
+                  HotelImage.Query, 
+                  HotelImage.Ref);
+                          HotelImage = HotelImageUrl.ToURL();
 
-                // The download runs on the UI thread; a failure anywhere in this block falls back
-                // to the not-found image.
-                Bitmap bitmap1 = BitmapFactory.DecodeStream(HotelImage.OpenStream());
-                HotelImage.OpenStream();
-
-                image.SetImageBitmap(bitmap1);
-            }
-            catch {
-                URL url = new URL("http://www.images.example/Graphics/image-not-found.jpg");
-                // The fallback download is not guarded, so a failure here ends OnCreate with an
-                // exception.
-                Bitmap bitmap = BitmapFactory.DecodeStream(url.OpenStream()); url.OpenStream();
-                image.SetImageBitmap(bitmap);
-            }
+                    // A failure anywhere in this block falls back to the not-found image.
+                    using (var stream = HotelImage.OpenStream())
+                    {
+                        Bitmap bitmap1 = BitmapFactory.DecodeStream(stream);
+                        RunOnUiThread(() => image.SetImageBitmap(bitmap1));
+                    }
+                }
+                catch {
+                    // The fallback download has its own guard: when it fails too, the image stays
+                    // empty.
+                    try {
+                        URL url = new URL("http://www.images.example/Graphics/image-not-found.jpg");
+                        using (var stream = url.OpenStream())
+                        {
+                            Bitmap bitmap = BitmapFactory.DecodeStream(stream);
+                            RunOnUiThread(() => image.SetImageBitmap(bitmap));
+                        }
+                    }
+                    catch {
+                    }
+                }
+            });
             
             // Any rating string other than the five known names keeps the default of five stars.
             int totalstars = 5;   

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -115,31 +116,40 @@ namespace selteDor.Activities.Hotel
 			Checkout.Text=" " +GlobalVariables.currentDate2;
 
 			
-			try
+			// The downloads run off the UI thread, which may not use the network, and the bitmap
+			// is set back on it. When the not-found image fails as well, the image stays empty.
+			ThreadPool.QueueUserWorkItem(_ =>
 			{
-				Java.Net.URL url = new Java.Net.URL(GlobalVariables.Selected_hotel.Image);
-				// The multi-part URI constructor quotes characters that are illegal in a URI, such
-				// as spaces in the image path, before the stream is opened.
-				Java.Net.URI uri = new Java.Net.URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
-				url = uri.ToURL();
+				try
+				{
+					Java.Net.URL url = new Java.Net.URL(GlobalVariables.Selected_hotel.Image);
+					// The multi-part URI constructor quotes characters that are illegal in a URI, such
+					// as spaces in the image path, before the stream is opened.
+					Java.Net.URI uri = new Java.Net.URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
+					url = uri.ToURL();
 
-				Bitmap bmp = global::Android.Graphics.BitmapFactory.DecodeStream(url.OpenStream());
-				url.OpenStream();
-
-				HotelImage.SetImageBitmap(bmp);
-			}
-
-
-			catch
-			{
-				Java.Net.URL url = new Java.Net.URL("http://www.tbunker.com.au/Graphics/image-not-found.jpg");
-				
-				Bitmap bmp = global::Android.Graphics.BitmapFactory.DecodeStream(url.OpenStream());
-				
-				url.OpenStream();
-				
-				HotelImage.SetImageBitmap(bmp);
-			}
+					using (var stream = url.OpenStream())
+					{
+						Bitmap bmp = global::Android.Graphics.BitmapFactory.DecodeStream(stream);
+						RunOnUiThread(() => HotelImage.SetImageBitmap(bmp));
+					}
+				}
+				catch
+				{
+					try
+					{
+						Java.Net.URL url = new Java.Net.URL("http://www.tbunker.com.au/Graphics/image-not-found.jpg");
+						using (var stream = url.OpenStream())
+						{
+							Bitmap bmp = global::Android.Graphics.BitmapFactory.DecodeStream(stream);
+							RunOnUiThread(() => HotelImage.SetImageBitmap(bmp));
+						}
+					}
+					catch
+					{
+					}
+				}
+			});
 
 
 			// Any rating string other than the five listed leaves the default of five stars.

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Net;
 using System.Web;
 using Android.App;
@@ -69,30 +70,43 @@ namespace selteDor.Activities.Hotel
             hotelname.Text = GlobalVariables.Selected_hotel.HotelName;
             datein.Text = " " + GlobalVariables.currentDate1;
             dateout.Text = " " + GlobalVariables.currentDate2;
-            try
+            // The downloads run off the UI thread, which may not use the network, and the bitmap
+            // is set back on it. When the not-found image fails as well, the image stays empty.
+            ThreadPool.QueueUserWorkItem(_ =>
             {
+                try
+                {
 
 
-                var imageBitmap = GlobalVariables.Selected_hotel.Image;
-                Java.Net.URL url = new Java.Net.URL(imageBitmap);
-                Java.Net.URI newUri = new Java.Net.URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
-                url = newUri.ToURL();
+                    var imageBitmap = GlobalVariables.Selected_hotel.Image;
+                    Java.Net.URL url = new Java.Net.URL(imageBitmap);
+                    Java.Net.URI newUri = new Java.Net.URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
+                    url = newUri.ToURL();
 
-                Bitmap bitmap = BitmapFactory.DecodeStream(url.OpenStream());
-                url.OpenStream();
+                    using (var stream = url.OpenStream())
+                    {
+                        Bitmap bitmap = BitmapFactory.DecodeStream(stream);
+                        RunOnUiThread(() => img.SetImageBitmap(bitmap));
+                    }
 
-                img.SetImageBitmap(bitmap);
+                }
+                catch
+                {
+                    try
+                    {
+                        Java.Net.URL url = new Java.Net.URL("http://www.imagehost.example/Graphics/image-not-found.jpg");
 
-            }
-            catch
-            {
-                Java.Net.URL url = new Java.Net.URL("http://www.imagehost.example/Graphics/image-not-found.jpg");
-
-                Bitmap bitmap = BitmapFactory.DecodeStream(url.OpenStream());
-                url.OpenStream();
-
-                img.SetImageBitmap(bitmap);
-            }
+                        using (var stream = url.OpenStream())
+                        {
+                            Bitmap bitmap = BitmapFactory.DecodeStream(stream);
+                            RunOnUiThread(() => img.SetImageBitmap(bitmap));
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+            });
 
             int rat = 5;
             if (GlobalVariables.selected_item.StarRating == "OneStar")

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -96,28 +97,41 @@ namespace selteDor.Activities.Hotel
 
             #region Image Display
 
-            try
+            // The downloads run off the UI thread, which may not use the network, and the bitmap
+            // is set back on it. When the not-found image fails as well, the image stays empty.
+            ThreadPool.QueueUserWorkItem(_ =>
             {
-                string surl = App_Code.GlobalVariables.Selected_hotel.Image;
-                URL url = new URL(surl);
-                // The multi-argument URI constructor quotes characters that are illegal in each
-                // component, such as spaces in the path or query. Building the URL from it lets
-                // image links containing such characters be opened.
-                URI uri = new URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
-                url = uri.ToURL();
-                var bmp = BitmapFactory.DecodeStream(url.OpenStream());
-                url.OpenStream();
-                hotelImage.SetImageBitmap(bmp);
-                
-            }
-            catch
-            {
-                URL url = new URL("http://www.hotelpictures.example/Graphics/image-not-found.jpg");
-                var ibmp = BitmapFactory.DecodeStream(url.OpenStream());
-                url.OpenStream();
-                hotelImage.SetImageBitmap(ibmp);
-                
-            }
+                try
+                {
+                    string surl = App_Code.GlobalVariables.Selected_hotel.Image;
+                    URL url = new URL(surl);
+                    // The multi-argument URI constructor quotes characters that are illegal in each
+                    // component, such as spaces in the path or query. Building the URL from it lets
+                    // image links containing such characters be opened.
+                    URI uri = new URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
+                    url = uri.ToURL();
+                    using (var stream = url.OpenStream())
+                    {
+                        var bmp = BitmapFactory.DecodeStream(stream);
+                        RunOnUiThread(() => hotelImage.SetImageBitmap(bmp));
+                    }
+                }
+                catch
+                {
+                    try
+                    {
+                        URL url = new URL("http://www.hotelpictures.example/Graphics/image-not-found.jpg");
+                        using (var stream = url.OpenStream())
+                        {
+                            var ibmp = BitmapFactory.DecodeStream(stream);
+                            RunOnUiThread(() => hotelImage.SetImageBitmap(ibmp));
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+            });
 
             #endregion
 
