@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using Android.App;
 using Android.Widget;
@@ -108,6 +109,12 @@ public class HotelBookingTests
         phone = Rooms("edinb", "The Balmoral");                 // a hotel with no rules
         Do(phone, "tap ~2");
         Assert.Equal(new[] { "Cancellation Policy Not Available" }, Alerts(phone));
+
+        var proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");   // the phone goes offline
+        try { Do(phone, "tap ~2"); }
+        finally { WebRequest.DefaultWebProxy = proxy; }
+        Assert.Equal(new[] { "The application has encountered techincal dificulties. Unable to get canellation policy" }, Alerts(phone));
     }
 
     [Fact]
@@ -120,6 +127,13 @@ public class HotelBookingTests
         Assert.Equal(new[] { "Please select rooms again!" }, Alerts(phone));
         Do(phone, "check ~3", "tap btnBook");
         Assert.Equal("HotelGuestDetails", phone.Top.GetType().Name);
+
+        // Three rooms, room 3 then room 2 Two Queens: room 1 still differs from both.
+        phone = Rooms("new y", "Hilton Garden", "tap increase_rooms", "tap increase_rooms");
+        Do(phone, "check ~11", "button OK", "check ~7");
+        Assert.Equal(new[] { "Please select rooms of same type only!" }, Alerts(phone));
+        Do(phone, "tap btnBook");
+        Assert.Equal(new[] { "Please select rooms again!" }, Alerts(phone));
     }
 
     [Fact]

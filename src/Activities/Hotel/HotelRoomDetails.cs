@@ -866,9 +866,10 @@ namespace selteDor.Activities.Hotel
                         App_Code.GlobalVariables.RoomDetails[0] = sequence[0][row_source];
                     }
 
-                    // Adjacent chosen rooms are compared in pairs. A mismatch under the checked
-                    // booking source raises the alert and blocks Book. Any matching pair resets
-                    // the flag to 0, and the last pair checked decides the final value.
+                    // Adjacent chosen rooms are compared in pairs. The flag starts at 0, and a
+                    // mismatch in any pair under the checked booking source raises the alert and
+                    // blocks Book.
+                    other_sources_flag_check = 0;
                     for (int temp = 1; temp < App_Code.GlobalVariables.RoomDetails.Length; temp++)
                     {
                         // Check if two rooms have same room type
@@ -885,11 +886,6 @@ namespace selteDor.Activities.Hotel
                                 .Show();
 
                             other_sources_flag_check = 1;
-                        }
-
-                        if ((App_Code.GlobalVariables.RoomDetails[temp].RoomTypeCode == App_Code.GlobalVariables.RoomDetails[temp - 1].RoomTypeCode))
-                        {
-                            other_sources_flag_check = 0;
                         }
                     }
                 }
@@ -1132,9 +1128,10 @@ namespace selteDor.Activities.Hotel
         {
             string text = null;
 
-            // A null policy array is treated as a service failure. An array whose entries are all
-            // null or empty leaves text null and shows the "not available" notice instead.
-            if (args.Result.CancellationPolicy != null)
+            // A failed or cancelled call and a null policy array are treated as a service failure.
+            // An array whose entries are all null or empty leaves text null and shows the "not
+            // available" notice instead.
+            if (args.Error == null && !args.Cancelled && args.Result.CancellationPolicy != null)
             {
                 for (int i = 0; i < args.Result.CancellationPolicy.Length; i++)
                 {
