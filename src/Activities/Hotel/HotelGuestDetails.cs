@@ -1163,15 +1163,15 @@ namespace selteDor.Activities.Hotel
 					}
 				}
 			}else{
-				// count(...) returns one row whether or not the table exists, so the row count
-				// alone does not tell the two cases apart.
+				// count(...) returns one row whether or not the table exists, so its value tells
+				// the two cases apart.
 				string query1 = "select count(type) from sqlite_master where type='table' and name='PaxDetails'";
 				var conn = new SqliteConnection("Data Source=" + path);
         		SqliteCommand command1 = new SqliteCommand(query1, conn);
         		conn.Open();
         		SqliteDataReader reader = command1.ExecuteReader();
 				
-				if (!reader.HasRows)
+				if (reader.Read() && reader.GetInt32(0) == 0)
 				{
 				
 					var conn1=new SqliteConnection ("Data Source=" + path);		
