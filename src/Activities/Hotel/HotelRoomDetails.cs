@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -96,28 +97,41 @@ namespace selteDor.Activities.Hotel
 
             #region Image Display
 
-            try
+            // The downloads run off the UI thread, which may not use the network, and the bitmap
+            // is set back on it. When the not-found image fails as well, the image stays empty.
+            ThreadPool.QueueUserWorkItem(_ =>
             {
-                string surl = App_Code.GlobalVariables.Selected_hotel.Image;
-                URL url = new URL(surl);
-                // The multi-argument URI constructor quotes characters that are illegal in each
-                // component, such as spaces in the path or query. Building the URL from it lets
-                // image links containing such characters be opened.
-                URI uri = new URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
-                url = uri.ToURL();
-                var bmp = BitmapFactory.DecodeStream(url.OpenStream());
-                url.OpenStream();
-                hotelImage.SetImageBitmap(bmp);
-                
-            }
-            catch
-            {
-                URL url = new URL("http://www.hotelpictures.example/Graphics/image-not-found.jpg");
-                var ibmp = BitmapFactory.DecodeStream(url.OpenStream());
-                url.OpenStream();
-                hotelImage.SetImageBitmap(ibmp);
-                
-            }
+                try
+                {
+                    string surl = App_Code.GlobalVariables.Selected_hotel.Image;
+                    URL url = new URL(surl);
+                    // The multi-argument URI constructor quotes characters that are illegal in each
+                    // component, such as spaces in the path or query. Building the URL from it lets
+                    // image links containing such characters be opened.
+                    URI uri = new URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
+                    url = uri.ToURL();
+                    using (var stream = url.OpenStream())
+                    {
+                        var bmp = BitmapFactory.DecodeStream(stream);
+                        RunOnUiThread(() => hotelImage.SetImageBitmap(bmp));
+                    }
+                }
+                catch
+                {
+                    try
+                    {
+                        URL url = new URL("http://www.hotelpictures.example/Graphics/image-not-found.jpg");
+                        using (var stream = url.OpenStream())
+                        {
+                            var ibmp = BitmapFactory.DecodeStream(stream);
+                            RunOnUiThread(() => hotelImage.SetImageBitmap(ibmp));
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+            });
 
             #endregion
 
@@ -852,9 +866,10 @@ namespace selteDor.Activities.Hotel
                         App_Code.GlobalVariables.RoomDetails[0] = sequence[0][row_source];
                     }
 
-                    // Adjacent chosen rooms are compared in pairs. A mismatch under the checked
-                    // booking source raises the alert and blocks Book. Any matching pair resets
-                    // the flag to 0, and the last pair checked decides the final value.
+                    // Adjacent chosen rooms are compared in pairs. The flag starts at 0, and a
+                    // mismatch in any pair under the checked booking source raises the alert and
+                    // blocks Book.
+                    other_sources_flag_check = 0;
                     for (int temp = 1; temp < App_Code.GlobalVariables.RoomDetails.Length; temp++)
                     {
                         // Check if two rooms have same room type
@@ -871,11 +886,6 @@ namespace selteDor.Activities.Hotel
                                 .Show();
 
                             other_sources_flag_check = 1;
-                        }
-
-                        if ((App_Code.GlobalVariables.RoomDetails[temp].RoomTypeCode == App_Code.GlobalVariables.RoomDetails[temp - 1].RoomTypeCode))
-                        {
-                            other_sources_flag_check = 0;
                         }
                     }
                 }
@@ -1118,9 +1128,10 @@ namespace selteDor.Activities.Hotel
         {
             string text = null;
 
-            // A null policy array is treated as a service failure. An array whose entries are all
-            // null or empty leaves text null and shows the "not available" notice instead.
-            if (args.Result.CancellationPolicy != null)
+            // A failed or cancelled call and a null policy array are treated as a service failure.
+            // An array whose entries are all null or empty leaves text null and shows the "not
+            // available" notice instead.
+            if (args.Error == null && !args.Cancelled && args.Result.CancellationPolicy != null)
             {
                 for (int i = 0; i < args.Result.CancellationPolicy.Length; i++)
                 {
