@@ -866,10 +866,9 @@ namespace selteDor.Activities.Hotel
                         App_Code.GlobalVariables.RoomDetails[0] = sequence[0][row_source];
                     }
 
-                    // Adjacent chosen rooms are compared in pairs. The flag starts at 0, and a
-                    // mismatch in any pair under the checked booking source raises the alert and
-                    // blocks Book.
-                    other_sources_flag_check = 0;
+                    // Adjacent chosen rooms are compared in pairs. The first mismatch under the
+                    // checked booking source raises the alert and blocks Book, and ends the check;
+                    // with none, the last matching pair resets the flag to 0.
                     for (int temp = 1; temp < App_Code.GlobalVariables.RoomDetails.Length; temp++)
                     {
                         // Check if two rooms have same room type
@@ -886,6 +885,12 @@ namespace selteDor.Activities.Hotel
                                 .Show();
 
                             other_sources_flag_check = 1;
+                            break;
+                        }
+
+                        if ((App_Code.GlobalVariables.RoomDetails[temp].RoomTypeCode == App_Code.GlobalVariables.RoomDetails[temp - 1].RoomTypeCode))
+                        {
+                            other_sources_flag_check = 0;
                         }
                     }
                 }
