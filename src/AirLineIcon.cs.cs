@@ -514,10 +514,9 @@ namespace selteDor {
 					break;
 				}
 
-			// KF returns the same id as KV, not an id of its own.
 			case "KF":
 				{
-					icon = 2130837940;
+					icon = 2130837929;
 					break;
 				}
 
@@ -3148,17 +3147,16 @@ namespace selteDor {
 
 			case "4P":
 				{
-					icon = 2130838153;
+					icon = 2130838111;
 					break;
 				}
 
 			case "4Q":
 				{
-					icon = 2130838181;
+					icon = 2130838153;
 					break;
 				}
 
-			// 4R returns the same id as 4Q.
 			case "4R":
 				{
 					icon = 2130838181;

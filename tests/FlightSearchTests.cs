@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using Android.App;
 using Android.Widget;
 using AppServer;
+using selteDor.Activities.Flight;
 using selteDor.App_Code;
 using Xunit;
 using static App;
@@ -36,6 +38,15 @@ public class FlightSearchTests
         p.Run("pick CountChilds " + children);
         Date(p, "PickDate", Wed);
         return p;
+    }
+
+    /// <summary>Runs the step with the servers out of reach, as when the network drops after the connection check.</summary>
+    static void Offline(Phone p, Action step)
+    {
+        var proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+        try { step(); p.WaitIdle(); }
+        finally { WebRequest.DefaultWebProxy = proxy; }
     }
 
     static void Search(Phone p, string screen)
@@ -221,6 +232,64 @@ public class FlightSearchTests
         // AI-162 in Business: 2.5 x 420 + 165 tax, infant 10 % of that fare and no tax, plus the fee.
         Assert.Equal("1325.00", All(p, "FlightListTextPriceValue")[0]);
         Assert.Equal("Business", All(p, "FlightListText6")[0]);
+    }
+
+    [Fact]
+    public void OfTwoFaresOnTheSameFirstFlightTheTappedOneIsChosen()
+    {
+        var p = App.Open("Flights");
+        Pick(p, "btnFromCity", "edi");
+        Pick(p, "btnToCity", "jfk");
+        Date(p, "PickDate", Wed);
+        Search(p, "FlightSearchResult");
+        // BA 1433 to London, then AA 101 or its BA 1511 code-share at their own fares.
+        Assert.Equal(new[] { "669.00", "684.00" }, All(p, "FlightListTextPriceValue"));
+        p.Run("pick SearchResultListView 1");
+        Assert.Equal("1511", GlobalVariables.fSelectedResult.Segment[1].FlightNumber);
+    }
+
+    [Fact]
+    public void AFailedCallShowsTheScreensErrorWithoutACrash()
+    {
+        var p = ToDelhi();
+        Offline(p, () => p.Run("tap btnCall"));
+        Assert.Empty(p.Crashes);
+        Assert.Contains("message: \"NO Result Found Try Different Search \"", p.Screen());
+        p.Run("button ok");
+        p.Run("tap btnFromCity");
+        Offline(p, () => p.Run("type txtCity par"));
+        Assert.Empty(p.Crashes);
+        Assert.Contains("message: \"Please check your Internet Connection\"", p.Screen());
+        p.Run("button ok");
+        p.Run("back");
+        Search(p, "FlightSearchResult");
+        p.Run("pick SearchResultListView 0");
+        Offline(p, () => p.Run("tap farerule"));
+        Assert.Empty(p.Crashes);
+        Assert.Null(p.OpenDialog);
+    }
+
+    [Fact]
+    public void RoundTripRowsShowTheirOwnReturnAndItsFareRulesAreAsked()
+    {
+        var p = ToDelhi();
+        p.Run("tap btnReturn");
+        Date(p, "pickDate", Wed.AddDays(4));
+        Search(p, "FlightReturnTripResult");
+        // A reply whose second result does not mark its return leg.
+        p.OnUi(() => { foreach (var s in GlobalVariables.response.Result[1].Segment) s.SegmentIndicator = 0; });
+        p.Run("pick flightStopsSpinner 1");
+        p.Run("pick flightStopsSpinner 0");
+        Assert.Null(p.LastCrash);
+        Assert.Equal(new[] { "AI-161", "EK-511", "AI-161", "EK-511", "AI-161", "EK-511" }, All(p, "rtAirline2"));
+        var screen = (FlightReturnTripResult)p.Top;
+        p.OnUi(() => screen.FareRules(0));
+        p.WaitIdle();
+        Assert.Contains("dialog: AlertDialog \"Fare Rule\"", p.Screen());
+        p.Run("button Ok");
+        Offline(p, () => p.OnUi(() => screen.FareRules(0)));
+        Assert.Empty(p.Crashes);
+        Assert.Null(p.OpenDialog);
     }
 
 }

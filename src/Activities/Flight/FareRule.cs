@@ -178,12 +178,12 @@ namespace selteDor.Activities.Flight
 
         /// <summary>
         /// Builds the fare rule text and shows it in a dialog; returns an empty string and shows
-        /// nothing when the call returned no result.
+        /// nothing when the call failed, was cancelled or returned no result.
         /// </summary>
         private String FareResult(GetFareRuleCompletedEventArgs args)
         {
             String fareRule = string.Empty;
-            if (args.Result != null)
+            if (args.Error == null && !args.Cancelled && args.Result != null)
             {
                 WSFareRuleResponse Resp = new WSFareRuleResponse();
                 Resp = args.Result;

@@ -63,9 +63,7 @@ namespace selteDor.Activities.Flight
             {
                 if (cityList != null)
                 {
-                    // This allows Position == Length, but the list only ever shows cityList, so a
-                    // tap never gets that far.
-                    if (cityList.Length >= args.Position)
+                    if (cityList.Length > args.Position)
                     {
                         GlobalVariables.selectedCity = cityList[args.Position];
                         // Entries are expected to look like "Name (CODE)". With "Paris (CDG)", the
@@ -147,11 +145,17 @@ namespace selteDor.Activities.Flight
 
         /// <summary>
         /// Runs off the UI thread. The array is stored here, and views are touched only inside
-        /// RunOnUiThread.
+        /// RunOnUiThread. A failed or cancelled lookup keeps the list and shows the connection
+        /// dialog.
         /// </summary>
         protected void ba_GetAirportListCompleted(object sender, GetAirportListCompletedEventArgs arg)
         {
             Log.Debug("Line 197", GlobalVariables.focussedResult.ToString ());
+            if (arg.Error != null || arg.Cancelled)
+            {
+                RunOnUiThread(() => ShowDialog(0));
+                return;
+            }
             // Replies can arrive out of order, so cityList holds whichever reply came last.
             cityList = arg.Result.AirportList.ToArray();
 

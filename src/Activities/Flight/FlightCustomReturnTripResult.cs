@@ -32,8 +32,7 @@ namespace selteDor.Activities.Flight
         /// </summary>
         List<AirLineImage> AirlineCode = new List<AirLineImage>();
         /// <summary>
-        /// Field rather than local: if a result has no segment with SegmentIndicator 2, it keeps
-        /// the return segment found for an earlier row.
+        /// Set again for each row, so it never keeps the return segment of an earlier row.
         /// </summary>
         WSSegment returnSegment;
         public FlightCustomReturnTripResult(Activity context)
@@ -162,7 +161,9 @@ namespace selteDor.Activities.Flight
             WSSegment Segment = segments[0];
             bool isFirstReturn = true;
             // Takes the first segment with SegmentIndicator 2 as the return leg; the flag stops
-            // later return segments from replacing it.
+            // later return segments from replacing it. Without one, the inbound leg starts after
+            // the ObSegCount outbound segments, as the screen's stop filter counts them.
+            returnSegment = segments[searchResponse[position].ObSegCount];
             for (int j = 0; j < segments.Length; j++)
             {
                 if (segments[j].SegmentIndicator == 2 && isFirstReturn)
@@ -300,8 +301,6 @@ namespace selteDor.Activities.Flight
             returnImgView.SetPadding(10, 0, 10, 5);
             foreach (var item in AirlineCode)
             {
-                // Throws NullReferenceException if no row so far had a segment with
-                // SegmentIndicator 2.
                 if (item.airlineCode.Equals(returnSegment.Airline.AirlineCode))
                 {
                     img = item.image;

@@ -142,19 +142,9 @@ namespace selteDor.Activities.Flight
 			listView.ItemClick+=(sender,e)=>
 			{
 				WSResult selectedStop = listAdapter.GetItemAtPosition(e.Position);
-				// Finds the chosen result in the full, unsorted and unfiltered response. Its list
-				// position can't be used because the adapter shows a re-ordered copy. A match
-				// needs the first outbound segment (index 0) and the first inbound segment (index
-				// ObSegCount) to agree on flight number, airline code and departure time, and both
-				// leg durations to agree. Each candidate needs more than ObSegCount segments.
-				GlobalVariables.fSelectedResult = GlobalVariables.response.Result.ToList().Find(ws=> ws.Segment[0].FlightNumber == selectedStop.Segment[0].FlightNumber 
-					&& ws.Segment[0].Airline.AirlineCode == selectedStop.Segment[0].Airline.AirlineCode
-					&& ws.ObDuration == selectedStop.ObDuration
-					&& ws.Segment[0].DepTIme == selectedStop.Segment[0].DepTIme
-					&& ws.Segment[ws.ObSegCount].FlightNumber == selectedStop.Segment[ws.ObSegCount].FlightNumber 
-					&& ws.Segment[ws.ObSegCount].Airline.AirlineCode == selectedStop.Segment[ws.ObSegCount].Airline.AirlineCode
-					&&ws.IbDuration==selectedStop.IbDuration
-					&& ws.Segment[ws.ObSegCount].DepTIme == selectedStop.Segment[ws.ObSegCount].DepTIme);
+				// The adapter shows a re-ordered copy holding the same result objects as the
+				// response, so the tapped row's own result is the one chosen, fare included.
+				GlobalVariables.fSelectedResult = selectedStop;
 				Intent intent = new Intent(this, typeof(FlightPassengerDetail));
 				intent.SetFlags(ActivityFlags.NewTask);
 				StartActivity(intent);
@@ -165,11 +155,11 @@ namespace selteDor.Activities.Flight
 			// List View  height ajustments 
 			DisplayMetrics displayMetrics = Resources.DisplayMetrics;
 			// Pixels divided by density. For example, 1920 px at density 3 is 640 dp, minus 80 is
-			// 560. Because that is above 500, 560 is passed to the layout height.
+			// 560. Because that is above 500, 560 dp (1680 px) is passed to the layout height.
 			int dpHeight = ConvertPixelsToDp (displayMetrics.HeightPixels);
 			dpHeight=dpHeight-80;
 			if (dpHeight>500) {
-				LinearLayout.LayoutParams param1 = new LinearLayout.LayoutParams (LinearLayout.LayoutParams.MatchParent, dpHeight);
+				LinearLayout.LayoutParams param1 = new LinearLayout.LayoutParams (LinearLayout.LayoutParams.MatchParent, (int)(dpHeight * displayMetrics.Density));
 				listView.LayoutParameters = param1;
 			}
 		}
@@ -312,7 +302,7 @@ namespace selteDor.Activities.Flight
 				objRequest.FareRules [i].Airline = FareBasis [i].Substring(0,2);
 				objRequest.FareRules [i].Origin = FareBasis [i].Substring(2,3);
 				objRequest.FareRules [i].Destination = FareBasis [i].Substring(5,3);
-				if(searchResp.Result[GlobalVariables.focussedResult].Source.Equals(BookingSource.AirArabia))
+				if(searchResp.Result[resultIndex].Source.Equals(BookingSource.AirArabia))
 				{
 					// Starts at the last '-' and includes it. An entry with no '-' gets index -1,
 					// and Substring throws.
@@ -326,8 +316,9 @@ namespace selteDor.Activities.Flight
 			}
 
 			// The flag was set to false before this point. It is cleared only in the completion
-			// handler.
+			// handler. A TBOAir request passes the session id of its search.
 			objFareRules.GetFareRuleCompleted += HandleBaGetFareRuleCompleted;
+			objFareRules.GetFareRuleAsync (objRequest, searchResp.Result[resultIndex].Source == BookingSource.TBOAir ? searchResp.Result[resultIndex].TboAirSessionId : string.Empty);
 		}
 		protected void HandleBaGetFareRuleCompleted (object sender, GetFareRuleCompletedEventArgs args)
 		{
@@ -338,8 +329,9 @@ namespace selteDor.Activities.Flight
 				canClickFareRule=true;
 				RunOnUiThread(()=>
 				{
-						// When Result is null, no dialog appears and nothing else reports it.
-						if (args.Result != null)
+						// When the call failed or Result is null, no dialog appears and nothing
+						// else reports it.
+						if (args.Error == null && !args.Cancelled && args.Result != null)
 						{
 							WSFareRuleResponse result = new WSFareRuleResponse();
 							result = args.Result;

@@ -57,9 +57,10 @@ namespace selteDor.Activities.Flight
             
            
             
-         // Only a fresh start builds the screen. When the activity is recreated from saved state,
-         // nothing is wired up, and pressing OK on the alert ends the whole process.
-         if (bundle == null)
+         // A fresh start, or a recreation (e.g. a rotation) while the agency's settings are still
+         // loaded, builds the screen. A restore into a new process, where they are gone, wires
+         // nothing up, and pressing OK on the alert ends the whole process.
+         if (bundle == null || GlobalVariables.ots != null)
            {
                // Dep, Arr, the date views, the spinners and depStr are looked up only in this
                // branch, so the code after it relies on the custom title having been granted.
@@ -183,8 +184,8 @@ namespace selteDor.Activities.Flight
                    FromCity.Click += delegate
                    {
                        Intent i = new Intent(this, typeof(FlightCitySearch));i.PutExtra("key", "good");
-                       StartActivityForResult(i,1);
                        i.SetFlags(Android.Content.ActivityFlags.ClearTop);
+                       StartActivityForResult(i,1);
                        OverridePendingTransition(Resource.Drawable.right_slide_in,
                       Resource.Drawable.right_slide_out);
                    };
@@ -520,10 +521,15 @@ namespace selteDor.Activities.Flight
                 request.DeviceId = selteDor.App_Code.GlobalVariables.DeviceID(this);
                 request.MobileType = LorraLor.BookingTypeId.Android;
 
-                // AuditMobile is the synchronous call, so the dialog below waits for it. An
-                // exception thrown by the audit call leaves the handler before the dialog is
-                // shown.
-                serviceData.AuditMobile(request);
+                // AuditMobile is the synchronous call, so the dialog below waits for it. A failed
+                // audit call is ignored so that the dialog is still shown.
+                try
+                {
+                    serviceData.AuditMobile(request);
+                }
+                catch (Exception)
+                {
+                }
 
                 RunOnUiThread(() =>
                 {
@@ -605,8 +611,8 @@ namespace selteDor.Activities.Flight
 
         protected override void OnSaveInstanceState(Bundle outState)
         {
-            // The stored entry is never read back. OnCreate only tests whether the restored bundle
-            // is null.
+            // The stored entry is never read back. OnCreate only tests whether a bundle was
+            // restored.
             String strTemp = "dasd";
             base.OnSaveInstanceState(outState);
             outState.PutString("del", strTemp);

@@ -96,10 +96,9 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.selectedResult = e.Position;
 
                 #region To get the Indexed record
-                // Looks up the chosen flight in the unsorted response by first-segment flight
-                // number, airline, duration and departure time, because positions differ after
-                // sorting or filtering.
-                GlobalVariables.fSelectedResult = GlobalVariables.response.Result.ToList().Find(ws => ws.Segment[0].FlightNumber == t.Segment[0].FlightNumber && ws.Segment[0].Airline.AirlineCode == t.Segment[0].Airline.AirlineCode && ws.ObDuration == t.ObDuration && ws.Segment[0].DepTIme == t.Segment[0].DepTIme);
+                // The sorted or filtered list holds the same result objects as the unsorted
+                // response, so the tapped row's own result is the one chosen, fare included.
+                GlobalVariables.fSelectedResult = t;
 
                 #endregion
                 Intent intent = new Intent(this, typeof(FlightPassengerDetail));
@@ -120,9 +119,8 @@ namespace selteDor.Activities.Flight
             dpHeight = dpHeight - 50;
             if (dpHeight > 500)
             {
-                // -1 is MatchParent for the width; the height value is in dp but is passed where
-                // pixels are expected.
-                LinearLayout.LayoutParams parms = new LinearLayout.LayoutParams(-1, dpHeight);
+                // -1 is MatchParent for the width; the height in dp is turned back into pixels.
+                LinearLayout.LayoutParams parms = new LinearLayout.LayoutParams(-1, (int)(dpHeight * density));
                 searchResultList.LayoutParameters = parms;
             }
 
