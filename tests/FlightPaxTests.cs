@@ -93,7 +93,8 @@ public class FlightPaxTests
             ("~24 " + Ago(3), "~24 " + Ago(0, 6), "Infant age should be 0-2 years on the date of journey"),
             ("~16 " + Ago(12), "~16 " + Ago(8), "Child age should be 2-11 years on the date of journey"),
             ("~9 " + DateTime.Today.ToString("dd/MM/yyyy"), "~9 20/06/2040", "Passport expiry date (DD/MM/YYY) in format, It's should be greater than travel date."),
-            ("~11 P12345", "~11 P123456789", "Please Enter Passport Number in minnimum 10 digit") })
+            ("~11 P12345", "~11 P123456789", "Please Enter Passport Number in minnimum 10 digit"),
+            ("~9 31/02/2040", "~9 20/06/2040", "Passport expiry date (DD/MM/YYY) in format, It's should be greater than travel date.") })
         {
             Type(p, bad);
             p.Run("tap btnbook");
@@ -245,6 +246,35 @@ public class FlightPaxTests
         Book(p);
         Assert.Equal("FlightBookingConfirmation", p.Top.GetType().Name);
         Assert.Equal("GB", Svc.Bookings[GlobalVariables.re.BookingId].Passenger[0].Country);
+    }
+
+    [Fact]
+    public void TitlesGiveTheGenderAndChildrenAreAgedOnTheDayOfTravelFromAnyDateForm()
+    {
+        var p = Search(false, 1, 2, 0, s => s.DefaultPaxDetail = true, "tap PickDate", "date " + Wed.ToString("yyyy-MM-dd"));
+        p.Run("pick SearchResultListView 1");
+        Type(p, "#100 Dora", "~2 Gender", "~3 dora@mail.example", "~4 44", "~5 7700900555", "~6 3 Mill Lane, Hull",
+                "~8 Tom", "~9 Gender", "~10 " + Wed.AddYears(-2).ToString("dd/MM/yyyy"),   // two years old on the day of travel
+                "~13 Tia", "~14 Gender", "~15 5/6/" + (Wed.Year - 8));
+        p.Run("pick ~1 1");   // Mrs.
+        p.Run("pick ~12 1");   // Miss
+        Book(p);
+        var b = Svc.Bookings[GlobalVariables.re.BookingId];
+        Assert.Equal(new[] { Gender.Female, Gender.Male, Gender.Female }, b.Passenger.Select(x => x.Gender).ToArray());
+        Assert.Equal(new DateTime(Wed.Year - 8, 6, 5), b.Passenger[2].DateOfBirth);
+    }
+
+    [Fact]
+    public void APhoneWithACommaDecimalMarkPaysTheTotalShown()
+    {
+        var p = App.Open("Flights");   // the gateway on
+        p.OnUi(() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE"));
+        Date(p, "PickDate", Wed);
+        p.Run("tap btnCall");
+        p.Run("pick SearchResultListView 1");
+        Lead(p, "Greta", "Komma");
+        Book(p);
+        Assert.Equal(145.50m, Svc.PendingBookings[int.Parse(GlobalVariables.queueId)].PaymentAmount);
     }
 
     static string Field(Phone p, string name) =>

@@ -108,6 +108,35 @@ public class PaymentTests
     }
 
     [Fact]
+    public void CancelledOrderWasAskedOverHttpsAndItsPendingBookingHoldsTheOrderId()
+    {
+        var p = Book("Secure", cabin: 2);   // above the merchant's limit: cancelled
+        Assert.StartsWith("https://mobile.example/CSreceipt.aspx?", p.OnUi(() => p.Top.FindViewById<Android.Webkit.WebView>(selteDor.Resource.Id.Pay_Gateway_WebView).Url));
+        Assert.Equal(GlobalVariables.orderId, Svc.PendingBookings[int.Parse(GlobalVariables.queueId)].OrderId);
+    }
+
+    [Fact]
+    public void PaidBookingWhoseTicketOrLookupFailsStillEndsOnItsPage()
+    {
+        foreach (var (failing, last, page) in new[] { ("Ticket", "Noticket", "FlightBookingWithOutTickect"), ("GetBooking", "Nolookup", "FlightBookingConfirmation") })
+        {
+            Svc.Failing = failing;
+            Phone p;
+            try { p = Book(last, accept: true); }
+            finally { Svc.Failing = null; }
+            Assert.Equal(page, p.Top.GetType().Name);
+        }
+    }
+
+    [Fact]
+    public void ReceiptOfFewerPartsIsRead()
+    {
+        GlobalVariables.Dec = "";
+        new selteDor.Activities.Flight.MyJavaScriptInterface().processHTML("<head><input type=\"hidden\" name=\"decision\" value=\"ACCEPT\"><input type=\"hidden\" name=\"req_reference_number\" value=\"4711\"></head>");
+        Assert.Equal(("ACCEPT", "4711"), (GlobalVariables.Dec, GlobalVariables.paymentID));
+    }
+
+    [Fact]
     public void TrackFlightOpensCheckMyTripForThePnrAndLastName()
     {
         var p = Book("Tracker", accept: true);

@@ -150,8 +150,8 @@ namespace selteDor.App_Code
         /// <summary>
         /// WebUrl ends in "Amount=", so the amount is appended directly to the string.
         /// </summary>
-        public static string PaymentGatewayUrl = "http://mobile.example/CSreceipt.aspx";
-        public static string WebUrl = "http://mobile.example/csPayment.aspx?Amount=";
+        public static string PaymentGatewayUrl = "https://mobile.example/CSreceipt.aspx";
+        public static string WebUrl = "https://mobile.example/csPayment.aspx?Amount=";
         public static string DestinationGuideUrl = "http://guide.example/DestinationGuide.aspx";
 
         public static string confirmationNo = "not found";

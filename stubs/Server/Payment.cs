@@ -15,11 +15,13 @@
 // when the gateway holds no accepted payment matching the request, "10" for a flight the airline does not
 // let the agency ticket, else "09" ("14" for an LCC request) with e-ticket numbers per passenger. An LCC
 // request without a booking id is booked once paid, by Book's rules (its answer when it does not book).
+// Ticket or GetBooking answers a server fault when a test's own call names it in Failing.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Net;
+using System.Web.Services.Protocols;
 using selteDor.LorraLor;
 
 namespace AppServer
@@ -28,6 +30,12 @@ namespace AppServer
     {
         /// <summary>Set only by a test's own call: the gateway then takes payments (ACCEPT). Nothing else switches it.</summary>
         public bool GatewayAccepts;
+        /// <summary>Set only by a test's own call: the operation of this name (Ticket or GetBooking) fails, as on a server that is down.</summary>
+        public string Failing;
+        void FailIf(string operation)
+        {
+            if (Failing == operation) throw new SoapException(operation + " is not available.", SoapException.ServerFaultCode);
+        }
 
         public class PaymentOrder { public string OrderId, Account, Currency, Decision, PaymentId; public decimal Amount; }
         /// <summary>Orders the gateway took, by order id.</summary>
@@ -114,6 +122,7 @@ namespace AppServer
         public WSTicketResponse Ticket(WSTicketRequest ticketRequest, AuthenticationData auth)
         {
             Authenticate(auth);
+            FailIf("Ticket");
             var pay = ticketRequest?.PaymentInformation;
             Bookings.TryGetValue(ticketRequest?.BookingID ?? "", out var b);
             PaymentOrders.TryGetValue(pay?.TrackId.ToString(CultureInfo.InvariantCulture) ?? "", out var o);
@@ -157,6 +166,7 @@ namespace AppServer
         public WSGetBookingResponse GetBooking(WSGetBookingRequest getBookingRequest, AuthenticationData auth)
         {
             Authenticate(auth);
+            FailIf("GetBooking");
             string id = getBookingRequest?.BookingId;
             return (id != null && Bookings.TryGetValue(id, out var b) ? b : null)
                 ?? new WSGetBookingResponse { BookingId = id, Status = Status("02", "No booking " + id + ".") };

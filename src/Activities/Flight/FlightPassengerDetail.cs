@@ -353,7 +353,7 @@ namespace selteDor.Activities.Flight
 			totalFare = new TextView(this);			
 			RelativeLayout.LayoutParams rLayparam6=new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent,ViewGroup.LayoutParams.WrapContent);			
 			rLayparam6.AddRule(LayoutRules.CenterHorizontal);
-            totalFare.Text = tFare.ToString("0,0.000");
+            totalFare.Text = tFare.ToString("0,0.000", CultureInfo.InvariantCulture);
 			totalFare.SetTextColor(Android.Graphics.Color.Rgb(GlobalVariables.C1_R, GlobalVariables.C1_G, GlobalVariables.C1_B));
 			totalFare.SetTypeface(Android.Graphics.Typeface.SansSerif,Android.Graphics.TypefaceStyle.Bold);
 			totalFare.LayoutParameters=rLayparam6;
@@ -1689,8 +1689,8 @@ namespace selteDor.Activities.Flight
         {
             string amt1 = "";
             string amt = totalFare.Text.ToString();
-            // The total was shown with the format "0,0.000", so group separators are removed to
-            // leave a plain number. For example, "12,345.678" becomes "12345.678".
+            // The total was shown as "0,0.000" in the invariant culture, so group separators are
+            // removed to leave a plain number. For example, "12,345.678" becomes "12345.678".
             if (amt.Contains(","))
                 amt1 = amt.Replace(",", string.Empty);
             else
@@ -1721,14 +1721,14 @@ namespace selteDor.Activities.Flight
                     pax.Title = TitleArray[i].SelectedItem.ToString();
 
                     // For defaulted details on the Amadeus source, adult birth dates are not read
-                    // from the fields. Only children and infants are parsed, with the current
-                    // culture and the exact pattern dd/MM/yyyy.
+                    // from the fields. Only children and infants are parsed, as d/M/yyyy with any
+                    // culture, the form checkDOB accepted.
                     if (GlobalVariables.ots.DefaultPaxDetail && result.Source == BookingSource.Amadeus)
                     {
                         if (i >= GlobalVariables.adultCount)
                         {
                             GlobalVariables.DobArray[i] = DOBArray[i].Text.ToString();
-                            pax.DateOfBirth = DateTime.ParseExact(DOBArray[i].Text, "dd/MM/yyyy", CultureInfo.CurrentCulture);
+                            pax.DateOfBirth = DateTime.ParseExact(DOBArray[i].Text, "d/M/yyyy", CultureInfo.InvariantCulture);
                         }
 
                     }
@@ -1820,7 +1820,6 @@ namespace selteDor.Activities.Flight
                     paxFare.ChargeBU = new ChargeBreakUp[] { };
                     pax.Fare = paxFare;
                     pax.Email = eMailString;
-                    pax.Gender = Gender.Male;
                     pax.Phone = AdultMobileNumber;
                     if (GlobalVariables.ots.DefaultPaxDetail && result.Source == BookingSource.Amadeus)
                     {
@@ -1888,8 +1887,8 @@ namespace selteDor.Activities.Flight
         }
 
         /// <summary>
-        /// Checks a date of birth typed as d/m/yyyy against the age band for the passenger type and
-        /// returns true when it passes. Failures also set the matching error flag (infant, child,
+        /// Checks a date of birth typed as d/m/yyyy against the age band for the passenger type on
+        /// the date of journey and returns true when it passes. Failures also set the matching error flag (infant, child,
         /// adult, format or other) that Validate reads to choose a dialog. The flags are only ever
         /// set here, never cleared, so Validate resets them before each pass.
         /// </summary>
@@ -1915,17 +1914,17 @@ namespace selteDor.Activities.Flight
                     {
 
                         dobdate = new DateTime(year, month, day);
-                        sysdate = new DateTime(currYear, currMonth, currDay);
+                        // Ages are judged on the date of journey, as the messages say.
+                        sysdate = System.Convert.ToDateTime(GlobalVariables.currentDate1).Date;
 
                         // Each band limit is the exact number of days in that many calendar years
-                        // back from today, so leap days count. For example, two years is 730 or
+                        // back from the date of journey, so leap days count. For example, two years is 730 or
                         // 731 days, depending on whether a 29 February falls in the span.
                         childCheck = sysdate.Subtract(sysdate.AddYears(-2)).Days;
                         infantCheck = sysdate.Subtract(sysdate.AddYears(-11)).Days;
                         adultCheck = sysdate.Subtract(sysdate.AddYears(-18)).Days;
 
-                        // This is the passenger's age in whole days. It is zero for a birth date
-                        // of today and negative for a future date.
+                        // This is the passenger's age in whole days on the date of journey.
                         sysyear = sysdate.Subtract(dobdate).Days;
 
                     }
@@ -1954,9 +1953,9 @@ namespace selteDor.Activities.Flight
                     }
                     if (paxType.Equals(PassengerType.Infant))
                     {
-                        // An infant must be at least one day old and younger than the two-year
-                        // span. A birth date of today gives 0, which fails here.
-                        if (sysyear >= childCheck || sysyear <= 0)
+                        // An infant must be born before today and younger than the two-year
+                        // span. A birth date of today fails here.
+                        if (sysyear >= childCheck || dobdate >= new DateTime(currYear, currMonth, currDay))
                         {
                             isDOBinfanterror = true;
                             returnVal = true;
@@ -2058,6 +2057,7 @@ namespace selteDor.Activities.Flight
                     {
                         Android.Util.Log.Debug("Line 1899", "date did not convert");
                         isPassportExpValid = false;
+                        returnVal = true;
                     }
 
                 }
@@ -2404,7 +2404,7 @@ namespace selteDor.Activities.Flight
                     {
                         conn.Open();
                         SqliteDataReader myreader = cmd.ExecuteReader();
-                        if (!myreader.HasRows)
+                        if (!myreader.Read() || myreader.GetInt64(0) == 0)
                         {
                             var conn1 = new SqliteConnection("Data Source=" + dbPath);
 

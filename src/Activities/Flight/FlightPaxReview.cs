@@ -720,7 +720,7 @@ namespace selteDor.Activities.Flight
 						webservice.BookCompleted += new BookCompletedEventHandler(ba_BookCompleted);
                         // The asynchronous call returns at once. Its completion handler dismisses
                         // the dialog shown just below.
-                        webservice.BookAsync(GlobalVariables.bookRequest);
+                        webservice.BookAsync(wsBookReq);
 						if (GlobalVariables.ots.IsPaymentGetewayOn) {
 							dialog.SetMessage ("Rechecking..,Please wait");
 							dialog.Indeterminate = true;
@@ -879,9 +879,8 @@ namespace selteDor.Activities.Flight
 		/// </summary>
 		private void HandleBaCancelCompleted (object sender, CancelItineraryCompletedEventArgs args)
 		{
-			// args.Result is dereferenced without a check, so a failed cancel call that leaves
-			// Result unset throws before the try block.
-			if (args.Result.BookingId == null) {				
+			// A failed cancel call counts as no booking cancelled.
+			if (args.Error != null || args.Cancelled || args.Result.BookingId == null) {				
 				GlobalVariables.bookingcancelled = 0;
 			} else {
 				GlobalVariables.bookingcancelled = 1;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using selteDor.App_Code;
 
 using Android.App;
@@ -22,14 +23,16 @@ namespace selteDor.Activities.Flight
         {
 
             string[] split = { "\">" };
-            string[] one = html.Split(split, StringSplitOptions.None);
+            // Five empty parts are added, so a receipt of fewer than six parts reads the missing
+            // ones as empty.
+            string[] one = html.Split(split, StringSplitOptions.None).Concat(new[] { "", "", "", "", "" }).ToArray();
             Hashtable test = new Hashtable();
-            test.Add("decision", one[0].Substring(one[0].IndexOf("value") + 7));
-            test.Add("paymentID", one[1].Substring(one[1].IndexOf("value") + 7));
-            test.Add("abc", one[2].Substring(one[2].IndexOf("value") + 7));
-            test.Add("paymentMsg", one[3].Substring(one[3].IndexOf("value") + 7));
-            test.Add("pqr", one[4].Substring(one[4].IndexOf("value") + 7));
-            test.Add("xyz", one[5].Substring(one[5].IndexOf("value") + 7));
+            test.Add("decision", ValueOf(one[0]));
+            test.Add("paymentID", ValueOf(one[1]));
+            test.Add("abc", ValueOf(one[2]));
+            test.Add("paymentMsg", ValueOf(one[3]));
+            test.Add("pqr", ValueOf(one[4]));
+            test.Add("xyz", ValueOf(one[5]));
 
             if (one[0].Contains("decision"))
             {
@@ -65,6 +68,15 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.paymentID = (string)test["decision"];
             }
             GlobalVariables.paymentMsg = (string)test["paymentMsg"];
+        }
+
+        /// <summary>
+        /// The text after the part's value=" attribute, or an empty string when it has none.
+        /// </summary>
+        private static string ValueOf(string part)
+        {
+            int at = part.IndexOf("value");
+            return at < 0 ? "" : part.Substring(System.Math.Min(at + 7, part.Length));
         }
     }
 }

@@ -221,7 +221,7 @@ namespace selteDor.Activities.Flight
                 pbRequest.Sector = wsBook.Origin + "-" + wsBook.Destination;
             }
             pbRequest.PassengerInfo = GetPassengerResponseXml(wsBook.Passenger);
-            pbRequest.PaymentAmount = Convert.ToDecimal(GlobalVariables.TotalAmount);
+            pbRequest.PaymentAmount = Convert.ToDecimal(GlobalVariables.TotalAmount, System.Globalization.CultureInfo.InvariantCulture);
             pbRequest.PaymentId = "";
             // A gateway name matching none of these leaves PaySource at its default value.
             if (paymentGateway == "CCAvenue")
@@ -263,9 +263,8 @@ namespace selteDor.Activities.Flight
                 pbRequest.BookingStatus = ITimesBookingStatus.Failed;
             }
             pbRequest.Remarks = "";
-            // This field is not assigned in this class; the new order id is held in
-            // GlobalVariables.orderId.
-            pbRequest.OrderId = orderId;
+            // The order id sent to the gateway, so the payment can be matched to this booking.
+            pbRequest.OrderId = GlobalVariables.orderId;
             pbRequest.PaymentStatus = PaymentStatus.InProcess;
             selteDor.LorraLor.AuthenticationData authentication = new selteDor.LorraLor.AuthenticationData();
             selteDor.LorraLor.BookingAPI api = new selteDor.LorraLor.BookingAPI();

@@ -120,7 +120,7 @@ namespace selteDor.Activities.Flight
                         wsamr.DeviceId = "Android";
                         wsamr.MobileType = BookingTypeId.Android;
 
-                        bookingApi.AuditMobile(wsamr);
+                        try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                         Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
                     }
                     if (GlobalVariables.Dec.ToUpper() == "ACCEPT")
@@ -128,7 +128,7 @@ namespace selteDor.Activities.Flight
                         
                         payment = new WSPaymentInformation();
                         payment.PaymentModeType = PaymentModeType.CreditCard;
-                        payment.Amount = Convert.ToDecimal(GlobalVariables.TotalAmount);
+                        payment.Amount = Convert.ToDecimal(GlobalVariables.TotalAmount, System.Globalization.CultureInfo.InvariantCulture);
                         payment.IPAddress = "Android";
                         payment.PaymentGateway = PaymentGatewaySource.BillDesk;
                         payment.PaymentId = GlobalVariables.paymentID;
@@ -165,8 +165,10 @@ namespace selteDor.Activities.Flight
                                 wsamr.DeviceId = "Android";
                                 wsamr.MobileType = BookingTypeId.Android;
 
-                                bookingApi.AuditMobile(wsamr);
+                                try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                                 Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+                                // The ticket was not asked for: shown as a paid booking without ticket.
+                                HandleTicketCompleted(bookingApi, new TicketCompletedEventArgs(null, ex, false, null));
                             }
 
                            
@@ -193,8 +195,10 @@ namespace selteDor.Activities.Flight
                                 wsamr.DeviceId = "Android";
                                 wsamr.MobileType = BookingTypeId.Android;
 
-                                bookingApi.AuditMobile(wsamr);
+                                try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                                 Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
+                                // The ticket was not asked for: shown as a paid booking without ticket.
+                                HandleTicketCompleted(bookingApi, new TicketCompletedEventArgs(null, ex, false, null));
                             }
                         }
                     }
@@ -302,17 +306,19 @@ namespace selteDor.Activities.Flight
                 context.RunOnUiThread(
                     () =>
                     {
-                        if (!String.IsNullOrEmpty(args.Result.ToString()))
+                        // A failed or cancelled call reads as a reply without a status: not ticketed.
+                        WSTicketResponse ticket = args.Error == null && !args.Cancelled ? args.Result : new WSTicketResponse();
+                        if (!String.IsNullOrEmpty(ticket.ToString()))
                         {
 
 
-                            AddBookingDetails(args.Result);
-                            updatePendingBooking(args.Result);
-                            SaveB2CBookingDetails(args.Result);
+                            AddBookingDetails(ticket);
+                            updatePendingBooking(ticket);
+                            SaveB2CBookingDetails(ticket);
                            
-                            if (args.Result.Status != null && (args.Result.Status.StatusCode == "09" || args.Result.Status.StatusCode == "14"))
+                            if (ticket.Status != null && (ticket.Status.StatusCode == "09" || ticket.Status.StatusCode == "14"))
                             {
-                                GlobalVariables.PNR = args.Result.PNR.ToString();
+                                GlobalVariables.PNR = ticket.PNR.ToString();
                                 Intent intent = new Intent(context, typeof(FlightBookingConfirmation));
                                 intent.SetFlags(ActivityFlags.NoAnimation);
                                 context.StartActivity(intent);
@@ -518,7 +524,7 @@ namespace selteDor.Activities.Flight
                 wsamr.DeviceId = "Android";
                 wsamr.MobileType = BookingTypeId.Android;
 
-                bookingApi.AuditMobile(wsamr);
+                try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                 Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
             }
        }
@@ -650,7 +656,7 @@ namespace selteDor.Activities.Flight
                 wsamr.DeviceId = "Android";
                 wsamr.MobileType = BookingTypeId.Android;
 
-                bookingApi.AuditMobile(wsamr);
+                try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                 Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
             }
         }
@@ -686,18 +692,18 @@ namespace selteDor.Activities.Flight
           WSGetBookingRequest bRequest = new WSGetBookingRequest();
           // An LCC fare has no booking before its ticket, which brings the booking id.
           bRequest.BookingId = GlobalVariables.re.BookingId ?? tResponse.BookingId;
-          bResponse = bookingApi.GetBooking(bRequest);
-
-          SaveTicketRequest.BookingResponse = bResponse;
-          SaveTicketRequest.Booking_Id = Convert.ToInt32(bRequest.BookingId);
-          SaveTicketRequest.CustomerId = 0;
-          SaveTicketRequest.FromEmail = GlobalVariables.AgencyEmail;
-          SaveTicketRequest.Trip_Id = referenceId;
-          SaveTicketRequest.ToArray = str;
-
-
+          // A failed fetch of the booking is audited like a failed save; the next page follows.
           try
           {
+              bResponse = bookingApi.GetBooking(bRequest);
+
+              SaveTicketRequest.BookingResponse = bResponse;
+              SaveTicketRequest.Booking_Id = Convert.ToInt32(bRequest.BookingId);
+              SaveTicketRequest.CustomerId = 0;
+              SaveTicketRequest.FromEmail = GlobalVariables.AgencyEmail;
+              SaveTicketRequest.Trip_Id = referenceId;
+              SaveTicketRequest.ToArray = str;
+
               bookingApi.SaveAndEmailTicketDetails(SaveTicketRequest);
           }
           catch (Exception ex)
@@ -710,7 +716,7 @@ namespace selteDor.Activities.Flight
               wsamr.DeviceId = "Android";
               wsamr.MobileType = BookingTypeId.Android;
 
-              bookingApi.AuditMobile(wsamr);
+              try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
           }
       }
     }
