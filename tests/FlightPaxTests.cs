@@ -259,6 +259,7 @@ public class FlightPaxTests
         p.Run("pick ~1 1");   // Mrs.
         p.Run("pick ~12 1");   // Miss
         Book(p);
+        Assert.Equal("FlightBookingConfirmation", p.Top.GetType().Name);
         var b = Svc.Bookings[GlobalVariables.re.BookingId];
         Assert.Equal(new[] { Gender.Female, Gender.Male, Gender.Female }, b.Passenger.Select(x => x.Gender).ToArray());
         Assert.Equal(new DateTime(Wed.Year - 8, 6, 5), b.Passenger[2].DateOfBirth);
