@@ -129,6 +129,15 @@ public class PaymentTests
     }
 
     [Fact]
+    public void PaidLowCostFareBookedTwiceShowsThePaymentDetails()
+    {
+        var route = new[] { "tap btnFromCity", "type txtCity LGW", "pick CityList 0", "tap btnToCity", "type txtCity ORY", "pick CityList 0" };
+        Book("Twice", 0, 0, true, route);
+        var p = Book("Twice", 0, 0, true, route);   // the airline refuses a passenger already booked
+        Assert.Equal(("FlightBookingWithOutTickect", "TripID:  "), (p.Top.GetType().Name, Text(p, "ReferenceID")));
+    }
+
+    [Fact]
     public void ReceiptOfFewerPartsIsRead()
     {
         GlobalVariables.Dec = "";

@@ -330,7 +330,8 @@ namespace selteDor.Activities.Flight
                                 GlobalVariables.orderId = payment.TrackId.ToString();
                                 GlobalVariables.TotalAmount = GlobalVariables.TotalAmount.ToString();
                                 GlobalVariables.paymentID = payment.PaymentId;
-                                GlobalVariables.referenceId = referenceId;
+                                // No trip id comes back when no trip was recorded.
+                                GlobalVariables.referenceId = referenceId ?? string.Empty;
                                 Intent intent1 = new Intent(context, typeof(FlightBookingWithOutTickect));
                                 intent1.SetFlags(ActivityFlags.NoAnimation);
                                 context.StartActivity(intent1);
