@@ -203,6 +203,20 @@ public class FlightPaxTests
     }
 
     [Fact]
+    public void BookingWithTheNetworkDownShowsTheConnectionAlert()
+    {
+        var p = OneWay(1);
+        Lead(p, "Nora", "Offline");
+        p.Run("tap btnbook");
+        var proxy = System.Net.WebRequest.DefaultWebProxy;
+        System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");   // nothing listens there
+        try { p.Run("tap btnBook"); }
+        finally { System.Net.WebRequest.DefaultWebProxy = proxy; }
+        Assert.Null(p.LastCrash);
+        Assert.Equal("Please check your Internet Connection", Msg(p));
+    }
+
+    [Fact]
     public void SeatsOrFareFailuresCancelTheItineraryAndShowTheErrorPage()
     {
         var p = OneWay(5, adults: 2);   // AF 1181 has one seat left

@@ -865,7 +865,8 @@ namespace selteDor.Activities.Flight
 				objaudit.UserId = 0;
 				objaudit.DeviceId = GlobalVariables.deviceId;
 				objaudit.MobileType = BookingTypeId.Android;
-				webservice.AuditMobile (objaudit);
+				// The audit may fail as the booking did; the alert is shown all the same.
+				try { webservice.AuditMobile (objaudit); } catch (Exception) { }
 				// The dialog is marshalled to the UI thread because this catch may run off it.
 				RunOnUiThread (() => {
 					ShowDialog (0);

@@ -295,7 +295,8 @@ namespace selteDor.Activities.Flight
                 request.UserId = 0;
                 request.DeviceId = "Android";
                 request.MobileType = selteDor.LorraLor.BookingTypeId.Android;
-                api.AuditMobile(request);
+                // The audit may fail as the call did; the caller's alert is shown all the same.
+                try { api.AuditMobile(request); } catch (Exception) { }
             }
             // A null queueId converts to 0; a non-numeric one throws FormatException, which this
             // method does not catch.
