@@ -1888,9 +1888,10 @@ namespace selteDor.Activities.Flight
 
         /// <summary>
         /// Checks a date of birth typed as d/m/yyyy against the age band for the passenger type on
-        /// the date of journey and returns true when it passes. Failures also set the matching error flag (infant, child,
-        /// adult, format or other) that Validate reads to choose a dialog. The flags are only ever
-        /// set here, never cleared, so Validate resets them before each pass.
+        /// the date of journey and returns true when it passes. Failures also set the matching
+        /// error flag (infant, child, adult, format or other) that Validate reads to choose a
+        /// dialog. The flags are only ever set here, never cleared, so Validate resets them before
+        /// each pass.
         /// </summary>
         public bool checkDOB(string dob, PassengerType paxType)
         {
@@ -1918,8 +1919,9 @@ namespace selteDor.Activities.Flight
                         sysdate = System.Convert.ToDateTime(GlobalVariables.currentDate1).Date;
 
                         // Each band limit is the exact number of days in that many calendar years
-                        // back from the date of journey, so leap days count. For example, two years is 730 or
-                        // 731 days, depending on whether a 29 February falls in the span.
+                        // back from the date of journey, so leap days count. For example, two
+                        // years is 730 or 731 days, depending on whether a 29 February falls in
+                        // the span.
                         childCheck = sysdate.Subtract(sysdate.AddYears(-2)).Days;
                         infantCheck = sysdate.Subtract(sysdate.AddYears(-11)).Days;
                         adultCheck = sysdate.Subtract(sysdate.AddYears(-18)).Days;

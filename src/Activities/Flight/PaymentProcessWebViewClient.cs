@@ -167,7 +167,7 @@ namespace selteDor.Activities.Flight
 
                                 try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                                 Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
-                                // The ticket was not asked for: shown as a paid booking without ticket.
+                                // The ticket request did not start: the paid booking is shown without ticket.
                                 HandleTicketCompleted(bookingApi, new TicketCompletedEventArgs(null, ex, false, null));
                             }
 
@@ -197,7 +197,7 @@ namespace selteDor.Activities.Flight
 
                                 try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                                 Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
-                                // The ticket was not asked for: shown as a paid booking without ticket.
+                                // The ticket request did not start: the paid booking is shown without ticket.
                                 HandleTicketCompleted(bookingApi, new TicketCompletedEventArgs(null, ex, false, null));
                             }
                         }
