@@ -103,7 +103,7 @@ public class CustomerCareTests
         phone.Run("button OK");
         phone.Run("type txtComment Good");
         phone.Run("type txtEmail me@home.example");
-        MyTripTests.Offline(phone, "tap btnSubmit");
+        App.Offline(phone, "tap btnSubmit");
         Assert.Contains("Unable to send feedback right now.", phone.Screen());
         Assert.Null(phone.LastCrash);
     }

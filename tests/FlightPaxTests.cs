@@ -208,10 +208,7 @@ public class FlightPaxTests
         var p = OneWay(1);
         Lead(p, "Nora", "Offline");
         p.Run("tap btnbook");
-        var proxy = System.Net.WebRequest.DefaultWebProxy;
-        System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");   // nothing listens there
-        try { p.Run("tap btnBook"); }
-        finally { System.Net.WebRequest.DefaultWebProxy = proxy; }
+        Offline(p, "tap btnBook");
         Assert.Null(p.LastCrash);
         Assert.Equal("Please check your Internet Connection", Msg(p));
     }

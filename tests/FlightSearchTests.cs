@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Text.RegularExpressions;
 using Android.App;
 using Android.Widget;
@@ -38,15 +37,6 @@ public class FlightSearchTests
         p.Run("pick CountChilds " + children);
         Date(p, "PickDate", Wed);
         return p;
-    }
-
-    /// <summary>Runs the step with the servers out of reach, as when the network drops after the connection check.</summary>
-    static void Offline(Phone p, Action step)
-    {
-        var proxy = WebRequest.DefaultWebProxy;
-        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
-        try { step(); p.WaitIdle(); }
-        finally { WebRequest.DefaultWebProxy = proxy; }
     }
 
     static void Search(Phone p, string screen)
@@ -252,19 +242,19 @@ public class FlightSearchTests
     public void AFailedCallShowsTheScreensErrorWithoutACrash()
     {
         var p = ToDelhi();
-        Offline(p, () => p.Run("tap btnCall"));
+        Offline(p, "tap btnCall");
         Assert.Empty(p.Crashes);
         Assert.Contains("message: \"NO Result Found Try Different Search \"", p.Screen());
         p.Run("button ok");
         p.Run("tap btnFromCity");
-        Offline(p, () => p.Run("type txtCity par"));
+        Offline(p, "type txtCity par");
         Assert.Empty(p.Crashes);
         Assert.Contains("message: \"Please check your Internet Connection\"", p.Screen());
         p.Run("button ok");
         p.Run("back");
         Search(p, "FlightSearchResult");
         p.Run("pick SearchResultListView 0");
-        Offline(p, () => p.Run("tap farerule"));
+        Offline(p, "tap farerule");
         Assert.Empty(p.Crashes);
         Assert.Null(p.OpenDialog);
     }

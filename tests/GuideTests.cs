@@ -99,7 +99,7 @@ public class GuideTests
         phone.OnUi(() => { field.Text = "tok"; field.Text = "toky"; });   // the fourth letter before the first reply
         Assert.Contains("\"Tokyo, Japan\"", phone.Screen());
         Assert.Null(phone.OpenDialog);
-        MyTripTests.Offline(phone, "type txtCitySearch par");
+        Offline(phone, "type txtCitySearch par");
         Assert.Contains("\"Enter valid city OR Check your internet connection.\"", phone.Screen());
         Assert.Null(phone.OpenDialog);
         Assert.Null(phone.LastCrash);

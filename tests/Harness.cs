@@ -49,6 +49,17 @@ public static class App
 
     public static string Text(Phone phone, string id) => ((Android.Widget.TextView)phone.Find(id)).Text;
 
+    /// <summary>Runs the step with the servers out of reach, as when the network drops: the proxy points at a closed port.</summary>
+    public static void Offline(Phone phone, System.Action step)
+    {
+        var proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+        try { step(); phone.WaitIdle(); }
+        finally { WebRequest.DefaultWebProxy = proxy; }
+    }
+
+    public static void Offline(Phone phone, string command) => Offline(phone, () => phone.Run(command));
+
     /// <summary>Opens a date picker and sets its date.</summary>
     public static void Date(Phone phone, string picker, System.DateTime day)
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Net;
 using System.Text.RegularExpressions;
 using Android.App;
 using Android.Widget;
@@ -110,10 +109,7 @@ public class HotelBookingTests
         Do(phone, "tap ~2");
         Assert.Equal(new[] { "Cancellation Policy Not Available" }, Alerts(phone));
 
-        var proxy = WebRequest.DefaultWebProxy;
-        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");   // the phone goes offline
-        try { Do(phone, "tap ~2"); }
-        finally { WebRequest.DefaultWebProxy = proxy; }
+        Offline(phone, () => Do(phone, "tap ~2"));   // the phone goes offline
         Assert.Equal(new[] { "The application has encountered techincal dificulties. Unable to get canellation policy" }, Alerts(phone));
     }
 

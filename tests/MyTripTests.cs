@@ -14,15 +14,6 @@ public class MyTripTests
     /// <summary>The password in the last mail the server printed to this address.</summary>
     static string MailedPassword(string email) { lock (App.Server.Printed) return App.Server.Printed.Last(l => l.Contains("MAIL") && l.Contains(" to " + email + ":")).Split(' ').Last(); }
 
-    /// <summary>Runs a command with the servers out of reach: the proxy points at a closed port.</summary>
-    internal static void Offline(Phone phone, string command)
-    {
-        var proxy = System.Net.WebRequest.DefaultWebProxy;
-        System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
-        try { phone.Run(command); }
-        finally { System.Net.WebRequest.DefaultWebProxy = proxy; }
-    }
-
     /// <summary>Runs the steps with the app set to name its agency by site name, with no account code.</summary>
     internal static void BySiteName(Action steps)
     {

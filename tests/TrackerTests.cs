@@ -68,7 +68,7 @@ public class TrackerTests
         phone.Run("type Airline BA");
         phone.Run("type FlightNum 117");
         Date(phone, "selectFlightDate", Tomorrow);
-        MyTripTests.Offline(phone, "tap SearchByFlight");
+        Offline(phone, "tap SearchByFlight");
         Assert.Contains("An error has occurred while getting information.", phone.Screen());
         Assert.Null(phone.LastCrash);
     }
