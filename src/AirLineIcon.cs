@@ -13,112 +13,109 @@ namespace selteDor {
 			// Every path through the switch assigns icon, including default, so this starting zero
 			// is never returned.
 			int icon = 0;
-			string s = airLinecode;
 			// The order of the case labels has no effect on the result. Each label is a distinct
 			// constant, and the compiler rejects a repeated label, so a new code must not already
-			// appear elsewhere in this list. The values are literal resource ids rather than named
-			// constants, so they stay correct only while the app's resource table keeps assigning
-			// the same ids to the same images.
-			switch (s) {
+			// appear elsewhere in this list.
+			switch (airLinecode) {
 			case "OT":
 				{
-					icon = 2130838100;
+					icon = Resource.Drawable.OT;
 					break;
 				}
 
 			case "OV":
 				{
-					icon = 2130838102;
+					icon = Resource.Drawable.OV;
 					break;
 				}
 
 			case "OW":
 				{
-					icon = 2130838103;
+					icon = Resource.Drawable.OW;
 					break;
 				}
 
 			case "OX":
 				{
-					icon = 2130838104;
+					icon = Resource.Drawable.OX;
 					break;
 				}
 
 			case "OY":
 				{
-					icon = 2130838105;
+					icon = Resource.Drawable.OY;
 					break;
 				}
 
 			case "OM":
 				{
-					icon = 2130838088;
+					icon = Resource.Drawable.OM;
 					break;
 				}
 
 			case "ON":
 				{
-					icon = 2130838089;
+					icon = Resource.Drawable.ON;
 					break;
 				}
 
 			case "OO":
 				{
-					icon = 2130838094;
+					icon = Resource.Drawable.OO;
 					break;
 				}
 
 			case "OP":
 				{
-					icon = 2130838095;
+					icon = Resource.Drawable.OP;
 					break;
 				}
 
 			case "OQ":
 				{
-					icon = 2130838096;
+					icon = Resource.Drawable.OQ;
 					break;
 				}
 
 			case "OL":
 				{
-					icon = 2130838087;
+					icon = Resource.Drawable.OL;
 					break;
 				}
 
 			case "OA":
 				{
-					icon = 2130838080;
+					icon = Resource.Drawable.OA;
 					break;
 				}
 
 			case "OB":
 				{
-					icon = 2130838081;
+					icon = Resource.Drawable.OB;
 					break;
 				}
 
 			case "OC":
 				{
-					icon = 2130838082;
+					icon = Resource.Drawable.OC;
 					break;
 				}
 
 			case "OD":
 				{
-					icon = 2130838083;
+					icon = Resource.Drawable.OD;
 					break;
 				}
 
 			case "OE":
 				{
-					icon = 2130838084;
+					icon = Resource.Drawable.OE;
 					break;
 				}
 
 			case "OH":
 				{
-					icon = 2130838085;
+					icon = Resource.Drawable.OH;
 					break;
 				}
 
@@ -126,1117 +123,1117 @@ namespace selteDor {
 			// carriers share one image.
 			case "NY":
 				{
-					icon = 2130838077;
+					icon = Resource.Drawable.NY;
 					break;
 				}
 
 			case "NK":
 				{
-					icon = 2130838077;
+					icon = Resource.Drawable.NY;
 					break;
 				}
 
 			case "NL":
 				{
-					icon = 2130838077;
+					icon = Resource.Drawable.NY;
 					break;
 				}
 
 			case "NQ":
 				{
-					icon = 2130838077;
+					icon = Resource.Drawable.NY;
 					break;
 				}
 
 			case "NT":
 				{
-					icon = 2130838077;
+					icon = Resource.Drawable.NY;
 					break;
 				}
 
 			case "NU":
 				{
-					icon = 2130838077;
+					icon = Resource.Drawable.NY;
 					break;
 				}
 
 			case "NV":
 				{
-					icon = 2130838074;
+					icon = Resource.Drawable.NV;
 					break;
 				}
 
 			case "NX":
 				{
-					icon = 2130838076;
+					icon = Resource.Drawable.NX;
 					break;
 				}
 
 			case "NB":
 				{
-					icon = 2130838057;
+					icon = Resource.Drawable.NB;
 					break;
 				}
 
 			case "NC":
 				{
-					icon = 2130838058;
+					icon = Resource.Drawable.NC;
 					break;
 				}
 
 			case "ND":
 				{
-					icon = 2130838059;
+					icon = Resource.Drawable.ND;
 					break;
 				}
 
 			case "NE":
 				{
-					icon = 2130838060;
+					icon = Resource.Drawable.NE;
 					break;
 				}
 
 			case "NF":
 				{
-					icon = 2130838062;
+					icon = Resource.Drawable.NF;
 					break;
 				}
 
 			case "NG":
 				{
-					icon = 2130838063;
+					icon = Resource.Drawable.NG;
 					break;
 				}
 
 			case "NI":
 				{
-					icon = 2130838065;
+					icon = Resource.Drawable.NI;
 					break;
 				}
 
 			case "NJ":
 				{
-					icon = 2130838066;
+					icon = Resource.Drawable.NJ;
 					break;
 				}
 
 			case "N6":
 				{
-					icon = 2130838046;
+					icon = Resource.Drawable.N6;
 					break;
 				}
 
 			case "N7":
 				{
-					icon = 2130838047;
+					icon = Resource.Drawable.N7;
 					break;
 				}
 
 			case "NA":
 				{
-					icon = 2130838056;
+					icon = Resource.Drawable.NA;
 					break;
 				}
 
 			case "MV":
 				{
-					icon = 2130838040;
+					icon = Resource.Drawable.MV;
 					break;
 				}
 
 			case "MW":
 				{
-					icon = 2130838041;
+					icon = Resource.Drawable.MW;
 					break;
 				}
 
 			case "MX":
 				{
-					icon = 2130838042;
+					icon = Resource.Drawable.MX;
 					break;
 				}
 
 			case "MY":
 				{
-					icon = 2130838043;
+					icon = Resource.Drawable.MY;
 					break;
 				}
 
 			case "MZ":
 				{
-					icon = 2130838045;
+					icon = Resource.Drawable.MZ;
 					break;
 				}
 
 			case "MP":
 				{
-					icon = 2130838030;
+					icon = Resource.Drawable.MP;
 					break;
 				}
 
 			case "MQ":
 				{
-					icon = 2130838031;
+					icon = Resource.Drawable.MQ;
 					break;
 				}
 
 			case "MR":
 				{
-					icon = 2130838032;
+					icon = Resource.Drawable.MR;
 					break;
 				}
 
 			case "MT":
 				{
-					icon = 2130838034;
+					icon = Resource.Drawable.MT;
 					break;
 				}
 
 			case "MC":
 				{
-					icon = 2130838012;
+					icon = Resource.Drawable.MC;
 					break;
 				}
 
 			case "MD":
 				{
-					icon = 2130838013;
+					icon = Resource.Drawable.MD;
 					break;
 				}
 
 			case "MF":
 				{
-					icon = 2130838018;
+					icon = Resource.Drawable.MF;
 					break;
 				}
 
 			case "MG":
 				{
-					icon = 2130838019;
+					icon = Resource.Drawable.MG;
 					break;
 				}
 
 			case "MJ":
 				{
-					icon = 2130838023;
+					icon = Resource.Drawable.MJ;
 					break;
 				}
 
 			case "MM":
 				{
-					icon = 2130838025;
+					icon = Resource.Drawable.MM;
 					break;
 				}
 
 			case "MN":
 				{
-					icon = 2130838026;
+					icon = Resource.Drawable.MN;
 					break;
 				}
 
 			case "MO":
 				{
-					icon = 2130838027;
+					icon = Resource.Drawable.MO;
 					break;
 				}
 
 			case "M3":
 				{
-					icon = 2130837985;
+					icon = Resource.Drawable.M3;
 					break;
 				}
 
 			case "M5":
 				{
-					icon = 2130837986;
+					icon = Resource.Drawable.M5;
 					break;
 				}
 
 			case "M9":
 				{
-					icon = 2130837987;
+					icon = Resource.Drawable.M9;
 					break;
 				}
 
 			case "MA":
 				{
-					icon = 2130837994;
+					icon = Resource.Drawable.MA;
 					break;
 				}
 
 			case "LP":
 				{
-					icon = 2130837974;
+					icon = Resource.Drawable.LP;
 					break;
 				}
 
 			case "LR":
 				{
-					icon = 2130837975;
+					icon = Resource.Drawable.LR;
 					break;
 				}
 
 			case "LS":
 				{
-					icon = 2130837976;
+					icon = Resource.Drawable.LS;
 					break;
 				}
 
 			case "LT":
 				{
-					icon = 2130837977;
+					icon = Resource.Drawable.LT;
 					break;
 				}
 
 			case "LV":
 				{
-					icon = 2130837979;
+					icon = Resource.Drawable.LV;
 					break;
 				}
 
 			case "LW":
 				{
-					icon = 2130837980;
+					icon = Resource.Drawable.LW;
 					break;
 				}
 
 			case "LZ":
 				{
-					icon = 2130837983;
+					icon = Resource.Drawable.LZ;
 					break;
 				}
 
 			case "LJ":
 				{
-					icon = 2130837963;
+					icon = Resource.Drawable.LJ;
 					break;
 				}
 
 			case "LK":
 				{
-					icon = 2130837964;
+					icon = Resource.Drawable.LK;
 					break;
 				}
 
 			case "LL":
 				{
-					icon = 2130837965;
+					icon = Resource.Drawable.LL;
 					break;
 				}
 
 			case "LM":
 				{
-					icon = 2130837966;
+					icon = Resource.Drawable.LM;
 					break;
 				}
 
 			case "LN":
 				{
-					icon = 2130837967;
+					icon = Resource.Drawable.LN;
 					break;
 				}
 
 			case "LI":
 				{
-					icon = 2130837958;
+					icon = Resource.Drawable.LI;
 					break;
 				}
 
 			case "LG":
 				{
-					icon = 2130837956;
+					icon = Resource.Drawable.LG;
 					break;
 				}
 
 			case "LF":
 				{
-					icon = 2130837955;
+					icon = Resource.Drawable.LF;
 					break;
 				}
 
 			case "LE":
 				{
-					icon = 2130837953;
+					icon = Resource.Drawable.LE;
 					break;
 				}
 
 			case "LA":
 				{
-					icon = 2130837949;
+					icon = Resource.Drawable.LA;
 					break;
 				}
 
 			case "LB":
 				{
-					icon = 2130837950;
+					icon = Resource.Drawable.LB;
 					break;
 				}
 
 			case "LC":
 				{
-					icon = 2130837951;
+					icon = Resource.Drawable.LC;
 					break;
 				}
 
 			case "LD":
 				{
-					icon = 2130837952;
+					icon = Resource.Drawable.LD;
 					break;
 				}
 
 			case "KS":
 				{
-					icon = 2130837938;
+					icon = Resource.Drawable.KS;
 					break;
 				}
 
 			case "KV":
 				{
-					icon = 2130837940;
+					icon = Resource.Drawable.KV;
 					break;
 				}
 
 			case "KW":
 				{
-					icon = 2130837941;
+					icon = Resource.Drawable.KW;
 					break;
 				}
 
 			case "KX":
 				{
-					icon = 2130837942;
+					icon = Resource.Drawable.KX;
 					break;
 				}
 
 			case "KY":
 				{
-					icon = 2130837943;
+					icon = Resource.Drawable.KY;
 					break;
 				}
 
 			case "KF":
 				{
-					icon = 2130837929;
+					icon = Resource.Drawable.KF;
 					break;
 				}
 
 			case "KH":
 				{
-					icon = 2130837930;
+					icon = Resource.Drawable.KH;
 					break;
 				}
 
 			case "KI":
 				{
-					icon = 2130837931;
+					icon = Resource.Drawable.KI;
 					break;
 				}
 
 			case "KJ":
 				{
-					icon = 2130837932;
+					icon = Resource.Drawable.KJ;
 					break;
 				}
 
 			case "KK":
 				{
-					icon = 2130837933;
+					icon = Resource.Drawable.KK;
 					break;
 				}
 
 			case "KM":
 				{
-					icon = 2130837935;
+					icon = Resource.Drawable.KM;
 					break;
 				}
 
 			case "KO":
 				{
-					icon = 2130837936;
+					icon = Resource.Drawable.KO;
 					break;
 				}
 
 			case "K5":
 				{
-					icon = 2130837915;
+					icon = Resource.Drawable.K5;
 					break;
 				}
 
 			case "K6":
 				{
-					icon = 2130837916;
+					icon = Resource.Drawable.K6;
 					break;
 				}
 
 			case "KB":
 				{
-					icon = 2130837925;
+					icon = Resource.Drawable.KB;
 					break;
 				}
 
 			case "KC":
 				{
-					icon = 2130837926;
+					icon = Resource.Drawable.KC;
 					break;
 				}
 
 			case "KD":
 				{
-					icon = 2130837927;
+					icon = Resource.Drawable.KD;
 					break;
 				}
 
 			case "JW":
 				{
-					icon = 2130837911;
+					icon = Resource.Drawable.JW;
 					break;
 				}
 
 			case "JX":
 				{
-					icon = 2130837912;
+					icon = Resource.Drawable.JX;
 					break;
 				}
 
 			case "JZ":
 				{
-					icon = 2130837913;
+					icon = Resource.Drawable.JZ;
 					break;
 				}
 
 			case "JM":
 				{
-					icon = 2130837901;
+					icon = Resource.Drawable.JM;
 					break;
 				}
 
 			case "JN":
 				{
-					icon = 2130837902;
+					icon = Resource.Drawable.JN;
 					break;
 				}
 
 			case "JO":
 				{
-					icon = 2130837903;
+					icon = Resource.Drawable.JO;
 					break;
 				}
 
 			case "JP":
 				{
-					icon = 2130837904;
+					icon = Resource.Drawable.JP;
 					break;
 				}
 
 			case "JQ":
 				{
-					icon = 2130837905;
+					icon = Resource.Drawable.JQ;
 					break;
 				}
 
 			case "JR":
 				{
-					icon = 2130837906;
+					icon = Resource.Drawable.JR;
 					break;
 				}
 
 			case "JS":
 				{
-					icon = 2130837907;
+					icon = Resource.Drawable.JS;
 					break;
 				}
 
 			case "JT":
 				{
-					icon = 2130837908;
+					icon = Resource.Drawable.JT;
 					break;
 				}
 
 			case "JU":
 				{
-					icon = 2130837909;
+					icon = Resource.Drawable.JU;
 					break;
 				}
 
 			case "JV":
 				{
-					icon = 2130837910;
+					icon = Resource.Drawable.JV;
 					break;
 				}
 
 			case "JB":
 				{
-					icon = 2130837891;
+					icon = Resource.Drawable.JB;
 					break;
 				}
 
 			case "JC":
 				{
-					icon = 2130837892;
+					icon = Resource.Drawable.JC;
 					break;
 				}
 
 			case "JD":
 				{
-					icon = 2130837893;
+					icon = Resource.Drawable.JD;
 					break;
 				}
 
 			case "JE":
 				{
-					icon = 2130837894;
+					icon = Resource.Drawable.JE;
 					break;
 				}
 
 			case "JF":
 				{
-					icon = 2130837895;
+					icon = Resource.Drawable.JF;
 					break;
 				}
 
 			case "JH":
 				{
-					icon = 2130837896;
+					icon = Resource.Drawable.JH;
 					break;
 				}
 
 			case "JI":
 				{
-					icon = 2130837897;
+					icon = Resource.Drawable.JI;
 					break;
 				}
 
 			case "JJ":
 				{
-					icon = 2130837898;
+					icon = Resource.Drawable.JJ;
 					break;
 				}
 
 			case "JK":
 				{
-					icon = 2130837899;
+					icon = Resource.Drawable.JK;
 					break;
 				}
 
 			case "J2":
 				{
-					icon = 2130837879;
+					icon = Resource.Drawable.J2;
 					break;
 				}
 
 			case "J3":
 				{
-					icon = 2130837880;
+					icon = Resource.Drawable.J3;
 					break;
 				}
 
 			case "J4":
 				{
-					icon = 2130837881;
+					icon = Resource.Drawable.J4;
 					break;
 				}
 
 			case "J7":
 				{
-					icon = 2130837882;
+					icon = Resource.Drawable.J7;
 					break;
 				}
 
 			case "J8":
 				{
-					icon = 2130837883;
+					icon = Resource.Drawable.J8;
 					break;
 				}
 
 			case "J9":
 				{
-					icon = 2130837884;
+					icon = Resource.Drawable.J9;
 					break;
 				}
 
 			case "JA":
 				{
-					icon = 2130837890;
+					icon = Resource.Drawable.JA;
 					break;
 				}
 
 			case "IW":
 				{
-					icon = 2130837876;
+					icon = Resource.Drawable.IW;
 					break;
 				}
 
 			case "IY":
 				{
-					icon = 2130837877;
+					icon = Resource.Drawable.IY;
 					break;
 				}
 
 			case "IZ":
 				{
-					icon = 2130837878;
+					icon = Resource.Drawable.IZ;
 					break;
 				}
 
 			case "IN":
 				{
-					icon = 2130837868;
+					icon = Resource.Drawable.IN;
 					break;
 				}
 
 			case "IP":
 				{
-					icon = 2130837871;
+					icon = Resource.Drawable.IP;
 					break;
 				}
 
 			case "IQ":
 				{
-					icon = 2130837872;
+					icon = Resource.Drawable.IQ;
 					break;
 				}
 
 			case "IS":
 				{
-					icon = 2130837874;
+					icon = Resource.Drawable.IS;
 					break;
 				}
 
 			case "IA":
 				{
-					icon = 2130837858;
+					icon = Resource.Drawable.IA;
 					break;
 				}
 
 			case "IE":
 				{
-					icon = 2130837863;
+					icon = Resource.Drawable.IE;
 					break;
 				}
 
 			case "IG":
 				{
-					icon = 2130837864;
+					icon = Resource.Drawable.IG;
 					break;
 				}
 
 			case "IH":
 				{
-					icon = 2130837865;
+					icon = Resource.Drawable.IH;
 					break;
 				}
 
 			case "IJ":
 				{
-					icon = 2130837866;
+					icon = Resource.Drawable.IJ;
 					break;
 				}
 
 			case "IK":
 				{
-					icon = 2130837867;
+					icon = Resource.Drawable.IK;
 					break;
 				}
 
 			case "I5":
 				{
-					icon = 2130837854;
+					icon = Resource.Drawable.I5;
 					break;
 				}
 
 			case "I7":
 				{
-					icon = 2130837855;
+					icon = Resource.Drawable.I7;
 					break;
 				}
 
 			case "I9":
 				{
-					icon = 2130837856;
+					icon = Resource.Drawable.I9;
 					break;
 				}
 
 			case "HT":
 				{
-					icon = 2130837847;
+					icon = Resource.Drawable.HT;
 					break;
 				}
 
 			case "HU":
 				{
-					icon = 2130837848;
+					icon = Resource.Drawable.HU;
 					break;
 				}
 
 			case "HV":
 				{
-					icon = 2130837849;
+					icon = Resource.Drawable.HV;
 					break;
 				}
 
 			case "HW":
 				{
-					icon = 2130837850;
+					icon = Resource.Drawable.HW;
 					break;
 				}
 
 			case "HX":
 				{
-					icon = 2130837851;
+					icon = Resource.Drawable.HX;
 					break;
 				}
 
 			case "HY":
 				{
-					icon = 2130837852;
+					icon = Resource.Drawable.HY;
 					break;
 				}
 
 			case "HZ":
 				{
-					icon = 2130837853;
+					icon = Resource.Drawable.HZ;
 					break;
 				}
 
 			case "HP":
 				{
-					icon = 2130837844;
+					icon = Resource.Drawable.HP;
 					break;
 				}
 
 			case "HR":
 				{
-					icon = 2130837845;
+					icon = Resource.Drawable.HR;
 					break;
 				}
 
 			case "HS":
 				{
-					icon = 2130837846;
+					icon = Resource.Drawable.HS;
 					break;
 				}
 
 			case "HG":
 				{
-					icon = 2130837827;
+					icon = Resource.Drawable.HG;
 					break;
 				}
 
 			case "HH":
 				{
-					icon = 2130837828;
+					icon = Resource.Drawable.HH;
 					break;
 				}
 
 			case "HI":
 				{
-					icon = 2130837829;
+					icon = Resource.Drawable.HI;
 					break;
 				}
 
 			case "HJ":
 				{
-					icon = 2130837830;
+					icon = Resource.Drawable.HJ;
 					break;
 				}
 
 			case "HK":
 				{
-					icon = 2130837831;
+					icon = Resource.Drawable.HK;
 					break;
 				}
 
 			case "HM":
 				{
-					icon = 2130837832;
+					icon = Resource.Drawable.HM;
 					break;
 				}
 
 			case "HO":
 				{
-					icon = 2130837833;
+					icon = Resource.Drawable.HO;
 					break;
 				}
 
 			case "H9":
 				{
-					icon = 2130837809;
+					icon = Resource.Drawable.H9;
 					break;
 				}
 
 			case "HA":
 				{
-					icon = 2130837817;
+					icon = Resource.Drawable.HA;
 					break;
 				}
 
 			case "HB":
 				{
-					icon = 2130837818;
+					icon = Resource.Drawable.HB;
 					break;
 				}
 
 			case "H2":
 				{
-					icon = 2130837804;
+					icon = Resource.Drawable.H2;
 					break;
 				}
 
 			case "H3":
 				{
-					icon = 2130837805;
+					icon = Resource.Drawable.H3;
 					break;
 				}
 
 			case "H5":
 				{
-					icon = 2130837806;
+					icon = Resource.Drawable.H5;
 					break;
 				}
 
 			case "H7":
 				{
-					icon = 2130837807;
+					icon = Resource.Drawable.H7;
 					break;
 				}
 
 			case "H8":
 				{
-					icon = 2130837808;
+					icon = Resource.Drawable.H8;
 					break;
 				}
 
 			case "GT":
 				{
-					icon = 2130837799;
+					icon = Resource.Drawable.GT;
 					break;
 				}
 
 			case "GU":
 				{
-					icon = 2130837800;
+					icon = Resource.Drawable.GU;
 					break;
 				}
 
 			case "GW":
 				{
-					icon = 2130837801;
+					icon = Resource.Drawable.GW;
 					break;
 				}
 
 			case "GY":
 				{
-					icon = 2130837802;
+					icon = Resource.Drawable.GY;
 					break;
 				}
 
 			case "GZ":
 				{
-					icon = 2130837803;
+					icon = Resource.Drawable.GZ;
 					break;
 				}
 
 			case "GN":
 				{
-					icon = 2130837789;
+					icon = Resource.Drawable.GN;
 					break;
 				}
 
 			case "GO":
 				{
-					icon = 2130837790;
+					icon = Resource.Drawable.GO;
 					break;
 				}
 
 			case "GQ":
 				{
-					icon = 2130837794;
+					icon = Resource.Drawable.GQ;
 					break;
 				}
 
 			case "GR":
 				{
-					icon = 2130837795;
+					icon = Resource.Drawable.GR;
 					break;
 				}
 
 			case "GS":
 				{
-					icon = 2130837798;
+					icon = Resource.Drawable.GS;
 					break;
 				}
 
 			case "G2":
 				{
-					icon = 2130837769;
+					icon = Resource.Drawable.G2;
 					break;
 				}
 
 			case "G3":
 				{
-					icon = 2130837770;
+					icon = Resource.Drawable.G3;
 					break;
 				}
 
 			case "G5":
 				{
-					icon = 2130837771;
+					icon = Resource.Drawable.G5;
 					break;
 				}
 
 			case "G6":
 				{
-					icon = 2130837772;
+					icon = Resource.Drawable.G6;
 					break;
 				}
 
 			case "GC":
 				{
-					icon = 2130837781;
+					icon = Resource.Drawable.GC;
 					break;
 				}
 
 			case "GE":
 				{
-					icon = 2130837782;
+					icon = Resource.Drawable.GE;
 					break;
 				}
 
 			case "GG":
 				{
-					icon = 2130837784;
+					icon = Resource.Drawable.GG;
 					break;
 				}
 
 			case "GH":
 				{
-					icon = 2130837785;
+					icon = Resource.Drawable.GH;
 					break;
 				}
 
 			case "GJ":
 				{
-					icon = 2130837786;
+					icon = Resource.Drawable.GJ;
 					break;
 				}
 
 			case "GL":
 				{
-					icon = 2130837787;
+					icon = Resource.Drawable.GL;
 					break;
 				}
 
 			case "GM":
 				{
-					icon = 2130837788;
+					icon = Resource.Drawable.GM;
 					break;
 				}
 
 			case "HC":
 				{
-					icon = 2130837819;
+					icon = Resource.Drawable.HC;
 					break;
 				}
 
 			case "HD":
 				{
-					icon = 2130837820;
+					icon = Resource.Drawable.HD;
 					break;
 				}
 
 			case "HE":
 				{
-					icon = 2130837821;
+					icon = Resource.Drawable.HE;
 					break;
 				}
 
 			case "HF":
 				{
-					icon = 2130837826;
+					icon = Resource.Drawable.HF;
 					break;
 				}
 
 			case "PU":
 				{
-					icon = 2130838143;
+					icon = Resource.Drawable.PU;
 					break;
 				}
 
 			case "PV":
 				{
-					icon = 2130838144;
+					icon = Resource.Drawable.PV;
 					break;
 				}
 
 			case "PW":
 				{
-					icon = 2130838145;
+					icon = Resource.Drawable.PW;
 					break;
 				}
 
 			case "PX":
 				{
-					icon = 2130838146;
+					icon = Resource.Drawable.PX;
 					break;
 				}
 
 			case "PY":
 				{
-					icon = 2130838147;
+					icon = Resource.Drawable.PY;
 					break;
 				}
 
 			case "PZ":
 				{
-					icon = 2130838148;
+					icon = Resource.Drawable.PZ;
 					break;
 				}
 
 			case "P8":
 				{
-					icon = 2130838108;
+					icon = Resource.Drawable.P8;
 					break;
 				}
 
 			case "P9":
 				{
-					icon = 2130838109;
+					icon = Resource.Drawable.P9;
 					break;
 				}
 
 			case "PB":
 				{
-					icon = 2130838118;
+					icon = Resource.Drawable.PB;
 					break;
 				}
 
 			case "PC":
 				{
-					icon = 2130838119;
+					icon = Resource.Drawable.PC;
 					break;
 				}
 
 			case "PD":
 				{
-					icon = 2130838120;
+					icon = Resource.Drawable.PD;
 					break;
 				}
 
 			case "PE":
 				{
-					icon = 2130838121;
+					icon = Resource.Drawable.PE;
 					break;
 				}
 
 			case "PF":
 				{
-					icon = 2130838122;
+					icon = Resource.Drawable.PF;
 					break;
 				}
 
 			case "P5":
 				{
-					icon = 2130838107;
+					icon = Resource.Drawable.P5;
 					break;
 				}
 
@@ -1244,2360 +1241,2360 @@ namespace selteDor {
 			// default.
 			case "fv":
 				{
-					icon = 2130837766;
+					icon = Resource.Drawable.fv;
 					break;
 				}
 
 			case "EF":
 				{
-					icon = 2130837711;
+					icon = Resource.Drawable.EF;
 					break;
 				}
 
 			case "EG":
 				{
-					icon = 2130837712;
+					icon = Resource.Drawable.EG;
 					break;
 				}
 
 			case "EJ":
 				{
-					icon = 2130837714;
+					icon = Resource.Drawable.EJ;
 					break;
 				}
 
 			case "EL":
 				{
-					icon = 2130837716;
+					icon = Resource.Drawable.EL;
 					break;
 				}
 
 			case "E3":
 				{
-					icon = 2130837692;
+					icon = Resource.Drawable.E3;
 					break;
 				}
 
 			case "E4":
 				{
-					icon = 2130837693;
+					icon = Resource.Drawable.E4;
 					break;
 				}
 
 			case "E5":
 				{
-					icon = 2130837694;
+					icon = Resource.Drawable.E5;
 					break;
 				}
 
 			case "E8":
 				{
-					icon = 2130837695;
+					icon = Resource.Drawable.E8;
 					break;
 				}
 
 			case "EA":
 				{
-					icon = 2130837703;
+					icon = Resource.Drawable.EA;
 					break;
 				}
 
 			case "EC":
 				{
-					icon = 2130837704;
+					icon = Resource.Drawable.EC;
 					break;
 				}
 
 			case "ED":
 				{
-					icon = 2130837705;
+					icon = Resource.Drawable.ED;
 					break;
 				}
 
 			case "DB":
 				{
-					icon = 2130837667;
+					icon = Resource.Drawable.DB;
 					break;
 				}
 
 			case "DC":
 				{
-					icon = 2130837668;
+					icon = Resource.Drawable.DC;
 					break;
 				}
 
 			case "DD":
 				{
-					icon = 2130837669;
+					icon = Resource.Drawable.DD;
 					break;
 				}
 
 			case "DE":
 				{
-					icon = 2130837670;
+					icon = Resource.Drawable.DE;
 					break;
 				}
 
 			case "DF":
 				{
-					icon = 2130837675;
+					icon = Resource.Drawable.DF;
 					break;
 				}
 
 			case "DG":
 				{
-					icon = 2130837676;
+					icon = Resource.Drawable.DG;
 					break;
 				}
 
 			case "DH":
 				{
-					icon = 2130837677;
+					icon = Resource.Drawable.DH;
 					break;
 				}
 
 			case "DI":
 				{
-					icon = 2130837678;
+					icon = Resource.Drawable.DI;
 					break;
 				}
 
 			case "DJ":
 				{
-					icon = 2130837680;
+					icon = Resource.Drawable.DJ;
 					break;
 				}
 
 			case "DM":
 				{
-					icon = 2130837682;
+					icon = Resource.Drawable.DM;
 					break;
 				}
 
 			case "BT":
 				{
-					icon = 2130837585;
+					icon = Resource.Drawable.BT;
 					break;
 				}
 
 			case "BU":
 				{
-					icon = 2130837597;
+					icon = Resource.Drawable.BU;
 					break;
 				}
 
 			case "BV":
 				{
-					icon = 2130837600;
+					icon = Resource.Drawable.BV;
 					break;
 				}
 
 			case "BW":
 				{
-					icon = 2130837601;
+					icon = Resource.Drawable.BW;
 					break;
 				}
 
 			case "BX":
 				{
-					icon = 2130837602;
+					icon = Resource.Drawable.BX;
 					break;
 				}
 
 			case "AE":
 				{
-					icon = 2130837522;
+					icon = Resource.Drawable.AE;
 					break;
 				}
 
 			case "AG":
 				{
-					icon = 2130837524;
+					icon = Resource.Drawable.AG;
 					break;
 				}
 
 			case "AH":
 				{
-					icon = 2130837525;
+					icon = Resource.Drawable.AH;
 					break;
 				}
 
 			case "AJ":
 				{
-					icon = 2130837527;
+					icon = Resource.Drawable.AJ;
 					break;
 				}
 
 			case "AK":
 				{
-					icon = 2130837528;
+					icon = Resource.Drawable.AK;
 					break;
 				}
 
 			case "AL":
 				{
-					icon = 2130837529;
+					icon = Resource.Drawable.AL;
 					break;
 				}
 
 			case "AM":
 				{
-					icon = 2130837530;
+					icon = Resource.Drawable.AM;
 					break;
 				}
 
 			case "AN":
 				{
-					icon = 2130837531;
+					icon = Resource.Drawable.AN;
 					break;
 				}
 
 			case "AO":
 				{
-					icon = 2130837534;
+					icon = Resource.Drawable.AO;
 					break;
 				}
 
 			case "AP":
 				{
-					icon = 2130837535;
+					icon = Resource.Drawable.AP;
 					break;
 				}
 
 			case "AQ":
 				{
-					icon = 2130837537;
+					icon = Resource.Drawable.AQ;
 					break;
 				}
 
 			case "AS":
 				{
-					icon = 2130837547;
+					icon = Resource.Drawable.AS;
 					break;
 				}
 
 			case "AU":
 				{
-					icon = 2130837549;
+					icon = Resource.Drawable.AU;
 					break;
 				}
 
 			case "AV":
 				{
-					icon = 2130837550;
+					icon = Resource.Drawable.AV;
 					break;
 				}
 
 			case "AW":
 				{
-					icon = 2130837551;
+					icon = Resource.Drawable.AW;
 					break;
 				}
 
 			case "AX":
 				{
-					icon = 2130837552;
+					icon = Resource.Drawable.AX;
 					break;
 				}
 
 			case "A3":
 				{
-					icon = 2130837504;
+					icon = Resource.Drawable.A3;
 					break;
 				}
 
 			case "A5":
 				{
-					icon = 2130837505;
+					icon = Resource.Drawable.A5;
 					break;
 				}
 
 			case "A6":
 				{
-					icon = 2130837506;
+					icon = Resource.Drawable.A6;
 					break;
 				}
 
 			case "A7":
 				{
-					icon = 2130837507;
+					icon = Resource.Drawable.A7;
 					break;
 				}
 
 			case "A8":
 				{
-					icon = 2130837508;
+					icon = Resource.Drawable.A8;
 					break;
 				}
 
 			case "A9":
 				{
-					icon = 2130837509;
+					icon = Resource.Drawable.A9;
 					break;
 				}
 
 			case "B2":
 				{
-					icon = 2130837556;
+					icon = Resource.Drawable.B2;
 					break;
 				}
 
 			case "B5":
 				{
-					icon = 2130837557;
+					icon = Resource.Drawable.B5;
 					break;
 				}
 
 			case "B6":
 				{
-					icon = 2130837558;
+					icon = Resource.Drawable.B6;
 					break;
 				}
 
 			case "B7":
 				{
-					icon = 2130837559;
+					icon = Resource.Drawable.B7;
 					break;
 				}
 
 			case "BC":
 				{
-					icon = 2130837574;
+					icon = Resource.Drawable.BC;
 					break;
 				}
 
 			case "BE":
 				{
-					icon = 2130837576;
+					icon = Resource.Drawable.BE;
 					break;
 				}
 
 			case "BL":
 				{
-					icon = 2130837579;
+					icon = Resource.Drawable.BL;
 					break;
 				}
 
 			case "BO":
 				{
-					icon = 2130837582;
+					icon = Resource.Drawable.BO;
 					break;
 				}
 
 			case "BP":
 				{
-					icon = 2130837583;
+					icon = Resource.Drawable.BP;
 					break;
 				}
 
 			case "CV":
 				{
-					icon = 2130837649;
+					icon = Resource.Drawable.CV;
 					break;
 				}
 
 			case "CW":
 				{
-					icon = 2130837650;
+					icon = Resource.Drawable.CW;
 					break;
 				}
 
 			case "C5":
 				{
-					icon = 2130837603;
+					icon = Resource.Drawable.C5;
 					break;
 				}
 
 			case "C7":
 				{
-					icon = 2130837604;
+					icon = Resource.Drawable.C7;
 					break;
 				}
 
 			case "C9":
 				{
-					icon = 2130837605;
+					icon = Resource.Drawable.C9;
 					break;
 				}
 
 			case "CB":
 				{
-					icon = 2130837617;
+					icon = Resource.Drawable.CB;
 					break;
 				}
 
 			case "CC":
 				{
-					icon = 2130837618;
+					icon = Resource.Drawable.CC;
 					break;
 				}
 
 			case "CD":
 				{
-					icon = 2130837619;
+					icon = Resource.Drawable.CD;
 					break;
 				}
 
 			case "CE":
 				{
-					icon = 2130837620;
+					icon = Resource.Drawable.CE;
 					break;
 				}
 
 			case "CF":
 				{
-					icon = 2130837621;
+					icon = Resource.Drawable.CF;
 					break;
 				}
 
 			case "CG":
 				{
-					icon = 2130837622;
+					icon = Resource.Drawable.CG;
 					break;
 				}
 
 			case "CH":
 				{
-					icon = 2130837623;
+					icon = Resource.Drawable.CH;
 					break;
 				}
 
 			case "CK":
 				{
-					icon = 2130837630;
+					icon = Resource.Drawable.CK;
 					break;
 				}
 
 			case "CL":
 				{
-					icon = 2130837631;
+					icon = Resource.Drawable.CL;
 					break;
 				}
 
 			case "CM":
 				{
-					icon = 2130837634;
+					icon = Resource.Drawable.CM;
 					break;
 				}
 
 			case "CN":
 				{
-					icon = 2130837635;
+					icon = Resource.Drawable.CN;
 					break;
 				}
 
 			case "D2":
 				{
-					icon = 2130837654;
+					icon = Resource.Drawable.D2;
 					break;
 				}
 
 			case "D3":
 				{
-					icon = 2130837655;
+					icon = Resource.Drawable.D3;
 					break;
 				}
 
 			case "D6":
 				{
-					icon = 2130837656;
+					icon = Resource.Drawable.D6;
 					break;
 				}
 
 			case "D7":
 				{
-					icon = 2130837657;
+					icon = Resource.Drawable.D7;
 					break;
 				}
 
 			// Lower-case label: only the input "dy" matches. "DY" gets the default logo.
 			case "dy":
 				{
-					icon = 2130837690;
+					icon = Resource.Drawable.dy;
 					break;
 				}
 
 			case "DP":
 				{
-					icon = 2130837684;
+					icon = Resource.Drawable.DP;
 					break;
 				}
 
 			case "DR":
 				{
-					icon = 2130837685;
+					icon = Resource.Drawable.DR;
 					break;
 				}
 
 			case "DT":
 				{
-					icon = 2130837686;
+					icon = Resource.Drawable.DT;
 					break;
 				}
 
 			case "DU":
 				{
-					icon = 2130837687;
+					icon = Resource.Drawable.DU;
 					break;
 				}
 
 			case "DV":
 				{
-					icon = 2130837688;
+					icon = Resource.Drawable.DV;
 					break;
 				}
 
 			case "DX":
 				{
-					icon = 2130837689;
+					icon = Resource.Drawable.DX;
 					break;
 				}
 
 			case "DZ":
 				{
-					icon = 2130837691;
+					icon = Resource.Drawable.DZ;
 					break;
 				}
 
 			case "FE":
 				{
-					icon = 2130837744;
+					icon = Resource.Drawable.FE;
 					break;
 				}
 
 			case "FG":
 				{
-					icon = 2130837748;
+					icon = Resource.Drawable.FG;
 					break;
 				}
 
 			case "FI":
 				{
-					icon = 2130837749;
+					icon = Resource.Drawable.FI;
 					break;
 				}
 
 			case "FJ":
 				{
-					icon = 2130837750;
+					icon = Resource.Drawable.FJ;
 					break;
 				}
 
 			case "FK":
 				{
-					icon = 2130837751;
+					icon = Resource.Drawable.FK;
 					break;
 				}
 
 			case "FL":
 				{
-					icon = 2130837752;
+					icon = Resource.Drawable.FL;
 					break;
 				}
 
 			case "F5":
 				{
-					icon = 2130837729;
+					icon = Resource.Drawable.F5;
 					break;
 				}
 
 			case "F6":
 				{
-					icon = 2130837730;
+					icon = Resource.Drawable.F6;
 					break;
 				}
 
 			case "F7":
 				{
-					icon = 2130837731;
+					icon = Resource.Drawable.F7;
 					break;
 				}
 
 			case "F9":
 				{
-					icon = 2130837732;
+					icon = Resource.Drawable.F9;
 					break;
 				}
 
 			case "FB":
 				{
-					icon = 2130837741;
+					icon = Resource.Drawable.FB;
 					break;
 				}
 
 			case "FC":
 				{
-					icon = 2130837742;
+					icon = Resource.Drawable.FC;
 					break;
 				}
 
 			case "FD":
 				{
-					icon = 2130837743;
+					icon = Resource.Drawable.FD;
 					break;
 				}
 
 			case "FN":
 				{
-					icon = 2130837760;
+					icon = Resource.Drawable.FN;
 					break;
 				}
 
 			case "FQ":
 				{
-					icon = 2130837761;
+					icon = Resource.Drawable.FQ;
 					break;
 				}
 
 			case "FR":
 				{
-					icon = 2130837762;
+					icon = Resource.Drawable.FR;
 					break;
 				}
 
 			case "FS":
 				{
-					icon = 2130837764;
+					icon = Resource.Drawable.FS;
 					break;
 				}
 
 			case "FU":
 				{
-					icon = 2130837765;
+					icon = Resource.Drawable.FU;
 					break;
 				}
 
 			case "FY":
 				{
-					icon = 2130837767;
+					icon = Resource.Drawable.FY;
 					break;
 				}
 
 			case "PH":
 				{
-					icon = 2130838124;
+					icon = Resource.Drawable.PH;
 					break;
 				}
 
 			case "PI":
 				{
-					icon = 2130838125;
+					icon = Resource.Drawable.PI;
 					break;
 				}
 
 			case "PJ":
 				{
-					icon = 2130838126;
+					icon = Resource.Drawable.PJ;
 					break;
 				}
 
 			case "PK":
 				{
-					icon = 2130838127;
+					icon = Resource.Drawable.PK;
 					break;
 				}
 
 			case "PM":
 				{
-					icon = 2130838131;
+					icon = Resource.Drawable.PM;
 					break;
 				}
 
 			case "PN":
 				{
-					icon = 2130838132;
+					icon = Resource.Drawable.PN;
 					break;
 				}
 
 			case "PT":
 				{
-					icon = 2130838142;
+					icon = Resource.Drawable.PT;
 					break;
 				}
 
 			case "SF":
 				{
-					icon = 2130838250;
+					icon = Resource.Drawable.SF;
 					break;
 				}
 
 			case "SL":
 				{
-					icon = 2130838254;
+					icon = Resource.Drawable.SL;
 					break;
 				}
 
 			case "SM":
 				{
-					icon = 2130838256;
+					icon = Resource.Drawable.SM;
 					break;
 				}
 
 			case "SR":
 				{
-					icon = 2130838263;
+					icon = Resource.Drawable.SR;
 					break;
 				}
 
 			case "SS":
 				{
-					icon = 2130838264;
+					icon = Resource.Drawable.SS;
 					break;
 				}
 
 			case "ST":
 				{
-					icon = 2130838265;
+					icon = Resource.Drawable.ST;
 					break;
 				}
 
 			case "SW":
 				{
-					icon = 2130838278;
+					icon = Resource.Drawable.SW;
 					break;
 				}
 
 			case "SY":
 				{
-					icon = 2130838279;
+					icon = Resource.Drawable.SY;
 					break;
 				}
 
 			case "SZ":
 				{
-					icon = 2130838280;
+					icon = Resource.Drawable.SZ;
 					break;
 				}
 
 			case "S3":
 				{
-					icon = 2130838223;
+					icon = Resource.Drawable.S3;
 					break;
 				}
 
 			case "S4":
 				{
-					icon = 2130838224;
+					icon = Resource.Drawable.S4;
 					break;
 				}
 
 			case "S5":
 				{
-					icon = 2130838225;
+					icon = Resource.Drawable.S5;
 					break;
 				}
 
 			case "S7":
 				{
-					icon = 2130838226;
+					icon = Resource.Drawable.S7;
 					break;
 				}
 
 			case "SB":
 				{
-					icon = 2130838232;
+					icon = Resource.Drawable.SB;
 					break;
 				}
 
 			case "RW":
 				{
-					icon = 2130838219;
+					icon = Resource.Drawable.RW;
 					break;
 				}
 
 			case "RY":
 				{
-					icon = 2130838220;
+					icon = Resource.Drawable.RY;
 					break;
 				}
 
 			case "RZ":
 				{
-					icon = 2130838221;
+					icon = Resource.Drawable.RZ;
 					break;
 				}
 
 			case "RP":
 				{
-					icon = 2130838212;
+					icon = Resource.Drawable.RP;
 					break;
 				}
 
 			case "RQ":
 				{
-					icon = 2130838213;
+					icon = Resource.Drawable.RQ;
 					break;
 				}
 
 			case "RR":
 				{
-					icon = 2130838214;
+					icon = Resource.Drawable.RR;
 					break;
 				}
 
 			case "RT":
 				{
-					icon = 2130838215;
+					icon = Resource.Drawable.RT;
 					break;
 				}
 
 			case "RU":
 				{
-					icon = 2130838217;
+					icon = Resource.Drawable.RU;
 					break;
 				}
 
 			case "RV":
 				{
-					icon = 2130838218;
+					icon = Resource.Drawable.RV;
 					break;
 				}
 
 			case "QB":
 				{
-					icon = 2130838156;
+					icon = Resource.Drawable.QB;
 					break;
 				}
 
 			case "QC":
 				{
-					icon = 2130838157;
+					icon = Resource.Drawable.QC;
 					break;
 				}
 
 			case "QE":
 				{
-					icon = 2130838158;
+					icon = Resource.Drawable.QE;
 					break;
 				}
 
 			case "QG":
 				{
-					icon = 2130838160;
+					icon = Resource.Drawable.QG;
 					break;
 				}
 
 			case "QI":
 				{
-					icon = 2130838161;
+					icon = Resource.Drawable.QI;
 					break;
 				}
 
 			case "QJ":
 				{
-					icon = 2130838162;
+					icon = Resource.Drawable.QJ;
 					break;
 				}
 
 			case "QK":
 				{
-					icon = 2130838163;
+					icon = Resource.Drawable.QK;
 					break;
 				}
 
 			case "QL":
 				{
-					icon = 2130838164;
+					icon = Resource.Drawable.QL;
 					break;
 				}
 
 			case "QM":
 				{
-					icon = 2130838165;
+					icon = Resource.Drawable.QM;
 					break;
 				}
 
 			case "Q3":
 				{
-					icon = 2130838150;
+					icon = Resource.Drawable.Q3;
 					break;
 				}
 
 			case "Q5":
 				{
-					icon = 2130838151;
+					icon = Resource.Drawable.Q5;
 					break;
 				}
 
 			case "QA":
 				{
-					icon = 2130838155;
+					icon = Resource.Drawable.QA;
 					break;
 				}
 
 			case "QZ":
 				{
-					icon = 2130838176;
+					icon = Resource.Drawable.QZ;
 					break;
 				}
 
 			case "QN":
 				{
-					icon = 2130838166;
+					icon = Resource.Drawable.QN;
 					break;
 				}
 
 			case "QP":
 				{
-					icon = 2130838167;
+					icon = Resource.Drawable.QP;
 					break;
 				}
 
 			case "QS":
 				{
-					icon = 2130838169;
+					icon = Resource.Drawable.QS;
 					break;
 				}
 
 			case "QT":
 				{
-					icon = 2130838170;
+					icon = Resource.Drawable.QT;
 					break;
 				}
 
 			case "QU":
 				{
-					icon = 2130838171;
+					icon = Resource.Drawable.QU;
 					break;
 				}
 
 			case "QV":
 				{
-					icon = 2130838172;
+					icon = Resource.Drawable.QV;
 					break;
 				}
 
 			case "QW":
 				{
-					icon = 2130838173;
+					icon = Resource.Drawable.QW;
 					break;
 				}
 
 			case "QX":
 				{
-					icon = 2130838174;
+					icon = Resource.Drawable.QX;
 					break;
 				}
 
 			case "QY":
 				{
-					icon = 2130838175;
+					icon = Resource.Drawable.QY;
 					break;
 				}
 
 			case "R2":
 				{
-					icon = 2130838177;
+					icon = Resource.Drawable.R2;
 					break;
 				}
 
 			case "R7":
 				{
-					icon = 2130838178;
+					icon = Resource.Drawable.R7;
 					break;
 				}
 
 			case "RB":
 				{
-					icon = 2130838188;
+					icon = Resource.Drawable.RB;
 					break;
 				}
 
 			case "RC":
 				{
-					icon = 2130838189;
+					icon = Resource.Drawable.RC;
 					break;
 				}
 
 			case "RD":
 				{
-					icon = 2130838190;
+					icon = Resource.Drawable.RD;
 					break;
 				}
 
 			case "RE":
 				{
-					icon = 2130838191;
+					icon = Resource.Drawable.RE;
 					break;
 				}
 
 			case "RG":
 				{
-					icon = 2130838195;
+					icon = Resource.Drawable.RG;
 					break;
 				}
 
 			case "RH":
 				{
-					icon = 2130838196;
+					icon = Resource.Drawable.RH;
 					break;
 				}
 
 			case "RI":
 				{
-					icon = 2130838197;
+					icon = Resource.Drawable.RI;
 					break;
 				}
 
 			case "RK":
 				{
-					icon = 2130838199;
+					icon = Resource.Drawable.RK;
 					break;
 				}
 
 			case "RL":
 				{
-					icon = 2130838200;
+					icon = Resource.Drawable.RL;
 					break;
 				}
 
 			case "RM":
 				{
-					icon = 2130838201;
+					icon = Resource.Drawable.RM;
 					break;
 				}
 
 			case "SC":
 				{
-					icon = 2130838234;
+					icon = Resource.Drawable.SC;
 					break;
 				}
 
 			case "SD":
 				{
-					icon = 2130838236;
+					icon = Resource.Drawable.SD;
 					break;
 				}
 
 			case "SE":
 				{
-					icon = 2130838237;
+					icon = Resource.Drawable.SE;
 					break;
 				}
 
 			case "ZN":
 				{
-					icon = 2130838487;
+					icon = Resource.Drawable.ZN;
 					break;
 				}
 
 			case "ZO":
 				{
-					icon = 2130838488;
+					icon = Resource.Drawable.ZO;
 					break;
 				}
 
 			case "ZR":
 				{
-					icon = 2130838489;
+					icon = Resource.Drawable.ZR;
 					break;
 				}
 
 			case "ZS":
 				{
-					icon = 2130838490;
+					icon = Resource.Drawable.ZS;
 					break;
 				}
 
 			case "ZV":
 				{
-					icon = 2130838491;
+					icon = Resource.Drawable.ZV;
 					break;
 				}
 
 			case "ZW":
 				{
-					icon = 2130838492;
+					icon = Resource.Drawable.ZW;
 					break;
 				}
 
 			case "ZX":
 				{
-					icon = 2130838493;
+					icon = Resource.Drawable.ZX;
 					break;
 				}
 
 			case "ZY":
 				{
-					icon = 2130838494;
+					icon = Resource.Drawable.ZY;
 					break;
 				}
 
 			case "Z4":
 				{
-					icon = 2130838474;
+					icon = Resource.Drawable.Z4;
 					break;
 				}
 
 			case "Z5":
 				{
-					icon = 2130838475;
+					icon = Resource.Drawable.Z5;
 					break;
 				}
 
 			case "Z6":
 				{
-					icon = 2130838476;
+					icon = Resource.Drawable.Z6;
 					break;
 				}
 
 			case "ZA":
 				{
-					icon = 2130838480;
+					icon = Resource.Drawable.ZA;
 					break;
 				}
 
 			case "ZB":
 				{
-					icon = 2130838481;
+					icon = Resource.Drawable.ZB;
 					break;
 				}
 
 			case "ZH":
 				{
-					icon = 2130838482;
+					icon = Resource.Drawable.ZH;
 					break;
 				}
 
 			case "ZI":
 				{
-					icon = 2130838483;
+					icon = Resource.Drawable.ZI;
 					break;
 				}
 
 			case "ZJ":
 				{
-					icon = 2130838484;
+					icon = Resource.Drawable.ZJ;
 					break;
 				}
 
 			case "ZK":
 				{
-					icon = 2130838485;
+					icon = Resource.Drawable.ZK;
 					break;
 				}
 
 			case "ZL":
 				{
-					icon = 2130838486;
+					icon = Resource.Drawable.ZL;
 					break;
 				}
 
 			case "UM":
 				{
-					icon = 2130838360;
+					icon = Resource.Drawable.UM;
 					break;
 				}
 
 			case "UN":
 				{
-					icon = 2130838361;
+					icon = Resource.Drawable.UN;
 					break;
 				}
 
 			case "UO":
 				{
-					icon = 2130838363;
+					icon = Resource.Drawable.UO;
 					break;
 				}
 
 			case "UP":
 				{
-					icon = 2130838364;
+					icon = Resource.Drawable.UP;
 					break;
 				}
 
 			case "UQ":
 				{
-					icon = 2130838365;
+					icon = Resource.Drawable.UQ;
 					break;
 				}
 
 			case "US":
 				{
-					icon = 2130838366;
+					icon = Resource.Drawable.US;
 					break;
 				}
 
 			case "UT":
 				{
-					icon = 2130838367;
+					icon = Resource.Drawable.UT;
 					break;
 				}
 
 			case "UU":
 				{
-					icon = 2130838368;
+					icon = Resource.Drawable.UU;
 					break;
 				}
 
 			case "UV":
 				{
-					icon = 2130838369;
+					icon = Resource.Drawable.UV;
 					break;
 				}
 
 			case "UC":
 				{
-					icon = 2130838350;
+					icon = Resource.Drawable.UC;
 					break;
 				}
 
 			case "UD":
 				{
-					icon = 2130838351;
+					icon = Resource.Drawable.UD;
 					break;
 				}
 
 			case "UE":
 				{
-					icon = 2130838352;
+					icon = Resource.Drawable.UE;
 					break;
 				}
 
 			case "UF":
 				{
-					icon = 2130838353;
+					icon = Resource.Drawable.UF;
 					break;
 				}
 
 			case "UG":
 				{
-					icon = 2130838354;
+					icon = Resource.Drawable.UG;
 					break;
 				}
 
 			case "UH":
 				{
-					icon = 2130838355;
+					icon = Resource.Drawable.UH;
 					break;
 				}
 
 			case "UI":
 				{
-					icon = 2130838356;
+					icon = Resource.Drawable.UI;
 					break;
 				}
 
 			case "UJ":
 				{
-					icon = 2130838357;
+					icon = Resource.Drawable.UJ;
 					break;
 				}
 
 			case "UK":
 				{
-					icon = 2130838358;
+					icon = Resource.Drawable.UK;
 					break;
 				}
 
 			case "TX":
 				{
-					icon = 2130838335;
+					icon = Resource.Drawable.TX;
 					break;
 				}
 
 			case "TY":
 				{
-					icon = 2130838336;
+					icon = Resource.Drawable.TY;
 					break;
 				}
 
 			case "TZ":
 				{
-					icon = 2130838337;
+					icon = Resource.Drawable.TZ;
 					break;
 				}
 
 			case "TP":
 				{
-					icon = 2130838328;
+					icon = Resource.Drawable.TP;
 					break;
 				}
 
 			case "TQ":
 				{
-					icon = 2130838329;
+					icon = Resource.Drawable.TQ;
 					break;
 				}
 
 			case "TR":
 				{
-					icon = 2130838330;
+					icon = Resource.Drawable.TR;
 					break;
 				}
 
 			case "TS":
 				{
-					icon = 2130838331;
+					icon = Resource.Drawable.TS;
 					break;
 				}
 
 			case "TT":
 				{
-					icon = 2130838332;
+					icon = Resource.Drawable.TT;
 					break;
 				}
 
 			case "TU":
 				{
-					icon = 2130838333;
+					icon = Resource.Drawable.TU;
 					break;
 				}
 
 			case "TV":
 				{
-					icon = 2130838334;
+					icon = Resource.Drawable.TV;
 					break;
 				}
 
 			case "TC":
 				{
-					icon = 2130838301;
+					icon = Resource.Drawable.TC;
 					break;
 				}
 
 			case "TE":
 				{
-					icon = 2130838302;
+					icon = Resource.Drawable.TE;
 					break;
 				}
 
 			case "TF":
 				{
-					icon = 2130838307;
+					icon = Resource.Drawable.TF;
 					break;
 				}
 
 			case "TH":
 				{
-					icon = 2130838309;
+					icon = Resource.Drawable.TH;
 					break;
 				}
 
 			case "TI":
 				{
-					icon = 2130838311;
+					icon = Resource.Drawable.TI;
 					break;
 				}
 
 			case "T3":
 				{
-					icon = 2130838281;
+					icon = Resource.Drawable.T3;
 					break;
 				}
 
 			case "T6":
 				{
-					icon = 2130838282;
+					icon = Resource.Drawable.T6;
 					break;
 				}
 
 			case "T7":
 				{
-					icon = 2130838283;
+					icon = Resource.Drawable.T7;
 					break;
 				}
 
 			case "T9":
 				{
-					icon = 2130838284;
+					icon = Resource.Drawable.T9;
 					break;
 				}
 
 			case "TA":
 				{
-					icon = 2130838292;
+					icon = Resource.Drawable.TA;
 					break;
 				}
 
 			case "TL":
 				{
-					icon = 2130838322;
+					icon = Resource.Drawable.TL;
 					break;
 				}
 
 			case "TM":
 				{
-					icon = 2130838323;
+					icon = Resource.Drawable.TM;
 					break;
 				}
 
 			case "TN":
 				{
-					icon = 2130838324;
+					icon = Resource.Drawable.TN;
 					break;
 				}
 
 			case "U2":
 				{
-					icon = 2130838338;
+					icon = Resource.Drawable.U2;
 					break;
 				}
 
 			case "U4":
 				{
-					icon = 2130838339;
+					icon = Resource.Drawable.U4;
 					break;
 				}
 
 			case "U5":
 				{
-					icon = 2130838340;
+					icon = Resource.Drawable.U5;
 					break;
 				}
 
 			case "U6":
 				{
-					icon = 2130838341;
+					icon = Resource.Drawable.U6;
 					break;
 				}
 
 			case "U8":
 				{
-					icon = 2130838342;
+					icon = Resource.Drawable.U8;
 					break;
 				}
 
 			case "UB":
 				{
-					icon = 2130838349;
+					icon = Resource.Drawable.UB;
 					break;
 				}
 
 			case "VP":
 				{
-					icon = 2130838394;
+					icon = Resource.Drawable.VP;
 					break;
 				}
 
 			case "VR":
 				{
-					icon = 2130838395;
+					icon = Resource.Drawable.VR;
 					break;
 				}
 
 			case "VT":
 				{
-					icon = 2130838397;
+					icon = Resource.Drawable.VT;
 					break;
 				}
 
 			case "VU":
 				{
-					icon = 2130838398;
+					icon = Resource.Drawable.VU;
 					break;
 				}
 
 			case "VW":
 				{
-					icon = 2130838400;
+					icon = Resource.Drawable.VW;
 					break;
 				}
 
 			case "VX":
 				{
-					icon = 2130838401;
+					icon = Resource.Drawable.VX;
 					break;
 				}
 
 			case "VY":
 				{
-					icon = 2130838402;
+					icon = Resource.Drawable.VY;
 					break;
 				}
 
 			case "VZ":
 				{
-					icon = 2130838403;
+					icon = Resource.Drawable.VZ;
 					break;
 				}
 
 			case "VF":
 				{
-					icon = 2130838384;
+					icon = Resource.Drawable.VF;
 					break;
 				}
 
 			case "VG":
 				{
-					icon = 2130838385;
+					icon = Resource.Drawable.VG;
 					break;
 				}
 
 			case "VH":
 				{
-					icon = 2130838386;
+					icon = Resource.Drawable.VH;
 					break;
 				}
 
 			case "VJ":
 				{
-					icon = 2130838388;
+					icon = Resource.Drawable.VJ;
 					break;
 				}
 
 			case "VK":
 				{
-					icon = 2130838389;
+					icon = Resource.Drawable.VK;
 					break;
 				}
 
 			case "VL":
 				{
-					icon = 2130838390;
+					icon = Resource.Drawable.VL;
 					break;
 				}
 
 			case "VM":
 				{
-					icon = 2130838391;
+					icon = Resource.Drawable.VM;
 					break;
 				}
 
 			case "VO":
 				{
-					icon = 2130838393;
+					icon = Resource.Drawable.VO;
 					break;
 				}
 
 			case "V3":
 				{
-					icon = 2130838374;
+					icon = Resource.Drawable.V3;
 					break;
 				}
 
 			case "V7":
 				{
-					icon = 2130838375;
+					icon = Resource.Drawable.V7;
 					break;
 				}
 
 			case "VA":
 				{
-					icon = 2130838380;
+					icon = Resource.Drawable.VA;
 					break;
 				}
 
 			case "VB":
 				{
-					icon = 2130838381;
+					icon = Resource.Drawable.VB;
 					break;
 				}
 
 			case "VC":
 				{
-					icon = 2130838382;
+					icon = Resource.Drawable.VC;
 					break;
 				}
 
 			case "VE":
 				{
-					icon = 2130838383;
+					icon = Resource.Drawable.VE;
 					break;
 				}
 
 			case "UW":
 				{
-					icon = 2130838370;
+					icon = Resource.Drawable.UW;
 					break;
 				}
 
 			case "UY":
 				{
-					icon = 2130838372;
+					icon = Resource.Drawable.UY;
 					break;
 				}
 
 			case "UZ":
 				{
-					icon = 2130838373;
+					icon = Resource.Drawable.UZ;
 					break;
 				}
 
 			case "YN":
 				{
-					icon = 2130838464;
+					icon = Resource.Drawable.YN;
 					break;
 				}
 
 			case "YO":
 				{
-					icon = 2130838465;
+					icon = Resource.Drawable.YO;
 					break;
 				}
 
 			case "YP":
 				{
-					icon = 2130838466;
+					icon = Resource.Drawable.YP;
 					break;
 				}
 
 			case "YQ":
 				{
-					icon = 2130838467;
+					icon = Resource.Drawable.YQ;
 					break;
 				}
 
 			case "YR":
 				{
-					icon = 2130838468;
+					icon = Resource.Drawable.YR;
 					break;
 				}
 
 			case "YS":
 				{
-					icon = 2130838469;
+					icon = Resource.Drawable.YS;
 					break;
 				}
 
 			case "YT":
 				{
-					icon = 2130838470;
+					icon = Resource.Drawable.YT;
 					break;
 				}
 
 			case "YX":
 				{
-					icon = 2130838473;
+					icon = Resource.Drawable.YX;
 					break;
 				}
 
 			case "YV":
 				{
-					icon = 2130838471;
+					icon = Resource.Drawable.YV;
 					break;
 				}
 
 			case "YW":
 				{
-					icon = 2130838472;
+					icon = Resource.Drawable.YW;
 					break;
 				}
 
 			case "XW":
 				{
-					icon = 2130838452;
+					icon = Resource.Drawable.XW;
 					break;
 				}
 
 			case "XY":
 				{
-					icon = 2130838453;
+					icon = Resource.Drawable.XY;
 					break;
 				}
 
 			case "Y2":
 				{
-					icon = 2130838454;
+					icon = Resource.Drawable.Y2;
 					break;
 				}
 
 			case "YM":
 				{
-					icon = 2130838463;
+					icon = Resource.Drawable.YM;
 					break;
 				}
 
 			case "YB":
 				{
-					icon = 2130838457;
+					icon = Resource.Drawable.YB;
 					break;
 				}
 
 			case "YC":
 				{
-					icon = 2130838458;
+					icon = Resource.Drawable.YC;
 					break;
 				}
 
 			case "YD":
 				{
-					icon = 2130838459;
+					icon = Resource.Drawable.YD;
 					break;
 				}
 
 			case "YI":
 				{
-					icon = 2130838460;
+					icon = Resource.Drawable.YI;
 					break;
 				}
 
 			case "YK":
 				{
-					icon = 2130838462;
+					icon = Resource.Drawable.YK;
 					break;
 				}
 
 			case "0B":
 				{
-					icon = 2130837560;
+					icon = Resource.Drawable.B_0;
 					break;
 				}
 
 			case "2B":
 				{
-					icon = 2130837561;
+					icon = Resource.Drawable.B_2;
 					break;
 				}
 
 			case "2C":
 				{
-					icon = 2130837606;
+					icon = Resource.Drawable.C_2;
 					break;
 				}
 
 			case "2E":
 				{
-					icon = 2130837696;
+					icon = Resource.Drawable.E_2;
 					break;
 				}
 
 			case "2F":
 				{
-					icon = 2130837733;
+					icon = Resource.Drawable.F_2;
 					break;
 				}
 
 			case "2K":
 				{
-					icon = 2130837917;
+					icon = Resource.Drawable.K_2;
 					break;
 				}
 
 			case "2L":
 				{
-					icon = 2130837944;
+					icon = Resource.Drawable.L_2;
 					break;
 				}
 
 			case "2M":
 				{
-					icon = 2130837988;
+					icon = Resource.Drawable.M_2;
 					break;
 				}
 
 			case "2N":
 				{
-					icon = 2130838048;
+					icon = Resource.Drawable.N_2;
 					break;
 				}
 
 			case "2P":
 				{
-					icon = 2130838110;
+					icon = Resource.Drawable.P_2;
 					break;
 				}
 
 			case "2R":
 				{
-					icon = 2130838179;
+					icon = Resource.Drawable.R_2;
 					break;
 				}
 
 			case "2S":
 				{
-					icon = 2130838227;
+					icon = Resource.Drawable.S_2;
 					break;
 				}
 
 			case "2T":
 				{
-					icon = 2130838285;
+					icon = Resource.Drawable.T_2;
 					break;
 				}
 
 			case "2W":
 				{
-					icon = 2130838407;
+					icon = Resource.Drawable.W_2;
 					break;
 				}
 
 			case "2Z":
 				{
-					icon = 2130838477;
+					icon = Resource.Drawable.Z_2;
 					break;
 				}
 
 			case "3B":
 				{
-					icon = 2130837562;
+					icon = Resource.Drawable.B_3;
 					break;
 				}
 
 			case "3C":
 				{
-					icon = 2130837607;
+					icon = Resource.Drawable.C_3;
 					break;
 				}
 
 			case "3D":
 				{
-					icon = 2130837659;
+					icon = Resource.Drawable.D_3;
 					break;
 				}
 
 			case "3F":
 				{
-					icon = 2130837734;
+					icon = Resource.Drawable.F_3;
 					break;
 				}
 
 			case "3G":
 				{
-					icon = 2130837775;
+					icon = Resource.Drawable.G_3;
 					break;
 				}
 
 			case "3H":
 				{
-					icon = 2130837810;
+					icon = Resource.Drawable.H_3;
 					break;
 				}
 
 			case "3K":
 				{
-					icon = 2130837918;
+					icon = Resource.Drawable.K_3;
 					break;
 				}
 
 			case "3M":
 				{
-					icon = 2130837989;
+					icon = Resource.Drawable.M_3;
 					break;
 				}
 
 			case "3N":
 				{
-					icon = 2130838049;
+					icon = Resource.Drawable.N_3;
 					break;
 				}
 
 			case "3Q":
 				{
-					icon = 2130838152;
+					icon = Resource.Drawable.Q_3;
 					break;
 				}
 
 			case "3R":
 				{
-					icon = 2130838180;
+					icon = Resource.Drawable.R_3;
 					break;
 				}
 
 			case "4C":
 				{
-					icon = 2130837608;
+					icon = Resource.Drawable.C_4;
 					break;
 				}
 
 			case "4D":
 				{
-					icon = 2130837660;
+					icon = Resource.Drawable.D_4;
 					break;
 				}
 
 			case "4E":
 				{
-					icon = 2130837697;
+					icon = Resource.Drawable.E_4;
 					break;
 				}
 
 			case "4F":
 				{
-					icon = 2130837735;
+					icon = Resource.Drawable.F_4;
 					break;
 				}
 
 			case "4G":
 				{
-					icon = 2130837776;
+					icon = Resource.Drawable.G_4;
 					break;
 				}
 
 			case "4H":
 				{
-					icon = 2130837811;
+					icon = Resource.Drawable.H_4;
 					break;
 				}
 
 			case "4J":
 				{
-					icon = 2130837885;
+					icon = Resource.Drawable.J_4;
 					break;
 				}
 
 			case "4K":
 				{
-					icon = 2130837919;
+					icon = Resource.Drawable.K_4;
 					break;
 				}
 
 			case "4M":
 				{
-					icon = 2130837990;
+					icon = Resource.Drawable.M_4;
 					break;
 				}
 
 			case "4N":
 				{
-					icon = 2130838050;
+					icon = Resource.Drawable.N_4;
 					break;
 				}
 
 			case "4P":
 				{
-					icon = 2130838111;
+					icon = Resource.Drawable.P_4;
 					break;
 				}
 
 			case "4Q":
 				{
-					icon = 2130838153;
+					icon = Resource.Drawable.Q_4;
 					break;
 				}
 
 			case "4R":
 				{
-					icon = 2130838181;
+					icon = Resource.Drawable.R_4;
 					break;
 				}
 
 			case "4S":
 				{
-					icon = 2130838228;
+					icon = Resource.Drawable.S_4;
 					break;
 				}
 
 			case "4U":
 				{
-					icon = 2130838344;
+					icon = Resource.Drawable.U_4;
 					break;
 				}
 
 			case "4V":
 				{
-					icon = 2130838376;
+					icon = Resource.Drawable.V_4;
 					break;
 				}
 
 			case "4W":
 				{
-					icon = 2130838409;
+					icon = Resource.Drawable.W_4;
 					break;
 				}
 
 			case "5A":
 				{
-					icon = 2130837510;
+					icon = Resource.Drawable.A_5;
 					break;
 				}
 
 			case "5B":
 				{
-					icon = 2130837563;
+					icon = Resource.Drawable.B_5;
 					break;
 				}
 
 			case "5D":
 				{
-					icon = 2130837661;
+					icon = Resource.Drawable.D_5;
 					break;
 				}
 
 			case "5E":
 				{
-					icon = 2130837698;
+					icon = Resource.Drawable.E_5;
 					break;
 				}
 
 			case "5H":
 				{
-					icon = 2130837812;
+					icon = Resource.Drawable.H_5;
 					break;
 				}
 
 			case "5J":
 				{
-					icon = 2130837886;
+					icon = Resource.Drawable.J_5;
 					break;
 				}
 
 			case "5K":
 				{
-					icon = 2130837920;
+					icon = Resource.Drawable.K_5;
 					break;
 				}
 
 			case "5L":
 				{
-					icon = 2130837945;
+					icon = Resource.Drawable.L_5;
 					break;
 				}
 
 			case "5N":
 				{
-					icon = 2130838051;
+					icon = Resource.Drawable.N_5;
 					break;
 				}
 
 			case "5P":
 				{
-					icon = 2130838112;
+					icon = Resource.Drawable.P_5;
 					break;
 				}
 
 			case "5T":
 				{
-					icon = 2130838287;
+					icon = Resource.Drawable.T_5;
 					break;
 				}
 
 			case "5V":
 				{
-					icon = 2130838377;
+					icon = Resource.Drawable.V_5;
 					break;
 				}
 
 			case "5W":
 				{
-					icon = 2130838410;
+					icon = Resource.Drawable.W_5;
 					break;
 				}
 
 			case "6A":
 				{
-					icon = 2130837511;
+					icon = Resource.Drawable.A_6;
 					break;
 				}
 
 			case "6C":
 				{
-					icon = 2130837609;
+					icon = Resource.Drawable.C_6;
 					break;
 				}
 
 			case "6E":
 				{
-					icon = 2130837699;
+					icon = Resource.Drawable.E_6;
 					break;
 				}
 
 			case "6G":
 				{
-					icon = 2130837777;
+					icon = Resource.Drawable.G_6;
 					break;
 				}
 
 			case "6H":
 				{
-					icon = 2130837813;
+					icon = Resource.Drawable.H_6;
 					break;
 				}
 
 			case "6K":
 				{
-					icon = 2130837921;
+					icon = Resource.Drawable.K_6;
 					break;
 				}
 
 			case "6L":
 				{
-					icon = 2130837946;
+					icon = Resource.Drawable.L_6;
 					break;
 				}
 
 			case "6S":
 				{
-					icon = 2130838229;
+					icon = Resource.Drawable.S_6;
 					break;
 				}
 
 			case "6T":
 				{
-					icon = 2130838288;
+					icon = Resource.Drawable.T_6;
 					break;
 				}
 
 			case "6U":
 				{
-					icon = 2130838345;
+					icon = Resource.Drawable.U_6;
 					break;
 				}
 
 			case "6W":
 				{
-					icon = 2130838411;
+					icon = Resource.Drawable.W_6;
 					break;
 				}
 
 			case "7B":
 				{
-					icon = 2130837564;
+					icon = Resource.Drawable.B_7;
 					break;
 				}
 
 			case "7D":
 				{
-					icon = 2130837662;
+					icon = Resource.Drawable.D_7;
 					break;
 				}
 
 			case "7E":
 				{
-					icon = 2130837700;
+					icon = Resource.Drawable.E_7;
 					break;
 				}
 
 			case "7F":
 				{
-					icon = 2130837736;
+					icon = Resource.Drawable.F_7;
 					break;
 				}
 
 			case "7G":
 				{
-					icon = 2130837778;
+					icon = Resource.Drawable.G_7;
 					break;
 				}
 
 			case "7H":
 				{
-					icon = 2130837814;
+					icon = Resource.Drawable.H_7;
 					break;
 				}
 
 			case "7I":
 				{
-					icon = 2130837857;
+					icon = Resource.Drawable.I_7;
 					break;
 				}
 
 			case "7J":
 				{
-					icon = 2130837887;
+					icon = Resource.Drawable.J_7;
 					break;
 				}
 
 			case "7K":
 				{
-					icon = 2130837922;
+					icon = Resource.Drawable.K_7;
 					break;
 				}
 
 			case "7L":
 				{
-					icon = 2130837947;
+					icon = Resource.Drawable.L_7;
 					break;
 				}
 
 			case "7M":
 				{
-					icon = 2130837991;
+					icon = Resource.Drawable.M_7;
 					break;
 				}
 
 			case "7N":
 				{
-					icon = 2130838053;
+					icon = Resource.Drawable.N_7;
 					break;
 				}
 
 			case "8A":
 				{
-					icon = 2130837512;
+					icon = Resource.Drawable.A_8;
 					break;
 				}
 
 			case "8E":
 				{
-					icon = 2130837701;
+					icon = Resource.Drawable.E_8;
 					break;
 				}
 
 			case "8F":
 				{
-					icon = 2130837737;
+					icon = Resource.Drawable.F_8;
 					break;
 				}
 
 			case "8G":
 				{
-					icon = 2130837779;
+					icon = Resource.Drawable.G_8;
 					break;
 				}
 
 			case "8H":
 				{
-					icon = 2130837815;
+					icon = Resource.Drawable.H_8;
 					break;
 				}
 
 			case "8J":
 				{
-					icon = 2130837888;
+					icon = Resource.Drawable.J_8;
 					break;
 				}
 
 			case "8M":
 				{
-					icon = 2130837992;
+					icon = Resource.Drawable.M_8;
 					break;
 				}
 
 			case "8N":
 				{
-					icon = 2130838054;
+					icon = Resource.Drawable.N_8;
 					break;
 				}
 
 			case "8O":
 				{
-					icon = 2130838079;
+					icon = Resource.Drawable.O_8;
 					break;
 				}
 
 			case "8P":
 				{
-					icon = 2130838113;
+					icon = Resource.Drawable.P_8;
 					break;
 				}
 
 			case "8T":
 				{
-					icon = 2130838290;
+					icon = Resource.Drawable.T_8;
 					break;
 				}
 
 			case "8U":
 				{
-					icon = 2130838346;
+					icon = Resource.Drawable.U_8;
 					break;
 				}
 
 			case "9A":
 				{
-					icon = 2130837513;
+					icon = Resource.Drawable.A_9;
 					break;
 				}
 
 			case "9B":
 				{
-					icon = 2130837566;
+					icon = Resource.Drawable.B_9;
 					break;
 				}
 
 			case "9C":
 				{
-					icon = 2130837610;
+					icon = Resource.Drawable.C_9;
 					break;
 				}
 
 			case "9E":
 				{
-					icon = 2130837702;
+					icon = Resource.Drawable.E_9;
 					break;
 				}
 
 			case "9F":
 				{
-					icon = 2130837738;
+					icon = Resource.Drawable.F_9;
 					break;
 				}
 
 			case "9H":
 				{
-					icon = 2130837816;
+					icon = Resource.Drawable.H_9;
 					break;
 				}
 
 			case "9J":
 				{
-					icon = 2130837889;
+					icon = Resource.Drawable.J_9;
 					break;
 				}
 
 			case "9L":
 				{
-					icon = 2130837948;
+					icon = Resource.Drawable.L_9;
 					break;
 				}
 
 			case "9K":
 				{
-					icon = 2130837923;
+					icon = Resource.Drawable.K_9;
 					break;
 				}
 
 			case "9M":
 				{
-					icon = 2130837993;
+					icon = Resource.Drawable.M_9;
 					break;
 				}
 
 			case "9N":
 				{
-					icon = 2130838055;
+					icon = Resource.Drawable.N_9;
 					break;
 				}
 
 			case "9P":
 				{
-					icon = 2130838114;
+					icon = Resource.Drawable.P_9;
 					break;
 				}
 
 			case "9T":
 				{
-					icon = 2130838291;
+					icon = Resource.Drawable.T_9;
 					break;
 				}
 
 			case "9U":
 				{
-					icon = 2130838347;
+					icon = Resource.Drawable.U_9;
 					break;
 				}
 
 			case "9V":
 				{
-					icon = 2130838378;
+					icon = Resource.Drawable.V_9;
 					break;
 				}
 
 			case "7Q":
 				{
-					icon = 2130838154;
+					icon = Resource.Drawable.Q_7;
 					break;
 				}
 
 			case "7R":
 				{
-					icon = 2130838182;
+					icon = Resource.Drawable.R_7;
 					break;
 				}
 
 			case "7S":
 				{
-					icon = 2130838230;
+					icon = Resource.Drawable.S_7;
 					break;
 				}
 
 			case "7T":
 				{
-					icon = 2130838289;
+					icon = Resource.Drawable.T_7;
 					break;
 				}
 
 			case "7W":
 				{
-					icon = 2130838412;
+					icon = Resource.Drawable.W_7;
 					break;
 				}
 
 			case "7Z":
 				{
-					icon = 2130838479;
+					icon = Resource.Drawable.Z_7;
 					break;
 				}
 
@@ -3605,427 +3602,427 @@ namespace selteDor {
 			// different ids: 2130838413 here and 2130838406 for "9W".
 			case "9w":
 				{
-					icon = 2130838413;
+					icon = Resource.Drawable.W_9;
 					break;
 				}
 
 			case "3T":
 				{
-					icon = 2130838286;
+					icon = Resource.Drawable.T_3;
 					break;
 				}
 
 			case "3U":
 				{
-					icon = 2130838343;
+					icon = Resource.Drawable.U_3;
 					break;
 				}
 
 			case "3W":
 				{
-					icon = 2130838408;
+					icon = Resource.Drawable.W_3;
 					break;
 				}
 
 			case "3Z":
 				{
-					icon = 2130838478;
+					icon = Resource.Drawable.Z_3;
 					break;
 				}
 
 			case "XJ":
 				{
-					icon = 2130838443;
+					icon = Resource.Drawable.XJ;
 					break;
 				}
 
 			case "XK":
 				{
-					icon = 2130838444;
+					icon = Resource.Drawable.XK;
 					break;
 				}
 
 			case "XL":
 				{
-					icon = 2130838445;
+					icon = Resource.Drawable.XL;
 					break;
 				}
 
 			case "XM":
 				{
-					icon = 2130838446;
+					icon = Resource.Drawable.XM;
 					break;
 				}
 
 			case "XN":
 				{
-					icon = 2130838447;
+					icon = Resource.Drawable.XN;
 					break;
 				}
 
 			case "XQ":
 				{
-					icon = 2130838449;
+					icon = Resource.Drawable.XQ;
 					break;
 				}
 
 			case "XR":
 				{
-					icon = 2130838450;
+					icon = Resource.Drawable.XR;
 					break;
 				}
 
 			case "XT":
 				{
-					icon = 2130838451;
+					icon = Resource.Drawable.XT;
 					break;
 				}
 
 			case "XO":
 				{
-					icon = 2130838448;
+					icon = Resource.Drawable.XO;
 					break;
 				}
 
 			case "X3":
 				{
-					icon = 2130838440;
+					icon = Resource.Drawable.X3;
 					break;
 				}
 
 			case "X9":
 				{
-					icon = 2130838441;
+					icon = Resource.Drawable.X9;
 					break;
 				}
 
 			case "WQ":
 				{
-					icon = 2130838432;
+					icon = Resource.Drawable.WQ;
 					break;
 				}
 
 			case "WR":
 				{
-					icon = 2130838433;
+					icon = Resource.Drawable.WR;
 					break;
 				}
 
 			case "WS":
 				{
-					icon = 2130838434;
+					icon = Resource.Drawable.WS;
 					break;
 				}
 
 			case "WT":
 				{
-					icon = 2130838435;
+					icon = Resource.Drawable.WT;
 					break;
 				}
 
 			case "WV":
 				{
-					icon = 2130838436;
+					icon = Resource.Drawable.WV;
 					break;
 				}
 
 			case "WZ":
 				{
-					icon = 2130838439;
+					icon = Resource.Drawable.WZ;
 					break;
 				}
 
 			case "W5":
 				{
-					icon = 2130838404;
+					icon = Resource.Drawable.W5;
 					break;
 				}
 
 			case "W6":
 				{
-					icon = 2130838405;
+					icon = Resource.Drawable.W6;
 					break;
 				}
 
 			case "WA":
 				{
-					icon = 2130838415;
+					icon = Resource.Drawable.WA;
 					break;
 				}
 
 			case "WB":
 				{
-					icon = 2130838416;
+					icon = Resource.Drawable.WB;
 					break;
 				}
 
 			case "WC":
 				{
-					icon = 2130838417;
+					icon = Resource.Drawable.WC;
 					break;
 				}
 
 			case "WD":
 				{
-					icon = 2130838418;
+					icon = Resource.Drawable.WD;
 					break;
 				}
 
 			case "WE":
 				{
-					icon = 2130838419;
+					icon = Resource.Drawable.WE;
 					break;
 				}
 
 			case "WF":
 				{
-					icon = 2130838422;
+					icon = Resource.Drawable.WF;
 					break;
 				}
 
 			case "WH":
 				{
-					icon = 2130838423;
+					icon = Resource.Drawable.WH;
 					break;
 				}
 
 			case "WJ":
 				{
-					icon = 2130838425;
+					icon = Resource.Drawable.WJ;
 					break;
 				}
 
 			case "WK":
 				{
-					icon = 2130838426;
+					icon = Resource.Drawable.WK;
 					break;
 				}
 
 			case "WL":
 				{
-					icon = 2130838427;
+					icon = Resource.Drawable.WL;
 					break;
 				}
 
 			case "WM":
 				{
-					icon = 2130838428;
+					icon = Resource.Drawable.WM;
 					break;
 				}
 
 			case "WN":
 				{
-					icon = 2130838429;
+					icon = Resource.Drawable.WN;
 					break;
 				}
 
 			case "WP":
 				{
-					icon = 2130838431;
+					icon = Resource.Drawable.WP;
 					break;
 				}
 
 			case "VN":
 				{
-					icon = 2130838392;
+					icon = Resource.Drawable.VN;
 					break;
 				}
 
 			case "IR":
 				{
-					icon = 2130837873;
+					icon = Resource.Drawable.IR;
 					break;
 				}
 
 			case "NZ":
 				{
-					icon = 2130838078;
+					icon = Resource.Drawable.NZ;
 					break;
 				}
 
 			case "UX":
 				{
-					icon = 2130838371;
+					icon = Resource.Drawable.UX;
 					break;
 				}
 
 			case "RO":
 				{
-					icon = 2130838202;
+					icon = Resource.Drawable.RO;
 					break;
 				}
 
 			case "CY":
 				{
-					icon = 2130837652;
+					icon = Resource.Drawable.CY;
 					break;
 				}
 
 			case "AB":
 				{
-					icon = 2130837515;
+					icon = Resource.Drawable.AB;
 					break;
 				}
 
 			case "MI":
 				{
-					icon = 2130838021;
+					icon = Resource.Drawable.MI;
 					break;
 				}
 
 			case "PS":
 				{
-					icon = 2130838141;
+					icon = Resource.Drawable.PS;
 					break;
 				}
 
 			case "EI":
 				{
-					icon = 2130837713;
+					icon = Resource.Drawable.EI;
 					break;
 				}
 
 			case "SK":
 				{
-					icon = 2130838253;
+					icon = Resource.Drawable.SK;
 					break;
 				}
 
 			case "LO":
 				{
-					icon = 2130837968;
+					icon = Resource.Drawable.LO;
 					break;
 				}
 
 			case "OU":
 				{
-					icon = 2130838101;
+					icon = Resource.Drawable.OU;
 					break;
 				}
 
 			case "S2":
 				{
-					icon = 2130838222;
+					icon = Resource.Drawable.s2;
 					break;
 				}
 
 			case "OK":
 				{
-					icon = 2130838086;
+					icon = Resource.Drawable.OK;
 					break;
 				}
 
 			case "AR":
 				{
-					icon = 2130837538;
+					icon = Resource.Drawable.AR;
 					break;
 				}
 
 			case "LY":
 				{
-					icon = 2130837982;
+					icon = Resource.Drawable.LY;
 					break;
 				}
 
 			case "KQ":
 				{
-					icon = 2130837937;
+					icon = Resource.Drawable.KQ;
 					break;
 				}
 
 			case "IB":
 				{
-					icon = 2130837859;
+					icon = Resource.Drawable.IB;
 					break;
 				}
 
 			case "RA":
 				{
-					icon = 2130838183;
+					icon = Resource.Drawable.RA;
 					break;
 				}
 
 			case "SA":
 				{
-					icon = 2130838231;
+					icon = Resource.Drawable.SA;
 					break;
 				}
 
 			case "GA":
 				{
-					icon = 2130837780;
+					icon = Resource.Drawable.GA;
 					break;
 				}
 
 			case "PG":
 				{
-					icon = 2130838123;
+					icon = Resource.Drawable.PG;
 					break;
 				}
 
 			case "AY":
 				{
-					icon = 2130837553;
+					icon = Resource.Drawable.AY;
 					break;
 				}
 
 			case "BG":
 				{
-					icon = 2130837577;
+					icon = Resource.Drawable.BG;
 					break;
 				}
 
 			case "MK":
 				{
-					icon = 2130838024;
+					icon = Resource.Drawable.MK;
 					break;
 				}
 
 			case "RJ":
 				{
-					icon = 2130838198;
+					icon = Resource.Drawable.RJ;
 					break;
 				}
 
 			case "SN":
 				{
-					icon = 2130838257;
+					icon = Resource.Drawable.SN;
 					break;
 				}
 
 			case "PR":
 				{
-					icon = 2130838133;
+					icon = Resource.Drawable.PR;
 					break;
 				}
 
 			case "CZ":
 				{
-					icon = 2130837653;
+					icon = Resource.Drawable.CZ;
 					break;
 				}
 
 			case "CI":
 				{
-					icon = 2130837629;
+					icon = Resource.Drawable.CI;
 					break;
 				}
 
 			case "BR":
 				{
-					icon = 2130837584;
+					icon = Resource.Drawable.BR;
 					break;
 				}
 
 			case "KE":
 				{
-					icon = 2130837928;
+					icon = Resource.Drawable.KE;
 					break;
 				}
 
 			case "NH":
 				{
-					icon = 2130838064;
+					icon = Resource.Drawable.NH;
 					break;
 				}
 
@@ -4033,211 +4030,211 @@ namespace selteDor {
 			// input decides which image is shown.
 			case "9W":
 				{
-					icon = 2130838406;
+					icon = Resource.Drawable.W9;
 					break;
 				}
 
 			case "AA":
 				{
-					icon = 2130837514;
+					icon = Resource.Drawable.AA;
 					break;
 				}
 
 			case "AC":
 				{
-					icon = 2130837517;
+					icon = Resource.Drawable.AC;
 					break;
 				}
 
 			case "AF":
 				{
-					icon = 2130837523;
+					icon = Resource.Drawable.AF;
 					break;
 				}
 
 			case "AI":
 				{
-					icon = 2130837526;
+					icon = Resource.Drawable.AI;
 					break;
 				}
 
 			case "AT":
 				{
-					icon = 2130837548;
+					icon = Resource.Drawable.AT;
 					break;
 				}
 
 			case "AZ":
 				{
-					icon = 2130837554;
+					icon = Resource.Drawable.AZ;
 					break;
 				}
 
 			case "BA":
 				{
-					icon = 2130837567;
+					icon = Resource.Drawable.BA;
 					break;
 				}
 
 			case "BD":
 				{
-					icon = 2130837575;
+					icon = Resource.Drawable.BD;
 					break;
 				}
 
 			case "BI":
 				{
-					icon = 2130837578;
+					icon = Resource.Drawable.BI;
 					break;
 				}
 
 			case "CA":
 				{
-					icon = 2130837612;
+					icon = Resource.Drawable.CA;
 					break;
 				}
 
 			case "CO":
 				{
-					icon = 2130837636;
+					icon = Resource.Drawable.CO;
 					break;
 				}
 
 			case "CX":
 				{
-					icon = 2130837651;
+					icon = Resource.Drawable.CX;
 					break;
 				}
 
 			case "DL":
 				{
-					icon = 2130837681;
+					icon = Resource.Drawable.DL;
 					break;
 				}
 
 			case "DN":
 				{
-					icon = 2130837683;
+					icon = Resource.Drawable.DN;
 					break;
 				}
 
 			case "EK":
 				{
-					icon = 2130837715;
+					icon = Resource.Drawable.EK;
 					break;
 				}
 
 			case "ET":
 				{
-					icon = 2130837722;
+					icon = Resource.Drawable.ET;
 					break;
 				}
 
 			case "EY":
 				{
-					icon = 2130837727;
+					icon = Resource.Drawable.EY;
 					break;
 				}
 
 			case "FM":
 				{
-					icon = 2130837759;
+					icon = Resource.Drawable.FM;
 					break;
 				}
 
 			case "FZ":
 				{
-					icon = 2130837768;
+					icon = Resource.Drawable.FZ;
 					break;
 				}
 
 			case "G8":
 				{
-					icon = 2130837773;
+					icon = Resource.Drawable.G8;
 					break;
 				}
 
 			case "G9":
 				{
-					icon = 2130837774;
+					icon = Resource.Drawable.G9;
 					break;
 				}
 
 			case "GF":
 				{
-					icon = 2130837783;
+					icon = Resource.Drawable.GF;
 					break;
 				}
 
 			case "IC":
 				{
-					icon = 2130837860;
+					icon = Resource.Drawable.IC;
 					break;
 				}
 
 			case "IT":
 				{
-					icon = 2130837875;
+					icon = Resource.Drawable.IT;
 					break;
 				}
 
 			case "JL":
 				{
-					icon = 2130837900;
+					icon = Resource.Drawable.JL;
 					break;
 				}
 
 			case "KA":
 				{
-					icon = 2130837924;
+					icon = Resource.Drawable.KA;
 					break;
 				}
 
 			case "KL":
 				{
-					icon = 2130837934;
+					icon = Resource.Drawable.KL;
 					break;
 				}
 
 			case "KU":
 				{
-					icon = 2130837939;
+					icon = Resource.Drawable.KU;
 					break;
 				}
 
 			case "LH":
 				{
-					icon = 2130837957;
+					icon = Resource.Drawable.LH;
 					break;
 				}
 
 			case "LX":
 				{
-					icon = 2130837981;
+					icon = Resource.Drawable.LX;
 					break;
 				}
 
 			case "ME":
 				{
-					icon = 2130838014;
+					icon = Resource.Drawable.ME;
 					break;
 				}
 
 			case "MH":
 				{
-					icon = 2130838020;
+					icon = Resource.Drawable.MH;
 					break;
 				}
 
 			case "MS":
 				{
-					icon = 2130838033;
+					icon = Resource.Drawable.MS;
 					break;
 				}
 
 			case "MU":
 				{
-					icon = 2130838035;
+					icon = Resource.Drawable.MU;
 					break;
 				}
 
@@ -4245,97 +4242,97 @@ namespace selteDor {
 			// "MULTI" to get its own image.
 			case "MULTI":
 				{
-					icon = 2130838036;
+					icon = Resource.Drawable.MULTI;
 					break;
 				}
 
 			case "NW":
 				{
-					icon = 2130838075;
+					icon = Resource.Drawable.NW;
 					break;
 				}
 
 			case "OS":
 				{
-					icon = 2130838099;
+					icon = Resource.Drawable.OS;
 					break;
 				}
 
 			case "OZ":
 				{
-					icon = 2130838106;
+					icon = Resource.Drawable.OZ;
 					break;
 				}
 
 			case "QF":
 				{
-					icon = 2130838159;
+					icon = Resource.Drawable.QF;
 					break;
 				}
 
 			case "QR":
 				{
-					icon = 2130838168;
+					icon = Resource.Drawable.QR;
 					break;
 				}
 
 			case "SG":
 				{
-					icon = 2130838251;
+					icon = Resource.Drawable.SG;
 					break;
 				}
 
 			case "SQ":
 				{
-					icon = 2130838262;
+					icon = Resource.Drawable.SQ;
 					break;
 				}
 
 			case "SU":
 				{
-					icon = 2130838276;
+					icon = Resource.Drawable.SU;
 					break;
 				}
 
 			case "SV":
 				{
-					icon = 2130838277;
+					icon = Resource.Drawable.SV;
 					break;
 				}
 
 			case "TG":
 				{
-					icon = 2130838308;
+					icon = Resource.Drawable.TG;
 					break;
 				}
 
 			case "TK":
 				{
-					icon = 2130838321;
+					icon = Resource.Drawable.TK;
 					break;
 				}
 
 			case "UA":
 				{
-					icon = 2130838348;
+					icon = Resource.Drawable.UA;
 					break;
 				}
 
 			case "UL":
 				{
-					icon = 2130838359;
+					icon = Resource.Drawable.UL;
 					break;
 				}
 
 			case "VS":
 				{
-					icon = 2130838396;
+					icon = Resource.Drawable.VS;
 					break;
 				}
 
 			case "WY":
 				{
-					icon = 2130838438;
+					icon = Resource.Drawable.WY;
 					break;
 				}
 
@@ -4343,7 +4340,7 @@ namespace selteDor {
 			// means adding a case above, otherwise it shows this image.
 			default:
 				{
-					icon = 2130838069;
+					icon = Resource.Drawable.nologo;
 					break;
 				}
 			}
