@@ -42,8 +42,8 @@ namespace selteDor.Activities.Hotel
          if(customTitle)
          {
              Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.HeaderSearch);
-             Button btnFly= (Button)FindViewById<Button>(Resource.Id.travelStore);
-             Button btnInfo = (Button)FindViewById<Button>(Resource.Id.help);
+             Button btnFly= FindViewById<Button>(Resource.Id.travelStore);
+             Button btnInfo = FindViewById<Button>(Resource.Id.help);
 
              btnFly.Click += delegate {
 
@@ -65,7 +65,7 @@ namespace selteDor.Activities.Hotel
 
 			SearchText = FindViewById<EditText>(Resource.Id.citySearchText);
 
-         Button btnCancel = (Button)FindViewById<Button>(Resource.Id.btnCancel);
+         Button btnCancel = FindViewById<Button>(Resource.Id.btnCancel);
 
         
          
@@ -86,7 +86,7 @@ namespace selteDor.Activities.Hotel
                               if (cityListWithoutCode != null && cityListWithoutCode.Count >= args.Position)
                               {
                                   
-                                  string val = (cityListWithoutCode[args.Position]).ToString();
+                                  string val = cityListWithoutCode[args.Position];
                                   // The city code text must parse as an Int32, or the click ends
                                   // in the error alert.
                                   int code = Int32.Parse(cityCode[args.Position]);
@@ -153,12 +153,10 @@ namespace selteDor.Activities.Hotel
                 if (dialog != null) dialog.Dismiss();
                 dialog = ProgressDialog.Show(this,"","Loading city list.Please wait...",true);
 
-                string pickCityCode = SearchedText;
-              
-                var BeltaraHotelAPI = new WSIPhoneHotelCityListRequest();
+                var cityListRequest = new WSIPhoneHotelCityListRequest();
        
-                BeltaraHotelAPI.Language = "ENG";
-                BeltaraHotelAPI.CityName = pickCityCode;
+                cityListRequest.Language = "ENG";
+                cityListRequest.CityName = SearchedText;
 
                 hotelAPI = new HotelBookingAPI();
                 AuthenticationData objAuth = new AuthenticationData();
@@ -172,7 +170,7 @@ namespace selteDor.Activities.Hotel
                     // each completion fires exactly once.
                     hotelAPI.GetAllCityListCompleted +=
                                new GetAllCityListCompletedEventHandler(hotelAPI_GetAllCityListCompleted);
-                    hotelAPI.GetAllCityListAsync(BeltaraHotelAPI);
+                    hotelAPI.GetAllCityListAsync(cityListRequest);
                 }
                 catch (Exception e)
                 {
@@ -241,25 +239,25 @@ namespace selteDor.Activities.Hotel
                     {
                         for (int i = 0; i < cityListWithCode.Count; i++)
                         {
-                            string sa = cityListWithCode[i];
+                            string entry = cityListWithCode[i];
                             // Each entry is split on its first two '|' characters.
                             // "12|Paris|France" gives code "12" and the label "Paris, France". An
-                            // entry without a '|' makes s equal 0, and Substring(0, -1) then
-                            // throws here on the UI thread.
-                            int s = sa.IndexOf('|') + 1;
+                            // entry without a '|' makes nameStart equal 0, and Substring(0, -1)
+                            // then throws here on the UI thread.
+                            int nameStart = entry.IndexOf('|') + 1;
                     
                             // cityCode and cityListWithoutCode are filled in the same order. The
                             // item click looks both up by the same position, so they must stay
                             // index-aligned.
-                            cityCode.Add( sa.Substring(0, s - 1));
-                            string q = sa.Substring(s);
-                            int q1 = q.IndexOf('|') + 1;
+                            cityCode.Add( entry.Substring(0, nameStart - 1));
+                            string nameAndCountry = entry.Substring(nameStart);
+                            int countryStart = nameAndCountry.IndexOf('|') + 1;
 
-                            string hotelName = q.Substring(0, q1 -1);
-                            hotelName += ", ";
-                            hotelName +=  q.Substring(q1);
+                            string cityLabel = nameAndCountry.Substring(0, countryStart -1);
+                            cityLabel += ", ";
+                            cityLabel +=  nameAndCountry.Substring(countryStart);
 
-                            cityListWithoutCode.Add(hotelName);
+                            cityListWithoutCode.Add(cityLabel);
 
                         }
                     }
