@@ -127,11 +127,10 @@ namespace selteDor.Activities.Hotel
                 {
                     WSGetHotelDetailRequest wsrequest = new WSGetHotelDetailRequest();
 
-                    element selectedItem = itemSelected;
-                    wsrequest.Index = selectedItem.ResIndex;
+                    wsrequest.Index = itemSelected.ResIndex;
                     // The result index is stored globally so later screens can refer to the same
                     // hotel in this session.
-                    GlobalVariables.Selected_Hotel_Index = selectedItem.ResIndex;
+                    GlobalVariables.Selected_Hotel_Index = itemSelected.ResIndex;
                     wsrequest.SessionId = GlobalVariables.SessionId;
 
                     HotelBookingAPI ws = new HotelBookingAPI();
@@ -296,7 +295,7 @@ namespace selteDor.Activities.Hotel
             if (s == "1" || s == "2" || s == "3" || s == "4" || s == "5")
             {
 
-                List<element> book = new List<element>();
+                List<element> matches = new List<element>();
 
                 // Always filters from ListItem, so switching from 3 stars to 4 stars does not
                 // narrow an already filtered list.
@@ -305,44 +304,44 @@ namespace selteDor.Activities.Hotel
 
                 for (j = 0; j < count; j++)
                 {
-                    element a = ListItem[j];
-                    // A rating outside OneStar to FiveStar leaves temp null. It never equals a
-                    // digit string, so that hotel is never included by a star filter.
-                    String temp = null;
-                    if (a.StarRating == "OneStar")
+                    element hotel = ListItem[j];
+                    // A rating outside OneStar to FiveStar leaves starDigit null. It never equals
+                    // a digit string, so that hotel is never included by a star filter.
+                    String starDigit = null;
+                    if (hotel.StarRating == "OneStar")
                     {
-                        temp = "1";
+                        starDigit = "1";
                     }
-                    else if (a.StarRating == "TwoStar")
+                    else if (hotel.StarRating == "TwoStar")
                     {
-                        temp = "2";
+                        starDigit = "2";
                     }
-                    else if (a.StarRating == "ThreeStar")
+                    else if (hotel.StarRating == "ThreeStar")
                     {
-                        temp = "3";
+                        starDigit = "3";
 
                     }
-                    else if (a.StarRating == "FourStar")
+                    else if (hotel.StarRating == "FourStar")
                     {
-                        temp = "4";
+                        starDigit = "4";
 
                     }
-                    else if (a.StarRating == "FiveStar")
+                    else if (hotel.StarRating == "FiveStar")
                     {
-                        temp = "5";
+                        starDigit = "5";
                     }
 
-                    if (temp == s)
+                    if (starDigit == s)
                     {
-                        book.Add(a);
+                        matches.Add(hotel);
                     }
                 }
                 // The filtered list is a new object, so sorting it later does not reorder
                 // ListItem.
-                GlobalVariables.Item = book;
+                GlobalVariables.Item = matches;
                 // When no hotel matches, an alert is shown and the list is shown empty. The
                 // alert's OK button only closes it.
-                if(book.Count==0)
+                if(matches.Count==0)
                 new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("Unable to find hotels with specified star rating.Please try another search")
                     .SetNeutralButton("OK", (sender6, args6) =>
                     {
