@@ -27,9 +27,9 @@ namespace selteDor.Activities.Hotel
             // Android only accepts a window feature request before SetContentView, so this call
             // has to stay ahead of it. The Home and Help buttons live in the custom title layout,
             // so they are wired up only when the custom title was granted.
-            bool value = this.RequestWindowFeature(WindowFeatures.CustomTitle);
+            bool customTitle = this.RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.HotelDetails);
-            if (value)
+            if (customTitle)
             {
                 Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.custom_title);
 
@@ -197,9 +197,9 @@ namespace selteDor.Activities.Hotel
                             roomParams.SetMargins(3, 0, 3, 0);
                             roomImage.LayoutParameters = roomParams;
 
-                            // issue becomes 1 only after an image has been fetched. A failure before
-                            // that point leads to the fallback below.
-                            Int32 issue = 0;
+                            // fetched becomes 1 only after an image has been fetched. A failure
+                            // before that point leads to the fallback below.
+                            Int32 fetched = 0;
                             try
                             {
                                 string imageUrl = GlobalVariables.Selected_hotel.ImageUrls[i];
@@ -225,11 +225,11 @@ namespace selteDor.Activities.Hotel
                                     roomImage.SetBackgroundColor(Color.Black);
                                     layout.SetBackgroundColor(Color.Black);
                                 });
-                                issue = 1;
+                                fetched = 1;
                             }
                             catch
                             {
-                                if (issue == 1)
+                                if (fetched == 1)
                                 {
                                     RunOnUiThread(() =>
                                     {
@@ -244,7 +244,7 @@ namespace selteDor.Activities.Hotel
                                 // If that succeeds the loop breaks, so the remaining URLs are never
                                 // tried. If it also fails, a placeholder is added and the loop moves
                                 // on to the next URL.
-                                if (issue == 0)
+                                if (fetched == 0)
                                 {
                                     try
                                     {
@@ -328,18 +328,18 @@ namespace selteDor.Activities.Hotel
 
                 }
             });
-            string Address = "";
+            string facilities = "";
             // Each facility is preceded by spaces and a line break, so the text starts with an
             // empty line. An empty array leaves the text empty, and a null HotelFacilities throws.
             for (Int32 i = 0; i < GlobalVariables.Selected_hotel.HotelFacilities.Length; i++)
             {
-                Address = Address + "   \r\n" + GlobalVariables.Selected_hotel.HotelFacilities[i];
+                facilities = facilities + "   \r\n" + GlobalVariables.Selected_hotel.HotelFacilities[i];
             }
 
             txtHotelFacilities.SetTextColor(Color.Black);
             txtHotelFacilities.SetTextSize(Android.Util.ComplexUnitType.Dip, 10);
             txtHotelFacilities.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
-            txtHotelFacilities.Text = Address;
+            txtHotelFacilities.Text = facilities;
 
             //Attractions Text
 
