@@ -173,12 +173,12 @@ namespace selteDor.Activities.Hotel
             var btnContinue = FindViewById<Button>(Resource.Id.btnContinue);
 
             var txtTotalPrice = FindViewById<TextView>(Resource.Id.txtTotalPrice);
-            // DisplayPrice must contain at least one newline; with no newline arr[1] throws
-            // IndexOutOfRangeException.
-            string[] arr = GlobalVariables.DisplayPrice.Split('\n');
+            // DisplayPrice must contain at least one newline; with no newline priceParts[1]
+            // throws IndexOutOfRangeException.
+            string[] priceParts = GlobalVariables.DisplayPrice.Split('\n');
 
             // For "USD\n120.00" the total reads "Grand Total" plus tabs then "USD 120.00".
-            txtTotalPrice.Text = "Grand Total\t\t\t\t\t\t" + arr[0] + " " + arr[1];
+            txtTotalPrice.Text = "Grand Total\t\t\t\t\t\t" + priceParts[0] + " " + priceParts[1];
 
             txtPhone.Text = "Confirmation Number " +"\r\n"+ GlobalVariables.confirmationNo;
 

@@ -40,14 +40,14 @@ namespace selteDor.Activities.Hotel
 
                 cancel.Click += new EventHandler(delegate
                 {
-                    Intent objIntent1 = new Intent(this, typeof(TravelForceLiveMainPage));
-                    StartActivity(objIntent1);
+                    Intent intent = new Intent(this, typeof(TravelForceLiveMainPage));
+                    StartActivity(intent);
                     OverridePendingTransition(Resource.Animation.fade, Resource.Animation.hold);
                 });
                 help.Click += new EventHandler(delegate 
                 {
-                    Intent objIntent1 = new Intent(this, typeof(Help));
-                    StartActivity(objIntent1);
+                    Intent intent = new Intent(this, typeof(Help));
+                    StartActivity(intent);
                     OverridePendingTransition(Resource.Animation.fade, Resource.Animation.hold);
                 });
             }

@@ -78,8 +78,7 @@ namespace selteDor.Activities.Hotel
                 {
 
 
-                    var imageBitmap = GlobalVariables.Selected_hotel.Image;
-                    Java.Net.URL url = new Java.Net.URL(imageBitmap);
+                    Java.Net.URL url = new Java.Net.URL(GlobalVariables.Selected_hotel.Image);
                     Java.Net.URI newUri = new Java.Net.URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
                     url = newUri.ToURL();
 
@@ -108,32 +107,32 @@ namespace selteDor.Activities.Hotel
                 }
             });
 
-            int rat = 5;
+            int rating = 5;
             if (GlobalVariables.selected_item.StarRating == "OneStar")
-            { rat = 1; }
+            { rating = 1; }
             else if (GlobalVariables.selected_item.StarRating == "TwoStar")
-            { rat = 2; }
+            { rating = 2; }
             else if (GlobalVariables.selected_item.StarRating == "ThreeStar")
-            { rat = 3; }
+            { rating = 3; }
             else if (GlobalVariables.selected_item.StarRating == "FourStar")
-            { rat = 4;}
+            { rating = 4;}
             else if (GlobalVariables.selected_item.StarRating == "FiveStar")
-            { rat = 5;}
+            { rating = 5;}
 
             ImageView one = this.FindViewById(Resource.Id.oneStar) as ImageView;
             ImageView two = this.FindViewById(Resource.Id.TwoStar) as ImageView;
             ImageView three = this.FindViewById(Resource.Id.threeStar) as ImageView;
             ImageView four = this.FindViewById(Resource.Id.FourStar) as ImageView;
             ImageView five = this.FindViewById(Resource.Id.FiveStar) as ImageView;
-            if (rat == 1)
+            if (rating == 1)
             { one.Visibility = ViewStates.Visible; }
-            else if (rat ==   2 )
+            else if (rating ==   2 )
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; }
-            else if (rat == 3)
+            else if (rating == 3)
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; three.Visibility = ViewStates.Visible; }
-            else if (rat == 4)
+            else if (rating == 4)
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; three.Visibility = ViewStates.Visible; four.Visibility = ViewStates.Visible; }
-            else if (rat == 5)
+            else if (rating == 5)
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; three.Visibility = ViewStates.Visible; four.Visibility = ViewStates.Visible; five.Visibility = ViewStates.Visible; }
             LinearLayout.LayoutParams tlp = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);
             tlp.SetMargins(2, 5, 2, 5);
@@ -258,16 +257,16 @@ namespace selteDor.Activities.Hotel
                 row.SetBackgroundColor(Android.Graphics.Color.White);
                 row.SetPadding(5, 5, 5, 5);
                 string titlename = "";
-                string addancheck = "";
+                string roomAndType = "";
                 titlename = GlobalVariables.guestlist[i].Title + " " + GlobalVariables.guestlist[i].FirstName + " " + GlobalVariables.guestlist[i].LastName;
                 if (GlobalVariables.guestlist[i].GuestType == WSHotelGuestType.Adult)
                 {
-                    addancheck = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Adult";
+                    roomAndType = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Adult";
                     
                 }
                 if (GlobalVariables.guestlist[i].GuestType == WSHotelGuestType.Child)
                 {
-                    addancheck = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Child";
+                    roomAndType = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Child";
                    
                 }
                 showdet1 = new TextView(this);
@@ -279,7 +278,7 @@ namespace selteDor.Activities.Hotel
 
                 showdet2 = new TextView(this);
                 showdet2.SetTextColor(Android.Graphics.Color.Black);
-                showdet2.Text = addancheck;
+                showdet2.Text = roomAndType;
                 showdet2.Gravity = GravityFlags.Right;
                 showdet2.SetWidth(100); showdet2.SetSingleLine(false); showdet2.SetLines(2);
                 showdet2.SetPadding(5, 3, 5, 3);
