@@ -49,7 +49,7 @@ namespace selteDor.Activities.Hotel
 		/// Becomes 1 once suggestions have been loaded, so the text-change handler loads them only
 		/// once.
 		/// </summary>
-		int flag=0;
+		int suggestionsLoaded=0;
 		
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -793,13 +793,13 @@ namespace selteDor.Activities.Hotel
 						// here.
 						TableLayout line1=guest.GetChildAt(1) as TableLayout;
 						TableRow field1=line1.GetChildAt(0) as TableRow;
-						Spinner tv1=field1.GetChildAt(2) as Spinner;
-						pax.Title=tv1.SelectedItem.ToString();
+						Spinner titleSpinner=field1.GetChildAt(2) as Spinner;
+						pax.Title=titleSpinner.SelectedItem.ToString();
 					
-						TextView tv2=field1.GetChildAt(3) as TextView;
-						pax.FirstName=tv2.Text;
-						TextView tv3=field1.GetChildAt(4) as TextView;
-						pax.LastName=tv3.Text;
+						TextView firstNameField=field1.GetChildAt(3) as TextView;
+						pax.FirstName=firstNameField.Text;
+						TextView lastNameField=field1.GetChildAt(4) as TextView;
+						pax.LastName=lastNameField.Text;
 						
 						// Only the first guest of the first room is the lead guest, and only that
 						// block has the mobile row at child 2 and the e-mail row at child 3.
@@ -811,16 +811,16 @@ namespace selteDor.Activities.Hotel
 							string mobileno="0";
 							// In the mobile row, child 2 is the "+" label, so the country code is
 							// child 3 and the number is child 4.
-							TextView txt1=field2.GetChildAt(3) as TextView;
-							countrycode=txt1.Text;
-							TextView txt2=field2.GetChildAt(4) as TextView;
-							mobileno=txt2.Text;
+							TextView codeField=field2.GetChildAt(3) as TextView;
+							countrycode=codeField.Text;
+							TextView numberField=field2.GetChildAt(4) as TextView;
+							mobileno=numberField.Text;
 							pax.Countrycode=countrycode;
 							pax.Phoneno=mobileno;
 							// Code and number are joined before checking. Example: "61" and
 							// "412345678" give "61412345678", 11 characters, which parses as a
 							// number. The joined value is empty only when both fields are empty.
-							string Number1=countrycode + mobileno;
+							string fullNumber=countrycode + mobileno;
 							
 							pax.Addressline1 = "asdfa";
 							pax.Addressline2 = "asdfa";
@@ -833,8 +833,8 @@ namespace selteDor.Activities.Hotel
 							// star.
 							TableLayout line3=guest.GetChildAt(3) as TableLayout;
 							TableRow field3=line3.GetChildAt(0) as TableRow;
-							TextView tv4=field3.GetChildAt(2) as TextView;
-							pax.Email=tv4.Text;
+							TextView emailField=field3.GetChildAt(2) as TextView;
+							pax.Email=emailField.Text;
 
 							if(pax.FirstName == ""){
 								formvalidation = false;
@@ -847,7 +847,7 @@ namespace selteDor.Activities.Hotel
 									.Show ();
 							} else if (pax.FirstName != "") {
 								
-								fNameString=pax.FirstName.ToString();
+								fNameString=pax.FirstName;
 								// A first name is one letter followed by any mix of letters, dots
 								// and spaces: "A" and "J. R" pass, ".J" and "Jo3" fail.
 								string firstname = "^[a-zA-Z]{1,1}[a-zA-Z. ]{0,}$";
@@ -881,7 +881,7 @@ namespace selteDor.Activities.Hotel
 									.Show ();
 							} else if(pax.LastName != "") {
 							
-								lNameString=pax.LastName.ToString();
+								lNameString=pax.LastName;
 								// A last name must start with two letters, then letters, dots and
 								// spaces: "Li" and "Smith Jr." pass, "O" and "O'Neil" fail.
 								string lastname = "^[a-zA-Z]{2,2}[a-zA-Z. ]{0,}$";
@@ -903,7 +903,7 @@ namespace selteDor.Activities.Hotel
 							}
 							
 							
-							if(Number1 == ""){
+							if(fullNumber == ""){
 								formvalidation = false;
 								new AlertDialog.Builder (this)
 									.SetTitle ("Alert")
@@ -914,13 +914,13 @@ namespace selteDor.Activities.Hotel
 									.Show ();
 							}
 
-							if(Number1 !=""){
+							if(fullNumber !=""){
 
-								AdultMobileNumber = Number1.ToString();
+								AdultMobileNumber = fullNumber;
 								
 
-								double num;
-								bool isValid = double.TryParse(AdultMobileNumber,out num);
+								double parsedNumber;
+								bool isValid = double.TryParse(AdultMobileNumber,out parsedNumber);
 								
 
 								// The joined number must be at least 8 characters and parse as a
@@ -959,7 +959,7 @@ namespace selteDor.Activities.Hotel
 							}
 							if (pax.Email !="") {
 
-								eMailString=pax.Email.ToString();
+								eMailString=pax.Email;
 								string pattern = @"^([0-9a-zA-Z]([-\.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
 								
 								Regex reEmail = new Regex (pattern);
@@ -994,7 +994,7 @@ namespace selteDor.Activities.Hotel
 								.Show ();
 						} else if(pax.FirstName != "") {
 							
-							fNameString=pax.FirstName.ToString();
+							fNameString=pax.FirstName;
 							string firstname = "^[a-zA-Z]{1,1}[a-zA-Z. ]{0,}$";
 							Regex reFirstname = new Regex (firstname);
 							
@@ -1026,7 +1026,7 @@ namespace selteDor.Activities.Hotel
 						}
 							else if(pax.LastName != "") {
 								
-								lNameString=pax.LastName.ToString();
+								lNameString=pax.LastName;
 								string lastname = "^[a-zA-Z]{2,2}[a-zA-Z. ]{0,}$";
 								
 								Regex reLastname = new Regex (lastname);
@@ -1126,10 +1126,10 @@ namespace selteDor.Activities.Hotel
 		protected void firstname_textchanged(object sender, EventArgs arg)
 		{
 		
-			if (FirstName.Text.Length >= keyCount && flag==0) {
+			if (FirstName.Text.Length >= keyCount && suggestionsLoaded==0) {
 				
 				loadPaxAutoData();
-				flag=1;
+				suggestionsLoaded=1;
 			}
 			
 		}
