@@ -87,7 +87,7 @@ namespace selteDor.Activities.Hotel
             var chkIn = FindViewById<TextView>(Resource.Id.chkin);
             var chkOut = FindViewById<TextView>(Resource.Id.chkout);
             var roomPrice = FindViewById<TextView>(Resource.Id.roomPrice);
-            var Slec_Room = FindViewById<TextView>(Resource.Id.Sel_room);
+            var selectRoomLabel = FindViewById<TextView>(Resource.Id.Sel_room);
             var submit = FindViewById<Button>(Resource.Id.btnBook);
 
             hotelName.Text = App_Code.GlobalVariables.Selected_hotel.HotelName;
@@ -103,8 +103,7 @@ namespace selteDor.Activities.Hotel
             {
                 try
                 {
-                    string surl = App_Code.GlobalVariables.Selected_hotel.Image;
-                    URL url = new URL(surl);
+                    URL url = new URL(App_Code.GlobalVariables.Selected_hotel.Image);
                     // The multi-argument URI constructor quotes characters that are illegal in each
                     // component, such as spaces in the path or query. Building the URL from it lets
                     // image links containing such characters be opened.
@@ -252,7 +251,7 @@ namespace selteDor.Activities.Hotel
                 if (Guests.Length == 1)
                 {
 
-                    Slec_Room.Text = "Select Any One Room";
+                    selectRoomLabel.Text = "Select Any One Room";
 
                     // The price rule is ((rate + tax + other + service + extra guest) - discount)
                     // * AgentRoe + markup + WL charge. For example, 100 + 10 + 5 + 3 + 2 - 20 =
@@ -334,7 +333,7 @@ namespace selteDor.Activities.Hotel
                         param2.SetMargins(0, 5, 0, 5);
 
                         // This is the same total as text1 but unformatted.
-                        decimal a = (TotalRoomRate + TotalRoomTax + ExtraGuestCharges + OtherCharges + ServiceTax - DisCount) * AgentRoe + AgentMarkUp + WlCharge;
+                        decimal roomTotal = (TotalRoomRate + TotalRoomTax + ExtraGuestCharges + OtherCharges + ServiceTax - DisCount) * AgentRoe + AgentMarkUp + WlCharge;
                         
                         // Starting from null works because string concatenation treats null as
                         // empty. With no amenities the label reads "Inclusions:   ".
@@ -394,7 +393,7 @@ namespace selteDor.Activities.Hotel
                     // Combinations are shown only when more than one room was requested.
                     Sequence = new List<int[]>();
                     int[] selected_room_array = new int[App_Code.GlobalVariables.hReq.NoOfRooms];
-                    Slec_Room.Text = "Select Any One Room Combination";
+                    selectRoomLabel.Text = "Select Any One Room Combination";
 
                     // The list gets one entry per room option (the same option in every room), and
                     // all of them reference the one shared array. That count becomes
@@ -413,11 +412,10 @@ namespace selteDor.Activities.Hotel
                         // Card seq's Details entry is added NoOfRooms times: with 2 rooms card 1
                         // holds B, B.
                         Combination_Set = new List<WSHotelRoomsDetails>();
-                        int state = seq;
                         {
                             for (int temp = 0; temp < App_Code.GlobalVariables.hReq.NoOfRooms; temp++)
                             {
-                                Combination_Set.Add(Details[state]);
+                                Combination_Set.Add(Details[seq]);
                             }
                         }
                     
@@ -449,7 +447,7 @@ namespace selteDor.Activities.Hotel
 
                     btn_for_multi.Click += new EventHandler(ClXPolicy_Click);
 
-                    TextView text9 = new TextView(this);
+                    TextView inclusionsText = new TextView(this);
 
                     string Inclusions = " ";
                     // Inclusions come from the first item of the set only.
@@ -458,14 +456,14 @@ namespace selteDor.Activities.Hotel
                         Inclusions += Combination_Set[0].Amenities[k] + " ";
                     }
 
-                    text9.Text = "Inclusions: " + Inclusions + "   ";
-                    text9.SetTextColor(Android.Graphics.Color.Rgb(1, 103, 166));
-                    text9.SetTypeface(Android.Graphics.Typeface.SansSerif, TypefaceStyle.Normal);
-                    text9.SetTextSize(Android.Util.ComplexUnitType.Dip, 8);
+                    inclusionsText.Text = "Inclusions: " + Inclusions + "   ";
+                    inclusionsText.SetTextColor(Android.Graphics.Color.Rgb(1, 103, 166));
+                    inclusionsText.SetTypeface(Android.Graphics.Typeface.SansSerif, TypefaceStyle.Normal);
+                    inclusionsText.SetTextSize(Android.Util.ComplexUnitType.Dip, 8);
 
-                    tr_for_clXpolicy.AddView(text9, 0);
+                    tr_for_clXpolicy.AddView(inclusionsText, 0);
                     tr_for_clXpolicy.AddView(btn_for_multi, 1);
-                    text9.SetPadding(5, 0, 0, 0);
+                    inclusionsText.SetPadding(5, 0, 0, 0);
 
                     // btn_click and the first-price calculation below multiply one row's price by
                     // this count to get the combination total.
@@ -543,7 +541,7 @@ namespace selteDor.Activities.Hotel
 
                     // This single-room path matches the one above, except the price label is set
                     // immediately and the inclusions are drawn in black.
-                    Slec_Room.Text = "Select Any One Room";
+                    selectRoomLabel.Text = "Select Any One Room";
 
                     App_Code.GlobalVariables.DisplayPrice = Details[0].RoomRate.AgentCurrency + "\r\n" +
                         (((Details[0].RoomRate.TotalRoomRate + Details[0].RoomRate.TotalRoomTax +
@@ -676,7 +674,7 @@ namespace selteDor.Activities.Hotel
                     }
 
                     LinearLayout insertPointmulti = FindViewById<LinearLayout>(Resource.Id.sel_room_linear);
-                    decimal ppp = 0;
+                    decimal optionsTotal = 0;
 
                     // Each requested room gets its own table. A header row goes between
                     // consecutive tables, so sel_room_linear holds table, header, table, and so
@@ -686,7 +684,7 @@ namespace selteDor.Activities.Hotel
 
                         // Set on every pass with the same text. The headers for rooms 2 and up are
                         // separate rows added below each table.
-                        Slec_Room.Text = "Showing Options for Room 1";
+                        selectRoomLabel.Text = "Showing Options for Room 1";
 
                         TableLayout tableLayout1 = new TableLayout(this);
                         TableLayout.LayoutParams param1 = new TableLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent);
@@ -765,10 +763,10 @@ namespace selteDor.Activities.Hotel
                         
                         // The running total adds each room's default, first-listed option. For
                         // example, 165.00 for room 1 plus 90.00 for room 2 gives 255.00.
-                        ppp += ((sequence[g][0].RoomRate.TotalRoomRate + sequence[g][0].RoomRate.TotalRoomTax + sequence[g][0].RoomRate.ServiceTax + sequence[g][0].RoomRate.OtherCharges + sequence[g][0].RoomRate.ExtraGuestCharges - sequence[g][0].RoomRate.DisCount) * sequence[g][0].RoomRate.AgentRoe + sequence[g][0].RoomRate.AgentMarkUp + sequence[g][0].RoomRate.WlCharge);
+                        optionsTotal += ((sequence[g][0].RoomRate.TotalRoomRate + sequence[g][0].RoomRate.TotalRoomTax + sequence[g][0].RoomRate.ServiceTax + sequence[g][0].RoomRate.OtherCharges + sequence[g][0].RoomRate.ExtraGuestCharges - sequence[g][0].RoomRate.DisCount) * sequence[g][0].RoomRate.AgentRoe + sequence[g][0].RoomRate.AgentMarkUp + sequence[g][0].RoomRate.WlCharge);
 
                         // The currency label is always taken from room 1's first option.
-                        App_Code.GlobalVariables.DisplayPrice = sequence[0][0].RoomRate.AgentCurrency + "\r\n" + ppp.ToString("N2");
+                        App_Code.GlobalVariables.DisplayPrice = sequence[0][0].RoomRate.AgentCurrency + "\r\n" + optionsTotal.ToString("N2");
 
                         Price.Text = App_Code.GlobalVariables.DisplayPrice;
 
@@ -781,13 +779,13 @@ namespace selteDor.Activities.Hotel
 
                             multi_room_option_tr.SetBackgroundResource(Resource.Drawable.round_corners_normal);
 
-                            TextView multi_option_multi = new TextView(this);
-                            multi_option_multi.Text = "Showing Options for Room " + (g + 2);
-                            multi_option_multi.SetTextColor(Color.White);
-                            multi_option_multi.SetTextSize(Android.Util.ComplexUnitType.Dip, 12);
-                            multi_option_multi.SetTypeface(Android.Graphics.Typeface.SansSerif, TypefaceStyle.Bold);
+                            TextView roomHeader = new TextView(this);
+                            roomHeader.Text = "Showing Options for Room " + (g + 2);
+                            roomHeader.SetTextColor(Color.White);
+                            roomHeader.SetTextSize(Android.Util.ComplexUnitType.Dip, 12);
+                            roomHeader.SetTypeface(Android.Graphics.Typeface.SansSerif, TypefaceStyle.Bold);
 
-                            multi_room_option_tr.AddView(multi_option_multi);
+                            multi_room_option_tr.AddView(roomHeader);
                             insertPointmulti.AddView(multi_room_option_tr);
                         }
                     }
@@ -816,16 +814,16 @@ namespace selteDor.Activities.Hotel
             var parent2 = parent1.Parent as LinearLayout;
             // This is the table's index in sel_room_linear. Because header rows sit between
             // tables, room 2 in a two-room search is at index 2.
-            int No_of_Rooms = parent2.IndexOfChild(parent1);
+            int tableIndex = parent2.IndexOfChild(parent1);
             int row_source = parent1.IndexOfChild(parent);
 
             for (int k = 0; k < parent1.ChildCount; k++)
             {
                 if (k != row_source)
                 {
-                    var ee = parent1.GetChildAt(k) as TableRow;
-                    var eee = ee.GetChildAt(0) as RadioButton;
-                    eee.Checked = false;
+                    var otherRow = parent1.GetChildAt(k) as TableRow;
+                    var otherRadio = otherRow.GetChildAt(0) as RadioButton;
+                    otherRadio.Checked = false;
                 }
 
                 if (k == row_source)
@@ -833,8 +831,8 @@ namespace selteDor.Activities.Hotel
                     // The amount subtracted is the one on the row chosen before in this room (row 0
                     // by default). For example, with a total of 255.00, that row at 90.00 and the
                     // tapped row at 110.00, the new total is 275.00.
-                    var abc = parent1.GetChildAt(sequence[No_of_Rooms / 2].IndexOf(App_Code.GlobalVariables.RoomDetails[No_of_Rooms / 2])) as TableRow;
-                    var prev_rmprice = abc.GetChildAt(2) as TextView;
+                    var previousRow = parent1.GetChildAt(sequence[tableIndex / 2].IndexOf(App_Code.GlobalVariables.RoomDetails[tableIndex / 2])) as TableRow;
+                    var prev_rmprice = previousRow.GetChildAt(2) as TextView;
                     string[] strprev = prev_rmprice.Text.Split('\n');
 
                     // DisplayPrice must keep the "currency\r\nN2 amount" shape, because part [1]
@@ -844,9 +842,9 @@ namespace selteDor.Activities.Hotel
                     decimal disp_mv = Convert.ToDecimal(strDisp[1]);
 
                     disp_mv -= Convert.ToDecimal(strprev[1]);
-                    var abcd = parent1.GetChildAt(k) as TableRow;
-                    var hii = abcd.GetChildAt(2) as TextView;
-                    string[] strdd = hii.Text.Split('\n');
+                    var tappedRow = parent1.GetChildAt(k) as TableRow;
+                    var tappedPrice = tappedRow.GetChildAt(2) as TextView;
+                    string[] strdd = tappedPrice.Text.Split('\n');
 
                     disp_mv += Convert.ToDecimal(strdd[1]);
 
@@ -857,11 +855,11 @@ namespace selteDor.Activities.Hotel
 
                     // Tables sit at even list indexes, so half the index is the room slot: index 2
                     // gives slot 1, index 4 slot 2.
-                    if (No_of_Rooms > 0)
+                    if (tableIndex > 0)
                     {
-                        App_Code.GlobalVariables.RoomDetails[No_of_Rooms / 2] = sequence[No_of_Rooms / 2][row_source];
+                        App_Code.GlobalVariables.RoomDetails[tableIndex / 2] = sequence[tableIndex / 2][row_source];
                     }
-                    else if (No_of_Rooms == 0)
+                    else if (tableIndex == 0)
                     {
                         App_Code.GlobalVariables.RoomDetails[0] = sequence[0][row_source];
                     }
@@ -945,7 +943,7 @@ namespace selteDor.Activities.Hotel
                     Price.Text = App_Code.GlobalVariables.DisplayPrice;
                     // Card index is Details entry index taken for every room; the loop below
                     // copies it into each room slot.
-                    var sss = Sequence[index];
+                    var combination = Sequence[index];
                     List<WSHotelRoomsDetails> Sel_room_details_two = Enumerable.Repeat(Details[index], App_Code.GlobalVariables.hReq.NoOfRooms).ToList();
 
                     for (int count = 0; count < Sel_room_details_two.Count; count++)
@@ -966,7 +964,7 @@ namespace selteDor.Activities.Hotel
         public void Select_Room_click(Object sender, EventArgs arg)
         {
 
-            var selectedlayout = (View)sender as TableLayout;
+            var selectedlayout = sender as TableLayout;
             var parent = selectedlayout.Parent as LinearLayout;
 
             int index = parent.IndexOfChild(selectedlayout);
@@ -1081,18 +1079,18 @@ namespace selteDor.Activities.Hotel
             View selectedButton = (View)sender;
             var parent = selectedButton.Parent as TableRow;
 
-            var temp_txt = parent.GetChildAt(1) as TextView;
+            var nameText = parent.GetChildAt(1) as TextView;
 
-            int length = temp_txt.Text.Length;
+            int length = nameText.Text.Length;
 
             // Drops the spaces padding the name text.
-            String txt = temp_txt.Text.Trim();
+            String roomName = nameText.Text.Trim();
 
             WSHotelRoomsDetails[] details = App_Code.GlobalVariables.Response.Result[App_Code.GlobalVariables.Selected_Hotel_Index - 1].RoomDetails;
 
             for (int i = 0; i < details.Length; i++)
             {
-                if (details[i].RoomTypeName == txt)
+                if (details[i].RoomTypeName == roomName)
                 {
                     AccRoomTypeCode = details[i].RoomTypeCode;
                     AccRatePlanCode = details[i].RatePlanCode;
