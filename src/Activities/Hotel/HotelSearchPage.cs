@@ -325,27 +325,27 @@ namespace selteDor.Activities.Hotel
                         xmdec_child1.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.minus_btn));
 
                         TextView childagenum = new TextView(this);
-                        TextView text123 = new TextView(this);
-                        text123.SetTextColor(Color.Rgb(1, 103, 166));
-                        text123.SetTextSize(ComplexUnitType.Sp, 15);
-                        text123.Text = " Yrs";
+                        TextView yearsLabel = new TextView(this);
+                        yearsLabel.SetTextColor(Color.Rgb(1, 103, 166));
+                        yearsLabel.SetTextSize(ComplexUnitType.Sp, 15);
+                        yearsLabel.Text = " Yrs";
 
                         childagenum.Text = "1";
                         childagenum.SetTextColor(Color.Black);
                         xmdec_child1.SetPadding(0, 0, 0, 0);
-                        TextView text124 = new TextView(this);
-                        text124.Text = "        ";
+                        TextView spacer = new TextView(this);
+                        spacer.Text = "        ";
                         xminc_child1.SetPadding(0, 0, 0, 0);
                         childagenum.SetPadding(8, 0, 8, 0);
 
 
                         // Positions 4 to 8 follow the four fixed views at 0 to 3. Position 6 must
                         // stay the age TextView, because Search_click reads it from there.
-                        Tr2.AddView(text124, 4);
+                        Tr2.AddView(spacer, 4);
                         Tr2.AddView(xminc_child1, 5);
                         Tr2.AddView(childagenum, 6);
                         Tr2.AddView(xmdec_child1, 7);
-                        Tr2.AddView(text123, 8);
+                        Tr2.AddView(yearsLabel, 8);
 
                         xmdec_child1.Click += (object sender5, EventArgs e5) =>
                         {
@@ -383,27 +383,27 @@ namespace selteDor.Activities.Hotel
                         xmdec_child2.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.minus_btn));
 
                         TextView childagenum1 = new TextView(this);
-                        TextView text123 = new TextView(this);
-                        text123.SetTextColor(Color.Rgb(1, 103, 166));
-                        text123.SetTextSize(ComplexUnitType.Sp, 15);
-                        text123.Text = " Yrs";
+                        TextView yearsLabel = new TextView(this);
+                        yearsLabel.SetTextColor(Color.Rgb(1, 103, 166));
+                        yearsLabel.SetTextSize(ComplexUnitType.Sp, 15);
+                        yearsLabel.Text = " Yrs";
 
                         childagenum1.Text = "1";
                         childagenum1.SetTextColor(Color.Black);
                         xmdec_child2.SetPadding(10, 0, 0, 0);
-                        TextView text124 = new TextView(this);
-                        text124.Text = "        ";
+                        TextView spacer = new TextView(this);
+                        spacer.Text = "        ";
                         xminc_child2.SetPadding(0, 0, 0, 0);
                         childagenum1.SetPadding(8, 0, 8, 0);
 
 
                         // The second child's age controls go into the children row at the same
                         // positions, so the search reads both ages from index 6 of each row.
-                        Tr3.AddView(text124, 4);
+                        Tr3.AddView(spacer, 4);
                         Tr3.AddView(xminc_child2, 5);
                         Tr3.AddView(childagenum1, 6);
                         Tr3.AddView(xmdec_child2, 7);
-                        Tr3.AddView(text123, 8);
+                        Tr3.AddView(yearsLabel, 8);
 
                         xmdec_child2.Click += (object sender5, EventArgs e5) =>
                         {
@@ -480,26 +480,26 @@ namespace selteDor.Activities.Hotel
                 int roomnumberasint = GlobalVariables.number_of_rooms;
                 Roomnum.Text = roomnumberasint.ToString();
 
-                LinearLayout TTL = (LinearLayout)FindViewById(Resource.Id.HotelTable);
+                LinearLayout hotelTable = (LinearLayout)FindViewById(Resource.Id.HotelTable);
 
                 if (roomnumberasint > 1)
                 {
                     #region third
                     if (roomnumberasint == 2)
                     {
-                        TTL.RemoveViewAt(1);
+                        hotelTable.RemoveViewAt(1);
                     }
                     #endregion
                     #region fourth
                     if (roomnumberasint == 3)
                     {
-                        TTL.RemoveViewAt(2);
+                        hotelTable.RemoveViewAt(2);
                     }
                     #endregion
                     #region fifth
                     if (roomnumberasint == 4)
                     {
-                        TTL.RemoveViewAt(3);
+                        hotelTable.RemoveViewAt(3);
                     }
                     #endregion
 
@@ -531,35 +531,35 @@ namespace selteDor.Activities.Hotel
                     // room gets its own pair, and the handlers re-read the labels anyway.
                     int children_in_other_rooms = 0, adults_in_other_rooms = 1;
 
-                    TableLayout tabelay2 = new TableLayout(this);
+                    TableLayout roomTable = new TableLayout(this);
 
 
-                    tabelay2.SetPadding(0, 3, 0, 3);
+                    roomTable.SetPadding(0, 3, 0, 3);
 
                     // Each new table is remembered by room number so that Search_click can read
                     // its counts back. A room that is removed and then added again replaces the
                     // reference.
                     if (GlobalVariables.number_of_rooms == 2)
-						Tablay1 = tabelay2;
+						Tablay1 = roomTable;
 					
                     if (GlobalVariables.number_of_rooms == 3)
                        
-                        Tablay2 = tabelay2;
+                        Tablay2 = roomTable;
 
                        
                     if (GlobalVariables.number_of_rooms == 4)
                       
-                        Tablay3 = tabelay2;
+                        Tablay3 = roomTable;
 
                     TableRow tr1 = new TableRow(this);
                     TableRow tr2 = new TableRow(this);
                     TableRow tr3 = new TableRow(this);
 
-                    tabelay2.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.roundedetbox));
-                    tabelay2.SetPadding(0, 3, 0, 3);
+                    roomTable.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.roundedetbox));
+                    roomTable.SetPadding(0, 3, 0, 3);
                     TableLayout.LayoutParams tableParams = new TableLayout.LayoutParams(
                       TableLayout.LayoutParams.FillParent, TableLayout.LayoutParams.WrapContent);
-                    tabelay2.LayoutParameters = tableParams;
+                    roomTable.LayoutParameters = tableParams;
 
                     tableParams.SetMargins(0, 3, 0, 3);
 
@@ -653,7 +653,7 @@ namespace selteDor.Activities.Hotel
                     tr3.AddView(inc_participants_children);
 
                     //Adding rows to Table Layout
-                    tbl.AddView(tabelay2);
+                    tbl.AddView(roomTable);
 
 					TextView Addage = new TextView(this);
 					Addage.SetTextSize(ComplexUnitType.Sp, 15);
@@ -664,14 +664,14 @@ namespace selteDor.Activities.Hotel
                     
                     // The same child order as room 1 is used: label, divider, age header, adults
                     // row, children row. Search_click depends on these positions.
-                    tabelay2.AddView(tr1, 0);
+                    roomTable.AddView(tr1, 0);
                     
-                    tabelay2.AddView(hline, 1);
+                    roomTable.AddView(hline, 1);
 
-                    tabelay2.AddView(Addage, 2);
+                    roomTable.AddView(Addage, 2);
 
-                    tabelay2.AddView(tr2, 3);
-                    tabelay2.AddView(tr3, 4);
+                    roomTable.AddView(tr2, 3);
+                    roomTable.AddView(tr3, 4);
 
                     inc_participants_adults.Click += delegate
                     {
@@ -724,27 +724,27 @@ namespace selteDor.Activities.Hotel
                                 xmdec_child1.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.minus_btn));
 
                                 TextView Childagenum = new TextView(this);
-                                TextView text123 = new TextView(this);
-                                text123.SetTextColor(Color.Rgb(1, 103, 166));
-                                text123.SetTextSize(ComplexUnitType.Sp, 15);
-                                text123.Text = " Yrs";
+                                TextView yearsLabel = new TextView(this);
+                                yearsLabel.SetTextColor(Color.Rgb(1, 103, 166));
+                                yearsLabel.SetTextSize(ComplexUnitType.Sp, 15);
+                                yearsLabel.Text = " Yrs";
 
                                 Childagenum.Text = "1";
                                 Childagenum.SetTextColor(Color.Black);
                                 xmdec_child1.SetPadding(0, 0, 0, 0);
-                                TextView text124 = new TextView(this);
-                                text124.Text = "        ";
+                                TextView spacer = new TextView(this);
+                                spacer.Text = "        ";
                                 xminc_child1.SetPadding(0, 0, 0, 0);
                                 Childagenum.SetPadding(8, 0, 8, 0);
 
 
                                 // Age controls for added rooms use the same positions 4 to 8 as
                                 // room 1, so the same index-6 lookup applies.
-                                tr2.AddView(text124, 4);
+                                tr2.AddView(spacer, 4);
                                 tr2.AddView(xminc_child1, 5);
                                 tr2.AddView(Childagenum, 6);
                                 tr2.AddView(xmdec_child1, 7);
-                                tr2.AddView(text123, 8);
+                                tr2.AddView(yearsLabel, 8);
 
                                 xmdec_child1.Click += (object sender5, EventArgs e5) =>
                                 {
@@ -780,25 +780,25 @@ namespace selteDor.Activities.Hotel
                                 xmdec_child2.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.minus_btn));
 
                                 TextView Childagenum = new TextView(this);
-                                TextView text123 = new TextView(this);
-                                text123.SetTextColor(Color.Rgb(1, 103, 166));
-                                text123.SetTextSize(ComplexUnitType.Sp, 15);
-                                text123.Text = " Yrs";
+                                TextView yearsLabel = new TextView(this);
+                                yearsLabel.SetTextColor(Color.Rgb(1, 103, 166));
+                                yearsLabel.SetTextSize(ComplexUnitType.Sp, 15);
+                                yearsLabel.Text = " Yrs";
 
                                 Childagenum.Text = "1";
                                 Childagenum.SetTextColor(Color.Black);
                                 xmdec_child2.SetPadding(10, 0, 0, 0);
-                                TextView text124 = new TextView(this);
-                                text124.Text = "        ";
+                                TextView spacer = new TextView(this);
+                                spacer.Text = "        ";
                                 xminc_child2.SetPadding(0, 0, 0, 0);
                                 Childagenum.SetPadding(8, 0, 8, 0);
 
 
-                                tr3.AddView(text124, 4);
+                                tr3.AddView(spacer, 4);
                                 tr3.AddView(xminc_child2, 5);
                                 tr3.AddView(Childagenum, 6);
                                 tr3.AddView(xmdec_child2, 7);
-                                tr3.AddView(text123, 8);
+                                tr3.AddView(yearsLabel, 8);
 
                                 xmdec_child2.Click += (object sender7, EventArgs e7) =>
                                 {
@@ -935,7 +935,7 @@ namespace selteDor.Activities.Hotel
                 // returning.
                 if (detail != "" && dontallow == 0)
                 {
-                    new AlertDialog.Builder(this).SetTitle("Alert").SetMessage(detail.ToString()).SetNeutralButton("OK", delegate { }).Show();
+                    new AlertDialog.Builder(this).SetTitle("Alert").SetMessage(detail).SetNeutralButton("OK", delegate { }).Show();
                     dialog.Dismiss();
                     CanClick = true ;
                     dontallow = 1;
@@ -984,9 +984,9 @@ namespace selteDor.Activities.Hotel
 
                         GlobalVariables.num_adults_room_2 = Convert.ToInt32(adults_in_room2.Text);
 
-                        TextView children_in_room1 = (TextView)childagetable2_2.GetChildAt(2);
+                        TextView children_in_room2 = (TextView)childagetable2_2.GetChildAt(2);
 
-                        GlobalVariables.num_children_in_room2 = Convert.ToInt32(children_in_room1.Text);
+                        GlobalVariables.num_children_in_room2 = Convert.ToInt32(children_in_room2.Text);
 
                         GlobalVariables.child_ages_2 = new int[GlobalVariables.num_children_in_room2];
 
@@ -1011,8 +1011,8 @@ namespace selteDor.Activities.Hotel
 						childagetable2_2 = (TableRow)Tablay2.GetChildAt(4);
                         TextView adults_in_room3 = (TextView)adultstable1.GetChildAt(2);
                         GlobalVariables.num_adults_room_3 = Convert.ToInt32(adults_in_room3.Text);
-                        TextView children_in_room2 = (TextView)childagetable2_2.GetChildAt(2);
-                        GlobalVariables.num_children_in_room3 = Convert.ToInt32(children_in_room2.Text);
+                        TextView children_in_room3 = (TextView)childagetable2_2.GetChildAt(2);
+                        GlobalVariables.num_children_in_room3 = Convert.ToInt32(children_in_room3.Text);
 
                         GlobalVariables.child_ages_3 = new int[GlobalVariables.num_children_in_room3];
 
@@ -1035,10 +1035,10 @@ namespace selteDor.Activities.Hotel
 						adultstable1 = (TableRow)Tablay3.GetChildAt(3);
 						childagetable1_2 = (TableRow)Tablay3.GetChildAt(3);
 						childagetable2_2 = (TableRow)Tablay3.GetChildAt(4);
-                        TextView adults_in_room2 = (TextView)adultstable1.GetChildAt(2);
-                        GlobalVariables.num_adults_room_4 = Convert.ToInt32(adults_in_room2.Text);
-                        TextView children_in_room1 = (TextView)childagetable2_2.GetChildAt(2);
-                        GlobalVariables.num_children_in_room4 = Convert.ToInt32(children_in_room1.Text);
+                        TextView adults_in_room4 = (TextView)adultstable1.GetChildAt(2);
+                        GlobalVariables.num_adults_room_4 = Convert.ToInt32(adults_in_room4.Text);
+                        TextView children_in_room4 = (TextView)childagetable2_2.GetChildAt(2);
+                        GlobalVariables.num_children_in_room4 = Convert.ToInt32(children_in_room4.Text);
 
                         GlobalVariables.child_ages_4 = new int[GlobalVariables.num_children_in_room4];
 
@@ -1070,8 +1070,7 @@ namespace selteDor.Activities.Hotel
                     // The destination text is expected as "City, Country". Without a comma,
                     // desti[1] throws, and the catch shows the generic data-entry alert.
                     string[] desti = HotelDestination.Text.Split(',');
-                    string des = desti[0];
-                    selteDor.App_Code.GlobalVariables.hReq.CityReference = des;
+                    selteDor.App_Code.GlobalVariables.hReq.CityReference = desti[0];
                     selteDor.App_Code.GlobalVariables.hReq.CountryName = desti[1].Trim();
                     // CityId comes from the global value at search time, not from the code copied
                     // into the field during OnCreate.
@@ -1097,25 +1096,25 @@ namespace selteDor.Activities.Hotel
                     // loop below.
                     selteDor.App_Code.GlobalVariables.hReq.RoomGuest = new WSRoomGuestData[NoOfrooms];
 
-                    String T_Rating = StarRating.Rating.ToString();
+                    String ratingText = StarRating.Rating.ToString();
 
-                    if (T_Rating == "1")
+                    if (ratingText == "1")
                     {
                         selteDor.App_Code.GlobalVariables.hReq.Rating = WSHotelRatingInput.OneStarOrLess;
                     }
-                    else if (T_Rating == "2")
+                    else if (ratingText == "2")
                     {
                         selteDor.App_Code.GlobalVariables.hReq.Rating = WSHotelRatingInput.TwoStarOrLess;
                     }
-                    else if (T_Rating == "3")
+                    else if (ratingText == "3")
                     {
                         selteDor.App_Code.GlobalVariables.hReq.Rating = WSHotelRatingInput.ThreeStarOrLess;
                     }
-                    else if (T_Rating == "4")
+                    else if (ratingText == "4")
                     {
                         selteDor.App_Code.GlobalVariables.hReq.Rating = WSHotelRatingInput.FourStarOrLess;
                     }
-                    else if (T_Rating == "5")
+                    else if (ratingText == "5")
                     {
                         selteDor.App_Code.GlobalVariables.hReq.Rating = WSHotelRatingInput.All;
 
@@ -1315,17 +1314,17 @@ namespace selteDor.Activities.Hotel
                                 GlobalVariables.Response.Result[y].HotelInfo.HotelDescription = result1[y].HotelInfo.HotelDescription;
                                 GlobalVariables.Response.Result[y].HotelInfo.HotelName = result1[y].HotelInfo.HotelName;
                             }
-                            element e1 = new element();
+                            element hotelItem = new element();
 
 
-                            e1.HotelName = result1[y].HotelInfo.HotelName;
+                            hotelItem.HotelName = result1[y].HotelInfo.HotelName;
                             // The currency comes from the first room detail only. A hotel with an
                             // empty RoomDetails array throws here and falls through to the error
                             // page.
-                            e1.Currency = result1[y].RoomDetails[0].RoomRate.AgentCurrency;
-                            e1.HotelDesc = result1[y].HotelInfo.HotelDescription;
-                            e1.ImgPath = result1[y].HotelInfo.HotelPicture;
-                            e1.StarRating = result1[y].HotelInfo.Rating.ToString();
+                            hotelItem.Currency = result1[y].RoomDetails[0].RoomRate.AgentCurrency;
+                            hotelItem.HotelDesc = result1[y].HotelInfo.HotelDescription;
+                            hotelItem.ImgPath = result1[y].HotelInfo.HotelPicture;
+                            hotelItem.StarRating = result1[y].HotelInfo.Rating.ToString();
                             decimal result = 0;
                             decimal markup = 0;
                             decimal WLCharge = 0;
@@ -1379,11 +1378,11 @@ namespace selteDor.Activities.Hotel
                                 // same way as the single-room formula.
                                 result = returnVal + markup + WLCharge;
                             }
-                            e1.Price = result;
+                            hotelItem.Price = result;
                             // Index ties each list item back to its entry in the stored response,
                             // so it must stay aligned with Response.Result.
-                            e1.ResIndex = result1[y].Index;
-                            items.Add(e1);
+                            hotelItem.ResIndex = result1[y].Index;
+                            items.Add(hotelItem);
 
                         }
                         // The list is published before CustomList is started, so the new screen
