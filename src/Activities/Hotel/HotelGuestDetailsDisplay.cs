@@ -29,7 +29,7 @@ namespace selteDor.Activities.Hotel
         ScrollView scrolls;
         Button proceed;
         View v;
-        TextView showdet1, showdet2, gd;
+        TextView guestName, guestRoom, guestDetailsTitle;
         ProgressDialog dialog;
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -239,17 +239,17 @@ namespace selteDor.Activities.Hotel
                     dialog.Dismiss();
                 }
             };
-            gd = new TextView(this);
-            gd.Text = "Guest Details";
-            gd.SetTextColor(Color.Rgb(1, 103, 166));
-            gd.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
-            gd.Gravity = GravityFlags.Left;
+            guestDetailsTitle = new TextView(this);
+            guestDetailsTitle.Text = "Guest Details";
+            guestDetailsTitle.SetTextColor(Color.Rgb(1, 103, 166));
+            guestDetailsTitle.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
+            guestDetailsTitle.Gravity = GravityFlags.Left;
             v = new View(this);
             v.SetBackgroundColor(Color.DarkGray);
             v.SetMinimumHeight(2);
             v.SetPadding(0, 0, 0, 0);
 
-            showdetails.AddView(gd, 0);
+            showdetails.AddView(guestDetailsTitle, 0);
             showdetails.AddView(v, 1);
             for (int i = 0; i < GlobalVariables.guestlist.Count; i++)
             {
@@ -269,21 +269,21 @@ namespace selteDor.Activities.Hotel
                     roomAndType = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Child";
                    
                 }
-                showdet1 = new TextView(this);
-                showdet1.SetTextColor(Android.Graphics.Color.Black);
-                showdet1.Text = titlename; showdet1.SetWidth(110); showdet1.SetSingleLine(false); showdet1.SetLines(2);
-                showdet1.Gravity = GravityFlags.Left;
-                showdet1.SetPadding(5, 3, 5, 3);
+                guestName = new TextView(this);
+                guestName.SetTextColor(Android.Graphics.Color.Black);
+                guestName.Text = titlename; guestName.SetWidth(110); guestName.SetSingleLine(false); guestName.SetLines(2);
+                guestName.Gravity = GravityFlags.Left;
+                guestName.SetPadding(5, 3, 5, 3);
 
 
-                showdet2 = new TextView(this);
-                showdet2.SetTextColor(Android.Graphics.Color.Black);
-                showdet2.Text = roomAndType;
-                showdet2.Gravity = GravityFlags.Right;
-                showdet2.SetWidth(100); showdet2.SetSingleLine(false); showdet2.SetLines(2);
-                showdet2.SetPadding(5, 3, 5, 3);
-                row.AddView(showdet1);
-                row.AddView(showdet2);
+                guestRoom = new TextView(this);
+                guestRoom.SetTextColor(Android.Graphics.Color.Black);
+                guestRoom.Text = roomAndType;
+                guestRoom.Gravity = GravityFlags.Right;
+                guestRoom.SetWidth(100); guestRoom.SetSingleLine(false); guestRoom.SetLines(2);
+                guestRoom.SetPadding(5, 3, 5, 3);
+                row.AddView(guestName);
+                row.AddView(guestRoom);
                 showdetails.AddView(row);
 
             }
