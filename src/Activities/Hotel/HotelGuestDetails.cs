@@ -44,7 +44,7 @@ namespace selteDor.Activities.Hotel
 		public static string fNameString;
 		public static string lNameString;
 		public static string AdultMobileNumber;
-		List<string> tempList = new List<string>();
+		List<string> savedFirstNames = new List<string>();
 		/// <summary>
 		/// Becomes 1 once suggestions have been loaded, so the text-change handler loads them only
 		/// once.
@@ -1280,8 +1280,8 @@ namespace selteDor.Activities.Hotel
 			
 			string autodata = String.Empty;
 			
-			// At most 200 matches fit; entry i here belongs to entry i of tempList, so both must
-			// be filled in the same order.
+			// At most 200 matches fit; entry i here belongs to entry i of savedFirstNames, so both
+			// must be filled in the same order.
 			List <string>[] PaxData = new List<string>[200];
 			string path = System.IO.Path.Combine (dbpath, "test1");
 
@@ -1304,9 +1304,9 @@ namespace selteDor.Activities.Hotel
 				if (reader.HasRows == true) {
 					int i = 0;
 					while (reader.Read () == true) {
-						// tempList is a field and is only ever added to, which is harmless here
-						// because this method runs once per screen.
-						tempList.Add (reader ["Fname"].ToString ());
+						// savedFirstNames is a field and is only ever added to, which is harmless
+						// here because this method runs once per screen.
+						savedFirstNames.Add (reader ["Fname"].ToString ());
 						
 						PaxData [i] = new List<string> ();
 						PaxData [i].Add (reader ["Lname"].ToString ());
@@ -1336,18 +1336,18 @@ namespace selteDor.Activities.Hotel
 			}	
 			
 			ArrayAdapter<String> autoCompleteAdapter = new ArrayAdapter<String>(this, 
-            		Resource.Layout.CustomAutocompleteLayout, tempList);
+            		Resource.Layout.CustomAutocompleteLayout, savedFirstNames);
 			FirstName.Adapter= autoCompleteAdapter;
             FirstName.ItemClick += delegate(object sender, AdapterView.ItemClickEventArgs args) {
                 try {
                 FirstName.PerformCompletion();
                     // The saved details of the first entry whose name equals the chosen text are
                     // copied in; names shared by several rows always pick the earliest one. The
-                    // loop is bounded by 200, and reading past the end of tempList throws, which
-                    // the catch below absorbs, leaving the fields unchanged.
+                    // loop is bounded by 200, and reading past the end of savedFirstNames throws,
+                    // which the catch below absorbs, leaving the fields unchanged.
                     for(int i1=0;i1<200;i1++){
 
-						if(tempList[i1]==FirstName.Text){
+						if(savedFirstNames[i1]==FirstName.Text){
 							// The order of PaxData entries is last name, country code, e-mail,
 							// mobile number, as filled in the read loop above.
 							LastName.Text=PaxData[i1][0];
