@@ -1364,7 +1364,7 @@ namespace selteDor.Activities.Hotel
                                             if (result1[y].RoomDetails[j].SequenceNo.Contains((i + 1).ToString()))
                                             {
                                                 calResult = (result1[y].RoomDetails[j].RoomRate.TotalRoomRate + result1[y].RoomDetails[j].RoomRate.TotalRoomTax + result1[y].RoomDetails[j].RoomRate.ServiceTax + result1[y].RoomDetails[j].RoomRate.OtherCharges - result1[y].RoomDetails[j].RoomRate.DisCount);
-                                                returnVal += calResult * (decimal)result1[y].RoomDetails[j].NoOfUnits * result1[y].RoomDetails[j].RoomRate.AgentRoe;
+                                                returnVal += calResult * result1[y].RoomDetails[j].NoOfUnits * result1[y].RoomDetails[j].RoomRate.AgentRoe;
                                                 markup += result1[y].RoomDetails[j].RoomRate.AgentMarkUp;
                                                 WLCharge += result1[y].RoomDetails[j].RoomRate.WlCharge;
                                                 break;
