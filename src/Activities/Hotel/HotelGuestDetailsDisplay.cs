@@ -29,7 +29,7 @@ namespace selteDor.Activities.Hotel
         ScrollView scrolls;
         Button proceed;
         View v;
-        TextView showdet1, showdet2, gd;
+        TextView guestName, guestRoom, guestDetailsTitle;
         ProgressDialog dialog;
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -78,8 +78,7 @@ namespace selteDor.Activities.Hotel
                 {
 
 
-                    var imageBitmap = GlobalVariables.Selected_hotel.Image;
-                    Java.Net.URL url = new Java.Net.URL(imageBitmap);
+                    Java.Net.URL url = new Java.Net.URL(GlobalVariables.Selected_hotel.Image);
                     Java.Net.URI newUri = new Java.Net.URI(url.Protocol, url.UserInfo, url.Host, url.Port, url.Path, url.Query, url.Ref);
                     url = newUri.ToURL();
 
@@ -108,32 +107,32 @@ namespace selteDor.Activities.Hotel
                 }
             });
 
-            int rat = 5;
+            int rating = 5;
             if (GlobalVariables.selected_item.StarRating == "OneStar")
-            { rat = 1; }
+            { rating = 1; }
             else if (GlobalVariables.selected_item.StarRating == "TwoStar")
-            { rat = 2; }
+            { rating = 2; }
             else if (GlobalVariables.selected_item.StarRating == "ThreeStar")
-            { rat = 3; }
+            { rating = 3; }
             else if (GlobalVariables.selected_item.StarRating == "FourStar")
-            { rat = 4;}
+            { rating = 4;}
             else if (GlobalVariables.selected_item.StarRating == "FiveStar")
-            { rat = 5;}
+            { rating = 5;}
 
             ImageView one = this.FindViewById(Resource.Id.oneStar) as ImageView;
             ImageView two = this.FindViewById(Resource.Id.TwoStar) as ImageView;
             ImageView three = this.FindViewById(Resource.Id.threeStar) as ImageView;
             ImageView four = this.FindViewById(Resource.Id.FourStar) as ImageView;
             ImageView five = this.FindViewById(Resource.Id.FiveStar) as ImageView;
-            if (rat == 1)
+            if (rating == 1)
             { one.Visibility = ViewStates.Visible; }
-            else if (rat ==   2 )
+            else if (rating ==   2 )
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; }
-            else if (rat == 3)
+            else if (rating == 3)
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; three.Visibility = ViewStates.Visible; }
-            else if (rat == 4)
+            else if (rating == 4)
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; three.Visibility = ViewStates.Visible; four.Visibility = ViewStates.Visible; }
-            else if (rat == 5)
+            else if (rating == 5)
             { one.Visibility = ViewStates.Visible; two.Visibility = ViewStates.Visible; three.Visibility = ViewStates.Visible; four.Visibility = ViewStates.Visible; five.Visibility = ViewStates.Visible; }
             LinearLayout.LayoutParams tlp = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.FillParent, ViewGroup.LayoutParams.FillParent);
             tlp.SetMargins(2, 5, 2, 5);
@@ -240,17 +239,17 @@ namespace selteDor.Activities.Hotel
                     dialog.Dismiss();
                 }
             };
-            gd = new TextView(this);
-            gd.Text = "Guest Details";
-            gd.SetTextColor(Color.Rgb(1, 103, 166));
-            gd.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
-            gd.Gravity = GravityFlags.Left;
+            guestDetailsTitle = new TextView(this);
+            guestDetailsTitle.Text = "Guest Details";
+            guestDetailsTitle.SetTextColor(Color.Rgb(1, 103, 166));
+            guestDetailsTitle.SetTypeface(Typeface.SansSerif, TypefaceStyle.Normal);
+            guestDetailsTitle.Gravity = GravityFlags.Left;
             v = new View(this);
             v.SetBackgroundColor(Color.DarkGray);
             v.SetMinimumHeight(2);
             v.SetPadding(0, 0, 0, 0);
 
-            showdetails.AddView(gd, 0);
+            showdetails.AddView(guestDetailsTitle, 0);
             showdetails.AddView(v, 1);
             for (int i = 0; i < GlobalVariables.guestlist.Count; i++)
             {
@@ -258,33 +257,33 @@ namespace selteDor.Activities.Hotel
                 row.SetBackgroundColor(Android.Graphics.Color.White);
                 row.SetPadding(5, 5, 5, 5);
                 string titlename = "";
-                string addancheck = "";
+                string roomAndType = "";
                 titlename = GlobalVariables.guestlist[i].Title + " " + GlobalVariables.guestlist[i].FirstName + " " + GlobalVariables.guestlist[i].LastName;
                 if (GlobalVariables.guestlist[i].GuestType == WSHotelGuestType.Adult)
                 {
-                    addancheck = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Adult";
+                    roomAndType = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Adult";
                     
                 }
                 if (GlobalVariables.guestlist[i].GuestType == WSHotelGuestType.Child)
                 {
-                    addancheck = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Child";
+                    roomAndType = "Room " + GlobalVariables.guestlist[i].RoomIndex + "-"+"Child";
                    
                 }
-                showdet1 = new TextView(this);
-                showdet1.SetTextColor(Android.Graphics.Color.Black);
-                showdet1.Text = titlename; showdet1.SetWidth(110); showdet1.SetSingleLine(false); showdet1.SetLines(2);
-                showdet1.Gravity = GravityFlags.Left;
-                showdet1.SetPadding(5, 3, 5, 3);
+                guestName = new TextView(this);
+                guestName.SetTextColor(Android.Graphics.Color.Black);
+                guestName.Text = titlename; guestName.SetWidth(110); guestName.SetSingleLine(false); guestName.SetLines(2);
+                guestName.Gravity = GravityFlags.Left;
+                guestName.SetPadding(5, 3, 5, 3);
 
 
-                showdet2 = new TextView(this);
-                showdet2.SetTextColor(Android.Graphics.Color.Black);
-                showdet2.Text = addancheck;
-                showdet2.Gravity = GravityFlags.Right;
-                showdet2.SetWidth(100); showdet2.SetSingleLine(false); showdet2.SetLines(2);
-                showdet2.SetPadding(5, 3, 5, 3);
-                row.AddView(showdet1);
-                row.AddView(showdet2);
+                guestRoom = new TextView(this);
+                guestRoom.SetTextColor(Android.Graphics.Color.Black);
+                guestRoom.Text = roomAndType;
+                guestRoom.Gravity = GravityFlags.Right;
+                guestRoom.SetWidth(100); guestRoom.SetSingleLine(false); guestRoom.SetLines(2);
+                guestRoom.SetPadding(5, 3, 5, 3);
+                row.AddView(guestName);
+                row.AddView(guestRoom);
                 showdetails.AddView(row);
 
             }
