@@ -34,8 +34,8 @@ namespace selteDor.Activities.TripTools {
 		private static DateTime routeDate;
 		private DateTime date;
 		private global::Android.Widget.Spinner TimePeriod;
-		private global::Android.App.ProgressDialog dialog1;
-		private global::Android.App.ProgressDialog dialog2;
+		private global::Android.App.ProgressDialog searchDialog;
+		private global::Android.App.ProgressDialog airportSearchDialog;
 
 		private static readonly int DATE_DIALOG_ID_FLIGHT = 0;
 		private static readonly int DATE_DIALOG_ID_AIRPORT = 1;
@@ -47,15 +47,15 @@ namespace selteDor.Activities.TripTools {
 			// This instance is added to a global list. Nothing in this class removes it.
 			selteDor.App_Code.GlobalVariables.list.Add (this);
 
-			bool w2 =
+			bool customTitleSupported =
 				RequestWindowFeature (global::Android.Views.WindowFeatures.CustomTitle);
 			
 			// RequestWindowFeature must run before SetContentView, and SetFeatureInt must run
 			// after it. Reordering these calls throws or leaves the custom title unapplied. The
 			// title buttons are looked up only when the custom title was granted.
-			this.SetContentView (2130903077);
+			this.SetContentView (Resource.Layout.FlightTrackerDetails);
 
-			if (w2) {
+			if (customTitleSupported) {
 				this.Window.SetFeatureInt (global::Android.Views.WindowFeatures.CustomTitle, Resource.Layout.windowtitle);
 				Button buttonwel = FindViewById<Button> (Resource.Id.buttonwel);
 				Button buttonhelp = FindViewById<Button> (Resource.Id.buttonhelp);
@@ -75,7 +75,7 @@ namespace selteDor.Activities.TripTools {
 			var paramss = new LinearLayout.LayoutParams (120, 50, 0.5f);
 			// The tab that starts selected uses the other background and white text. The click
 			// handlers below swap these two looks between the tabs.
-			tabFlight.SetBackgroundDrawable (Resources.GetDrawable (2130838115));
+			tabFlight.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.passive));
 			tabFlight.Text = "By Flight";
 			tabFlight.SetTypeface (Android.Graphics.Typeface.SansSerif, Android.Graphics.TypefaceStyle.Normal);
 			tabFlight.SetTextColor (Android.Graphics.Color.Black);
@@ -83,7 +83,7 @@ namespace selteDor.Activities.TripTools {
 			tabFlight.LayoutParameters = paramss;
 
 			TextView tabAirport = new TextView (this);
-			tabAirport.SetBackgroundDrawable (Resources.GetDrawable (2130837518));
+			tabAirport.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.act));
 			tabAirport.Text = "By Airport";
 			tabAirport.SetTypeface (Android.Graphics.Typeface.SansSerif, Android.Graphics.TypefaceStyle.Normal);
 			tabAirport.SetTextColor (Android.Graphics.Color.White);
@@ -91,7 +91,7 @@ namespace selteDor.Activities.TripTools {
 			tabAirport.LayoutParameters = paramss;
 
 			TextView tabRoute = new TextView (this);
-			tabRoute.SetBackgroundDrawable (Resources.GetDrawable (2130838115));
+			tabRoute.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.passive));
 			tabRoute.Text = "By Route";
 			tabRoute.SetTypeface (Android.Graphics.Typeface.SansSerif, Android.Graphics.TypefaceStyle.Normal);
 			tabRoute.SetTextColor (Android.Graphics.Color.Black);
@@ -187,12 +187,12 @@ namespace selteDor.Activities.TripTools {
 				Airport.Text = Intent.GetStringExtra ("AirpotChoosen");
 
 				if (Airport.Text != "") {
-					var abcTest = Intent.GetStringExtra ("AirpotChoosen");
+					var chosenAirport = Intent.GetStringExtra ("AirpotChoosen");
 
 					// Same rule as in OnActivityResult: the code is the three characters after the
 					// first "(", or the first three characters when there is no "(".
-					var abc = abcTest.IndexOf ("(") + 1;
-					airportCode = abcTest.Substring (abc, 3);
+					var codeStart = chosenAirport.IndexOf ("(") + 1;
+					airportCode = chosenAirport.Substring (codeStart, 3);
 				}
 			}
 
@@ -200,9 +200,9 @@ namespace selteDor.Activities.TripTools {
 				tabAirport.SetTextColor (Android.Graphics.Color.White);
 				tabRoute.SetTextColor (Android.Graphics.Color.Black);
 				tabFlight.SetTextColor (Android.Graphics.Color.Black);
-				tabAirport.SetBackgroundResource (2130837518);
-				tabFlight.SetBackgroundResource (2130838115);
-				tabRoute.SetBackgroundResource (2130838115);
+				tabAirport.SetBackgroundResource (Resource.Drawable.act);
+				tabFlight.SetBackgroundResource (Resource.Drawable.passive);
+				tabRoute.SetBackgroundResource (Resource.Drawable.passive);
 				TabHost.CurrentTab = 0;
 			};
 
@@ -211,9 +211,9 @@ namespace selteDor.Activities.TripTools {
 				tabFlight.SetTextColor (Android.Graphics.Color.White);
 				tabAirport.SetTextColor (Android.Graphics.Color.Black);
 				tabRoute.SetTextColor (Android.Graphics.Color.Black);
-				tabFlight.SetBackgroundResource (2130837518);
-				tabAirport.SetBackgroundResource (2130838115);
-				tabRoute.SetBackgroundResource (2130838115);
+				tabFlight.SetBackgroundResource (Resource.Drawable.act);
+				tabAirport.SetBackgroundResource (Resource.Drawable.passive);
+				tabRoute.SetBackgroundResource (Resource.Drawable.passive);
 				TabHost.CurrentTab = 1;
 			};
 
@@ -221,9 +221,9 @@ namespace selteDor.Activities.TripTools {
 				tabRoute.SetTextColor (Android.Graphics.Color.White);
 				tabAirport.SetTextColor (Android.Graphics.Color.Black);
 				tabFlight.SetTextColor (Android.Graphics.Color.Black);
-				tabRoute.SetBackgroundResource (2130837518);
-				tabAirport.SetBackgroundResource (2130838115);
-				tabFlight.SetBackgroundResource (2130838115);
+				tabRoute.SetBackgroundResource (Resource.Drawable.act);
+				tabAirport.SetBackgroundResource (Resource.Drawable.passive);
+				tabFlight.SetBackgroundResource (Resource.Drawable.passive);
 				TabHost.CurrentTab = 2;
 			};
 
@@ -359,7 +359,7 @@ namespace selteDor.Activities.TripTools {
 
 					j.FlightHistoryGetRecordsInfo = info;
 
-					dialog1 = ProgressDialog.Show (this, "", "Searching. Please wait..");
+					searchDialog = ProgressDialog.Show (this, "", "Searching. Please wait..");
 
 					// The handler is attached before the async call so the completion cannot
 					// arrive unobserved. Only exceptions raised while starting the call land in
@@ -387,7 +387,7 @@ namespace selteDor.Activities.TripTools {
 						wSAud.MobileType = selteDor.LorraLor.BookingTypeId.Android;
 						b.AuditMobile (wSAud);
 
-						dialog1.Dismiss ();
+						searchDialog.Dismiss ();
 
 						new AlertDialog.Builder (this).SetTitle ("").SetMessage ("Unable to get information. Please try again.").SetNeutralButton ("OK", delegate { }).Show ();
 					}
@@ -460,7 +460,7 @@ namespace selteDor.Activities.TripTools {
 
 					j.FlightHistoryGetRecordsInfo = info;
 
-					dialog1 = ProgressDialog.Show (this, "", "Searching. Please wait..");
+					searchDialog = ProgressDialog.Show (this, "", "Searching. Please wait..");
 
 					try {
 						// Event Handler when the Service is Completed.
@@ -483,7 +483,7 @@ namespace selteDor.Activities.TripTools {
 						wSAud.MobileType = selteDor.LorraLor.BookingTypeId.Android;
 						b.AuditMobile (wSAud);
 
-						dialog1.Dismiss ();
+						searchDialog.Dismiss ();
 
 						new AlertDialog.Builder (this).SetTitle ("").SetMessage ("Unable to get information. Please try again.").SetNeutralButton ("OK", delegate { }).Show ();
 					}
@@ -503,9 +503,9 @@ namespace selteDor.Activities.TripTools {
 				dep = true;
 				arr = false;
 				if (dep == true && arr == false) {
-					AirportDeparture.SetBackgroundDrawable (Resources.GetDrawable (2130837672));
+					AirportDeparture.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.DepartureSelected));
 					AirportDeparture.SetTextColor (Android.Graphics.Color.White);
-					AirportArrival.SetBackgroundDrawable (Resources.GetDrawable (2130837539));
+					AirportArrival.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.Arrival));
 					AirportArrival.SetTextColor (Android.Graphics.Color.DarkGray);
 				}
 			};
@@ -515,8 +515,8 @@ namespace selteDor.Activities.TripTools {
 				arr = true;
 				if (dep == false) {
 					if (arr == true) {
-						AirportDeparture.SetBackgroundDrawable (Resources.GetDrawable (2130837671));
-						AirportArrival.SetBackgroundDrawable (Resources.GetDrawable (2130837540));
+						AirportDeparture.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.Departure));
+						AirportArrival.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.ArrivalSelected));
 						AirportArrival.SetTextColor (Android.Graphics.Color.White);
 						AirportDeparture.SetTextColor (Android.Graphics.Color.DarkGray);
 					}
@@ -627,7 +627,7 @@ namespace selteDor.Activities.TripTools {
 					}
 
 					j.FlightHistoryGetRecordsInfo = info;
-					dialog2 = ProgressDialog.Show (this, "", "Searching. Please wait..");
+					airportSearchDialog = ProgressDialog.Show (this, "", "Searching. Please wait..");
 					try {
 						// Event Handler when the Service is Completed.
 						i.FlightHistoryGetRecordsOperationCompleted +=
@@ -649,7 +649,7 @@ namespace selteDor.Activities.TripTools {
 						wSAud.MobileType = selteDor.LorraLor.BookingTypeId.Android;
 						b.AuditMobile (wSAud);
 
-						dialog2.Dismiss ();
+						airportSearchDialog.Dismiss ();
 
 						new AlertDialog.Builder (this).SetTitle ("").SetMessage ("Unable to get information. Please try again.").SetNeutralButton ("OK", delegate { }).Show ();
 					}
@@ -731,9 +731,9 @@ namespace selteDor.Activities.TripTools {
 				// Reading Result rethrows any error from the async call, and that error lands in
 				// the catch below.
 				selteDor.FlightTrackerService.FlightHistoryGetRecordsResponse result = arg.Result;
-				if (dialog1 != null) {
-					dialog1.Dismiss ();
-					dialog1 = null;
+				if (searchDialog != null) {
+					searchDialog.Dismiss ();
+					searchDialog = null;
 				}
 
 				if (result == null) {
@@ -803,8 +803,8 @@ namespace selteDor.Activities.TripTools {
 				});
 				al.Show ();
 			} finally {
-				if (dialog1 != null) {
-					dialog1.Dismiss ();
+				if (searchDialog != null) {
+					searchDialog.Dismiss ();
 				}
 			}
 		}
@@ -816,9 +816,9 @@ namespace selteDor.Activities.TripTools {
 				selteDor.FlightTrackerService.FlightHistoryGetRecordsResponse result = args.Result;
 
 
-				if (dialog2 != null) {
-					dialog2.Dismiss ();
-					dialog2 = null;
+				if (airportSearchDialog != null) {
+					airportSearchDialog.Dismiss ();
+					airportSearchDialog = null;
 				}
 
 				if (result == null) {
@@ -886,8 +886,8 @@ namespace selteDor.Activities.TripTools {
 				});
 				al.Show ();
 			} finally {
-				if (dialog2 != null) {
-					dialog2.Dismiss ();
+				if (airportSearchDialog != null) {
+					airportSearchDialog.Dismiss ();
 				}
 			}
 		}
@@ -910,13 +910,13 @@ namespace selteDor.Activities.TripTools {
 						// A result without a "key" extra would leave the text null, and IndexOf
 						// would then throw.
 						Airport.Text = data.GetStringExtra ("key");
-						var aaa = Airport.Text;
+						var airportText = Airport.Text;
 						// The airport code is the three characters after the first "(". For
 						// "Somewhere (ABC)" the index is 10 and the code is "ABC". With no "(",
 						// IndexOf gives -1, so the index becomes 0 and the first three characters
 						// are taken. Text shorter than index plus three makes Substring throw.
-						var ss = aaa.IndexOf ("(") + 1;
-						airportCode = aaa.Substring (ss, 3);
+						var codeStart = airportText.IndexOf ("(") + 1;
+						airportCode = airportText.Substring (codeStart, 3);
 					}
 				}
 				break;
@@ -925,9 +925,9 @@ namespace selteDor.Activities.TripTools {
 				{
 					if (resultCode == Android.App.Result.Ok) {
 						RDeparture.Text = data.GetStringExtra ("key");
-						var ss = RDeparture.Text;
-						var s = ss.IndexOf ("(") + 1;
-						RDepartureCode = ss.Substring (s, 3);
+						var departureText = RDeparture.Text;
+						var codeStart = departureText.IndexOf ("(") + 1;
+						RDepartureCode = departureText.Substring (codeStart, 3);
 					}
 				}
 				break;
@@ -936,9 +936,9 @@ namespace selteDor.Activities.TripTools {
 				{
 					if (resultCode == Android.App.Result.Ok) {
 						RArrival.Text = data.GetStringExtra ("key");
-						var ss = RArrival.Text;
-						var s = ss.IndexOf ("(") + 1;
-						RArrivalCode = ss.Substring (s, 3);
+						var arrivalText = RArrival.Text;
+						var codeStart = arrivalText.IndexOf ("(") + 1;
+						RArrivalCode = arrivalText.Substring (codeStart, 3);
 					}
 				}
 				break;
