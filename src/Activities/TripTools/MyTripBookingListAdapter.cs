@@ -57,7 +57,7 @@ namespace selteDor.Activities.TripTools
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            WSGetBookingResponse g = bookingItems[position];
+            WSGetBookingResponse booking = bookingItems[position];
             View view = convertView; // re-use an existing view, if one is available
 
             try
@@ -69,22 +69,22 @@ namespace selteDor.Activities.TripTools
                     view = context.LayoutInflater.Inflate(Resource.Layout.TripListViewRow, parent, false);
                 }
 
-                TextView tv1 = view.FindViewById(Resource.Id.txt_pnr) as TextView;
-                TextView tv2 = view.FindViewById(Resource.Id.txt_carrierFlightNo) as TextView;
-                TextView tv3 = view.FindViewById(Resource.Id.txt_destination) as TextView;
-                TextView tv4 = view.FindViewById(Resource.Id.txt_fare) as TextView;
-                TextView tv5 = view.FindViewById(Resource.Id.txt_guest_name) as TextView;
-                TextView tv6 = view.FindViewById(Resource.Id.txt_passsenger_class) as TextView;
-                TextView tv7 = view.FindViewById(Resource.Id.txt_booking_date) as TextView;
-                TextView tv8 = view.FindViewById(Resource.Id.txt_departure_date) as TextView;
-                TextView tv9 = view.FindViewById(Resource.Id.txt_ticket_last_date) as TextView;
+                TextView tvPnr = view.FindViewById(Resource.Id.txt_pnr) as TextView;
+                TextView tvFlight = view.FindViewById(Resource.Id.txt_carrierFlightNo) as TextView;
+                TextView tvRoute = view.FindViewById(Resource.Id.txt_destination) as TextView;
+                TextView tvFare = view.FindViewById(Resource.Id.txt_fare) as TextView;
+                TextView tvGuestName = view.FindViewById(Resource.Id.txt_guest_name) as TextView;
+                TextView tvPassengers = view.FindViewById(Resource.Id.txt_passsenger_class) as TextView;
+                TextView tvBookingDate = view.FindViewById(Resource.Id.txt_booking_date) as TextView;
+                TextView tvDepartureDate = view.FindViewById(Resource.Id.txt_departure_date) as TextView;
+                TextView tvTicketLastDate = view.FindViewById(Resource.Id.txt_ticket_last_date) as TextView;
 
                 bool isReturn = false;
                 // One segment with indicator 2 is enough to mark the trip as a return. The route
                 // then shows as Origin-Destination-Origin.
-                for (int i = 0; i < g.Segment.Length; i++)
+                for (int i = 0; i < booking.Segment.Length; i++)
                 {
-                    if (g.Segment[i].SegmentIndicator == 2)
+                    if (booking.Segment[i].SegmentIndicator == 2)
                     {
                         isReturn = true;
                     }
@@ -95,18 +95,18 @@ namespace selteDor.Activities.TripTools
                 int adultCount = 0;
                 int childCount = 0;
                 int infantCount = 0;
-                for (int i = 0; i < g.Passenger.Length; i++)
+                for (int i = 0; i < booking.Passenger.Length; i++)
                 {
-                    if (g.Passenger[i].Type == PassengerType.Adult)
+                    if (booking.Passenger[i].Type == PassengerType.Adult)
                     {
                         adultCount++;
                     }
-                    if (g.Passenger[i].Type == PassengerType.Child)
+                    if (booking.Passenger[i].Type == PassengerType.Child)
                     {
                         childCount++;
                         childIndex = i;
                     }
-                    if (g.Passenger[i].Type == PassengerType.Infant)
+                    if (booking.Passenger[i].Type == PassengerType.Infant)
                     {
                         infantCount++;
                         infantIndex = i;
@@ -114,17 +114,17 @@ namespace selteDor.Activities.TripTools
                 }
 
                 // Charges on the whole booking are shared equally among all passengers
-                decimal bookingCharges = g.Fare.OtherCharges + g.Fare.ServiceTax + g.Fare.AdditionalTxnFee + g.Fare.AirTransFee;
+                decimal bookingCharges = booking.Fare.OtherCharges + booking.Fare.ServiceTax + booking.Fare.AdditionalTxnFee + booking.Fare.AirTransFee;
                 // Booking-level charges are split evenly per head. For example, 90 in charges over
                 // 2 adults and 1 child gives 30 per passenger.
                 decimal chargesPerPassenger = bookingCharges / (adultCount + childCount + infantCount);
 
                 // The adult fare is read from the first passenger in the list.
-                decimal adultBaseFare = g.Passenger[0].Fare.BaseFare * g.Fare.AgentRoe;
+                decimal adultBaseFare = booking.Passenger[0].Fare.BaseFare * booking.Fare.AgentRoe;
                 // Taxes, fees and this passenger's share of the booking charges are converted by
                 // AgentRoe. The booking's AgentMarkUp is added after conversion, once for each
                 // adult.
-                decimal adultTax = (g.Passenger[0].Fare.Tax + chargesPerPassenger + g.Passenger[0].Fare.AdditionalTxnFee + g.Passenger[0].Fare.AirTransFee) * g.Fare.AgentRoe + g.Fare.AgentMarkUp;
+                decimal adultTax = (booking.Passenger[0].Fare.Tax + chargesPerPassenger + booking.Passenger[0].Fare.AdditionalTxnFee + booking.Passenger[0].Fare.AirTransFee) * booking.Fare.AgentRoe + booking.Fare.AgentMarkUp;
                 decimal adultFare = adultBaseFare + adultTax;
 
                 decimal childFare = 0;
@@ -132,9 +132,9 @@ namespace selteDor.Activities.TripTools
                 // first), and that one child's fare stands for every child in the total.
                 if (childCount > 0)
                 {
-                    decimal childBaseFare = g.Passenger[childIndex].Fare.BaseFare * g.Fare.AgentRoe;
+                    decimal childBaseFare = booking.Passenger[childIndex].Fare.BaseFare * booking.Fare.AgentRoe;
                     // Unlike the adult fare, the markup here comes from the passenger's own fare.
-                    decimal childTax = (g.Passenger[childIndex].Fare.Tax + g.Passenger[childIndex].Fare.AdditionalTxnFee + g.Passenger[childIndex].Fare.AirTransFee + chargesPerPassenger) * g.Fare.AgentRoe + g.Passenger[childIndex].Fare.AgentMarkUp;
+                    decimal childTax = (booking.Passenger[childIndex].Fare.Tax + booking.Passenger[childIndex].Fare.AdditionalTxnFee + booking.Passenger[childIndex].Fare.AirTransFee + chargesPerPassenger) * booking.Fare.AgentRoe + booking.Passenger[childIndex].Fare.AgentMarkUp;
                     childFare = childBaseFare + childTax;
                 }
 
@@ -143,57 +143,57 @@ namespace selteDor.Activities.TripTools
                 // all infants.
                 if (infantIndex > 0)
                 {
-                    decimal infantBaseFare = g.Passenger[infantIndex].Fare.BaseFare * g.Fare.AgentRoe;
-                    decimal infantTax = (g.Passenger[infantIndex].Fare.Tax + g.Passenger[infantIndex].Fare.AdditionalTxnFee + g.Passenger[infantIndex].Fare.AirTransFee + chargesPerPassenger) * g.Fare.AgentRoe + g.Passenger[infantIndex].Fare.AgentMarkUp;
+                    decimal infantBaseFare = booking.Passenger[infantIndex].Fare.BaseFare * booking.Fare.AgentRoe;
+                    decimal infantTax = (booking.Passenger[infantIndex].Fare.Tax + booking.Passenger[infantIndex].Fare.AdditionalTxnFee + booking.Passenger[infantIndex].Fare.AirTransFee + chargesPerPassenger) * booking.Fare.AgentRoe + booking.Passenger[infantIndex].Fare.AgentMarkUp;
                     infantFare = infantBaseFare + infantTax;
                 }
 
                 // One fare per passenger type is multiplied by that type's count, and the discount
                 // comes off once for the whole booking. For example, an adult fare of 100 × 2 plus
                 // a child fare of 80 × 1, less a discount of 10, gives 270.
-                decimal totalFare = adultFare * adultCount + childFare * childCount + infantFare * infantCount - g.Fare.Discount;
+                decimal totalFare = adultFare * adultCount + childFare * childCount + infantFare * infantCount - booking.Fare.Discount;
                 // Math.Round on a decimal rounds halves to even, so 270.5 shows as 270 and 271.5
                 // as 272.
                 totalFare = Math.Round(totalFare);
 
                 // Populate the row with the current value
-                tv1.SetText("PNR-" + g.PNR, TextView.BufferType.Normal);                
-                tv2.SetText(g.Segment[0].Airline.AirlineCode + "|" + g.Segment[0].FlightNumber, TextView.BufferType.Normal);
+                tvPnr.SetText("PNR-" + booking.PNR, TextView.BufferType.Normal);                
+                tvFlight.SetText(booking.Segment[0].Airline.AirlineCode + "|" + booking.Segment[0].FlightNumber, TextView.BufferType.Normal);
                 if (isReturn)
                 {
-                    tv3.SetText(g.Origin + "-" + g.Destination + "-" + g.Origin, TextView.BufferType.Normal);
+                    tvRoute.SetText(booking.Origin + "-" + booking.Destination + "-" + booking.Origin, TextView.BufferType.Normal);
                 }
                 else
                 {
-                    tv3.SetText(g.Origin + "-" + g.Destination, TextView.BufferType.Normal);
+                    tvRoute.SetText(booking.Origin + "-" + booking.Destination, TextView.BufferType.Normal);
                 }
 
-                tv4.SetText(g.Fare.AgentCurrency + " " + totalFare, TextView.BufferType.Normal);
-                tv5.SetText(g.Passenger[0].Title + " " + g.Passenger[0].FirstName + " " + g.Passenger[0].LastName, TextView.BufferType.Normal);
+                tvFare.SetText(booking.Fare.AgentCurrency + " " + totalFare, TextView.BufferType.Normal);
+                tvGuestName.SetText(booking.Passenger[0].Title + " " + booking.Passenger[0].FirstName + " " + booking.Passenger[0].LastName, TextView.BufferType.Normal);
 
                 // Child and infant parts are left out when their count is zero, for example "2
                 // ADT|1 INF".
                 if (childCount > 0 && infantCount > 0)
                 {
-                    tv6.SetText(adultCount + " ADT|" + childCount + " CNN|" + infantCount + " INF", TextView.BufferType.Normal);
+                    tvPassengers.SetText(adultCount + " ADT|" + childCount + " CNN|" + infantCount + " INF", TextView.BufferType.Normal);
                 }
                 else if (childCount > 0 && infantCount == 0)
                 {
-                    tv6.SetText(adultCount + " ADT|" + childCount + " CNN", TextView.BufferType.Normal);
+                    tvPassengers.SetText(adultCount + " ADT|" + childCount + " CNN", TextView.BufferType.Normal);
                 }
                 else if (childCount == 0 && infantCount > 0)
                 {
-                    tv6.SetText(adultCount + " ADT|" + infantCount + " INF", TextView.BufferType.Normal);
+                    tvPassengers.SetText(adultCount + " ADT|" + infantCount + " INF", TextView.BufferType.Normal);
                 }
                 else if (childCount == 0 && infantCount == 0)
                 {
-                    tv6.SetText(adultCount + " ADT", TextView.BufferType.Normal);
+                    tvPassengers.SetText(adultCount + " ADT", TextView.BufferType.Normal);
                 }
 
                 // Dates show as short day name, day, short month name and two-digit year.
-                tv7.SetText(g.CreatedOn.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
-                tv8.SetText(g.Segment[0].DepTIme.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
-                tv9.SetText(g.LastTicketDate.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
+                tvBookingDate.SetText(booking.CreatedOn.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
+                tvDepartureDate.SetText(booking.Segment[0].DepTIme.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
+                tvTicketLastDate.SetText(booking.LastTicketDate.ToString("ddd,d MMM yy"), TextView.BufferType.Normal);
             }
             catch (Exception ex)
             {

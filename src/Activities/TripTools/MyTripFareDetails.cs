@@ -19,23 +19,23 @@ namespace selteDor.Activities.TripTools
             base.OnCreate(bundle);
             GlobalVariables.list.Add(this);
             SetContentView(Resource.Layout.MyTripFareDetails);
-            WSGetBookingResponse g = GlobalVariables.item;
+            WSGetBookingResponse booking = GlobalVariables.item;
             // The summary is the booking's own list row, built by the list's adapter.
             LinearLayout summary = FindViewById<LinearLayout>(Resource.Id.fareLayout);
-            summary.AddView(new MyTripBookingListAdapter(this).GetView(GlobalVariables.bookingList.IndexOf(g), null, summary));
+            summary.AddView(new MyTripBookingListAdapter(this).GetView(GlobalVariables.bookingList.IndexOf(booking), null, summary));
             // Booking-level charges are shared equally among the passengers, as in the list's total.
-            decimal chargesPerPassenger = (g.Fare.OtherCharges + g.Fare.ServiceTax + g.Fare.AdditionalTxnFee + g.Fare.AirTransFee) / g.Passenger.Length;
+            decimal chargesPerPassenger = (booking.Fare.OtherCharges + booking.Fare.ServiceTax + booking.Fare.AdditionalTxnFee + booking.Fare.AirTransFee) / booking.Passenger.Length;
             LinearLayout fares = FindViewById<LinearLayout>(Resource.Id.paxDetailsLayout);
-            foreach (IGrouping<PassengerType, WSPassenger> type in g.Passenger.GroupBy(p => p.Type))
+            foreach (IGrouping<PassengerType, WSPassenger> type in booking.Passenger.GroupBy(p => p.Type))
             {
-                WSFare f = type.First().Fare;
-                decimal each = (f.BaseFare + f.Tax + f.AdditionalTxnFee + f.AirTransFee + chargesPerPassenger) * g.Fare.AgentRoe + (type.Key == PassengerType.Adult ? g.Fare.AgentMarkUp : f.AgentMarkUp);
+                WSFare fare = type.First().Fare;
+                decimal each = (fare.BaseFare + fare.Tax + fare.AdditionalTxnFee + fare.AirTransFee + chargesPerPassenger) * booking.Fare.AgentRoe + (type.Key == PassengerType.Adult ? booking.Fare.AgentMarkUp : fare.AgentMarkUp);
                 TextView line = new TextView(this);
-                line.Text = string.Format("{0} x {1}: {2} {3:0.00} each, {2} {4:0.00}", type.Key, type.Count(), g.Fare.AgentCurrency, each, each * type.Count());
+                line.Text = string.Format("{0} x {1}: {2} {3:0.00} each, {2} {4:0.00}", type.Key, type.Count(), booking.Fare.AgentCurrency, each, each * type.Count());
                 fares.AddView(line);
             }
             TextView total = FindViewById<TextView>(Resource.Id.CurrencyFareDet);
-            total.Text = string.Format("Discount: {0} {1:0.00}\nTotal: {2}", g.Fare.AgentCurrency, g.Fare.Discount, summary.FindViewById<TextView>(Resource.Id.txt_fare).Text);
+            total.Text = string.Format("Discount: {0} {1:0.00}\nTotal: {2}", booking.Fare.AgentCurrency, booking.Fare.Discount, summary.FindViewById<TextView>(Resource.Id.txt_fare).Text);
         }
     }
 }

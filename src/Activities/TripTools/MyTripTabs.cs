@@ -51,22 +51,22 @@ namespace selteDor.Activities.TripTools
             CheckBox emailMeDealsLogIn = FindViewById<CheckBox>(Resource.Id.chkEmailMeDeals);
             emailMeDealsLogIn.SetButtonDrawable(Resource.Drawable.newcheck);
             emailMeDealsLogIn.Checked = true;
-            // i2 mirrors the deals box: 1 means checked, 0 unchecked. It starts at 1 to match
-            // Checked = true above.
-            int i2 = 1;
+            // dealsState mirrors the deals box: 1 means checked, 0 unchecked. It starts at 1 to
+            // match Checked = true above.
+            int dealsState = 1;
             // The box uses custom drawables, so each click sets the drawable and Checked together
-            // from i2 and the two never disagree.
+            // from dealsState and the two never disagree.
             emailMeDealsLogIn.Click += delegate
             {
-                if (i2 == 1)
+                if (dealsState == 1)
                 {
-                    i2 = 0;
+                    dealsState = 0;
                     emailMeDealsLogIn.SetButtonDrawable(Resource.Drawable.uncheck);
                     emailMeDealsLogIn.Checked = false;
                 }
                 else
                 {
-                    i2 = 1;
+                    dealsState = 1;
                     emailMeDealsLogIn.SetButtonDrawable(Resource.Drawable.newcheck);
                     emailMeDealsLogIn.Checked = true;
                 }
@@ -142,8 +142,8 @@ namespace selteDor.Activities.TripTools
             btnSignUp.Click += (sender1, e1) =>  // Sign Up
             {
                 bool result = false;
-                string Str = emailSignUp.Text.Trim();
-                if (Str == "")
+                string signUpEmail = emailSignUp.Text.Trim();
+                if (signUpEmail == "")
                 {
                     result = false;
                     Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
@@ -155,11 +155,11 @@ namespace selteDor.Activities.TripTools
                     });
                     alert.Show();
                 }
-                if (Str != "")
+                if (signUpEmail != "")
                 {
-                    string pattern1 = "^([0-9a-zA-Z]([-\\.\\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\\w]*[0-9a-zA-Z]\\.)+[a-zA-Z]{2,9})$";
-                    System.Text.RegularExpressions.Regex reEmail = new System.Text.RegularExpressions.Regex(pattern1);
-                    if (reEmail.IsMatch(Str))
+                    string emailPattern = "^([0-9a-zA-Z]([-\\.\\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\\w]*[0-9a-zA-Z]\\.)+[a-zA-Z]{2,9})$";
+                    System.Text.RegularExpressions.Regex reEmail = new System.Text.RegularExpressions.Regex(emailPattern);
+                    if (reEmail.IsMatch(signUpEmail))
                     {
                         result = true;
                     }
@@ -179,7 +179,7 @@ namespace selteDor.Activities.TripTools
                 if (result)
                 {
                     // The deals choice is read once, at the moment of the tap.
-                    bool EMD = emailMeDeals.Checked;
+                    bool emailMeDealsChecked = emailMeDeals.Checked;
                     selteDor.LorraLor.BookingAPI bookingAPI = new selteDor.LorraLor.BookingAPI();
                     selteDor.LorraLor.AuthenticationData objAuthenticationData = new selteDor.LorraLor.AuthenticationData();
                     try
@@ -200,13 +200,13 @@ namespace selteDor.Activities.TripTools
                         dialog = ProgressDialog.Show(this, "", "Loading please wait...", true);
 
                         // The trimmed e-mail that the checks above accepted is sent.
-                        if (EMD)
+                        if (emailMeDealsChecked)
                         {
-                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, Str, true, GlobalVariables.accountCode);
+                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, signUpEmail, true, GlobalVariables.accountCode);
                         }
                         else
                         {
-                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, Str, false, GlobalVariables.accountCode);
+                            bookingAPI.SingUpMobileUserAsync(GlobalVariables.AgencyEmail, signUpEmail, false, GlobalVariables.accountCode);
                         }
                     }
                     catch (Exception ex)
@@ -260,8 +260,8 @@ namespace selteDor.Activities.TripTools
                 }
                 if (emailLogIn.Text != "")
                 {
-                    string pattern2 = "^([0-9a-zA-Z]([-\\.\\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\\w]*[0-9a-zA-Z]\\.)+[a-zA-Z]{2,9})$";
-                    Regex reEmail = new Regex(pattern2);
+                    string emailPattern = "^([0-9a-zA-Z]([-\\.\\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\\w]*[0-9a-zA-Z]\\.)+[a-zA-Z]{2,9})$";
+                    Regex reEmail = new Regex(emailPattern);
                     if (reEmail.IsMatch(emailLogIn.Text))
                     {
                         emailFlag = true;
@@ -514,7 +514,7 @@ namespace selteDor.Activities.TripTools
                 }
                 else
                 {
-                    new Android.App.AlertDialog.Builder(this).SetTitle("").SetMessage(("Incorrect email or password.").ToString()).SetNeutralButton("OK", delegate
+                    new Android.App.AlertDialog.Builder(this).SetTitle("").SetMessage("Incorrect email or password.").SetNeutralButton("OK", delegate
                     {
                         return;
                     }).Show();

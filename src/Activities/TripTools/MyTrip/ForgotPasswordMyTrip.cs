@@ -22,7 +22,7 @@ namespace selteDor.Activities.TripTools.MyTrip
             // with the other open screens.
             GlobalVariables.list.Add(this);
            
-            Button bAddmoresrch, TabModifyTrip;
+            Button bResetPassword, bGoBack;
             // RequestWindowFeature must run before SetContentView, otherwise Android rejects the
             // custom title request.
             var customTitle = RequestWindowFeature(WindowFeatures.CustomTitle); // Request Custom title
@@ -49,21 +49,21 @@ namespace selteDor.Activities.TripTools.MyTrip
                 };
 
             }
-            bAddmoresrch = FindViewById<Button>(Resource.Id.bRetriveTripMyTrip);
-            TabModifyTrip = FindViewById<Button>(Resource.Id.bGoBackRetrivePNRMyTrip);
+            bResetPassword = FindViewById<Button>(Resource.Id.bRetriveTripMyTrip);
+            bGoBack = FindViewById<Button>(Resource.Id.bGoBackRetrivePNRMyTrip);
             EditText email = FindViewById<EditText>(Resource.Id.etRetriveTripPNR);
-            bAddmoresrch.Click += (sender1, e1) =>
+            bResetPassword.Click += (sender1, e1) =>
                            {
                            
                                // Starts false so that an empty or badly formed address never
                                // reaches the web service.
-                               Boolean boolEmail = false;
+                               Boolean isValidEmail = false;
                                String txtEmail = email.Text.Trim();
                                // Text is trimmed first, so input made only of spaces counts as
                                // empty and gets the "Please enter email." alert.
                                if (txtEmail == "")
                                {
-                                   boolEmail = false;
+                                   isValidEmail = false;
                                    new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("Please enter email.").SetNeutralButton("OK", (object sender, DialogClickEventArgs args) =>
                                    {
                                    }).Show();
@@ -75,17 +75,17 @@ namespace selteDor.Activities.TripTools.MyTrip
                                    System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(expression);
                                    if (regex.IsMatch(txtEmail))
                                    {
-                                       boolEmail = true;
+                                       isValidEmail = true;
                                    }
                                    else
                                    {
-                                       boolEmail = false;
+                                       isValidEmail = false;
                                        new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("Enter a valid Email address.").SetNeutralButton("OK", (object sender, DialogClickEventArgs args) =>
                                        {
                                        }).Show();
                                    }
                                }
-                               if (boolEmail)
+                               if (isValidEmail)
                                {
                                    AuthenticationData AuthenticationDataValue = new AuthenticationData();
                                    BookingAPI ws = new BookingAPI();
@@ -139,7 +139,7 @@ namespace selteDor.Activities.TripTools.MyTrip
                            };
             // NoHistory keeps the trip tabs screen off the back stack, and ClearTop reuses an
             // existing instance instead of stacking a new one.
-            TabModifyTrip.Click += delegate
+            bGoBack.Click += delegate
             {
                 Intent tabsIntent = new Intent(this, typeof(MyTripTabs));
                 tabsIntent.SetFlags(ActivityFlags.NoHistory);
