@@ -23,11 +23,11 @@ namespace selteDor.Activities.CustomerCare
             GlobalVariables.list.Add(this);
             // RequestWindowFeature must come before SetContentView, or Android throws; the result
             // decides whether the custom title bar with home and profile buttons exists.
-            bool isTabV = RequestWindowFeature(WindowFeatures.CustomTitle);
+            bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
 
             // Create your application here
             SetContentView(Resource.Layout._AboutUs);
-            if (isTabV)
+            if (customTitleSupported)
             {
                 Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout._CustomTapTitle);
 

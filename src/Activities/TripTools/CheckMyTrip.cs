@@ -65,13 +65,13 @@ namespace selteDor.Activities.TripTools
             string pnr = Intent.GetStringExtra("PNR");
             string lastname = Intent.GetStringExtra("LastName");
 
-            WebView webVie = FindViewById<WebView>(Resource.Id.webView1);
+            WebView webView = FindViewById<WebView>(Resource.Id.webView1);
 
            // The custom client keeps link navigation inside this WebView and dismisses the
            // progress dialog.
-           webVie.SetWebViewClient(new CheckMyTripWebViewClient());
+           webView.SetWebViewClient(new CheckMyTripWebViewClient());
            
-                webVie.Settings.JavaScriptEnabled = true;
+                webView.Settings.JavaScriptEnabled = true;
                 //the progress dialog will show till the page is finished loading
                 GlobalVariables.dialog1 = ProgressDialog.Show(this, "", "Loading information.Please wait..", true);
 
@@ -86,7 +86,7 @@ namespace selteDor.Activities.TripTools
                 {
                     // LoadUrl is asynchronous; network failures do not throw here, so this catch
                     // rarely triggers and the dialog stays until a page finishes.
-                    webVie.LoadUrl(url);
+                    webView.LoadUrl(url);
                 }
                 catch (Exception)
                 {

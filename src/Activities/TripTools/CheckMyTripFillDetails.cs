@@ -19,10 +19,10 @@ namespace selteDor.Activities.TripTools
                 base.OnCreate(bundle);
                 GlobalVariables.list.Add(this);
 
-                var progressBarFeature = RequestWindowFeature(WindowFeatures.CustomTitle);
+                var customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
                 SetContentView(Resource.Layout.CheckMyTripFillDetails);
                 //To initialize title bar buttons
-                if (progressBarFeature)
+                if (customTitleSupported)
                 {
                     Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.HomeTitle); 
                     Button homeButton = FindViewById<Button>(Resource.Id.homeButton);

@@ -35,11 +35,11 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            bool isTabV = RequestWindowFeature(WindowFeatures.CustomTitle);
+            bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
 
             // Create your application here
             SetContentView(Resource.Layout._DestinationGuideCitySelection);
-            if (isTabV)
+            if (customTitleSupported)
             {
                 Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout._CustomTapTitle);
 
@@ -112,14 +112,14 @@ namespace selteDor.Activities.TripTools
                 }
                 catch (Exception ex)
                 {
-                    AlertDialog.Builder alertXX = new AlertDialog.Builder(this);
-                    alertXX.SetTitle("Alert");
-                    alertXX.SetMessage("Unable to load information. Please try again.");
-                    alertXX.SetNeutralButton("OK", delegate
+                    AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                    alert.SetTitle("Alert");
+                    alert.SetMessage("Unable to load information. Please try again.");
+                    alert.SetNeutralButton("OK", delegate
                     {
 
                     });
-                    alertXX.Show();
+                    alert.Show();
                 }
             });
             btnSearch.Click += delegate
@@ -143,10 +143,9 @@ namespace selteDor.Activities.TripTools
                 // non-empty, which it always is there.
                 dialog = ProgressDialog.Show(this, "", "Loading city list. Please wait...", true);
 
-                string val = str;
                 WSIPhoneHotelCityListRequest query = new WSIPhoneHotelCityListRequest();
                 query.Language = "ENG";
-                query.CityName = val;
+                query.CityName = str;
 
                 HotelBookingAPI hotelAPI = new HotelBookingAPI();
                 AuthenticationData authenticationData = new AuthenticationData();

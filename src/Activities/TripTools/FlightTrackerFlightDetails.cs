@@ -23,10 +23,10 @@ namespace selteDor.Activities.TripTools
 
                 // Registers this activity in the shared GlobalVariables list of open screens.
                 GlobalVariables.list.Add(this);
-                var progressBarFeature = RequestWindowFeature(WindowFeatures.CustomTitle);
+                var customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
                 this.SetContentView(Resource.Layout.FlightDetail);
                 //To initialize title bar buttons
-                if (progressBarFeature)
+                if (customTitleSupported)
                 {
                     this.Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.HomeTitle);
                     Button homeButton = FindViewById<Button>(Resource.Id.homeButton);

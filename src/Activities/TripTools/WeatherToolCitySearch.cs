@@ -41,9 +41,9 @@ namespace selteDor.Activities.TripTools
             base.OnCreate(bundle);
             // RequestWindowFeature must come before SetContentView; the custom title bar and its
             // buttons are only wired when the feature was granted.
-            var progressBarFeature = RequestWindowFeature(WindowFeatures.CustomTitle);
+            var customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.WeatherToolCitySearch);
-            if (progressBarFeature)
+            if (customTitleSupported)
             {
                 Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.HomeTitle);
                 //To initialize title bar buttons                
@@ -162,10 +162,9 @@ namespace selteDor.Activities.TripTools
                 if (dialog != null)
                     dialog.Dismiss();
                 dialog = ProgressDialog.Show(this, "", "Loading city list.Please wait...", true);
-                string destination = txt;
                 WSIPhoneHotelCityListRequest cityReq = new WSIPhoneHotelCityListRequest();
                 cityReq.Language = "ENG";
-                cityReq.CityName = destination;
+                cityReq.CityName = txt;
                 HotelBookingAPI hotelAPI = new HotelBookingAPI();
                 selteDor.BeltaraHotelService.AuthenticationData authentication = new selteDor.BeltaraHotelService.AuthenticationData();
                 if (selteDor.App_Code.GlobalVariables.useAccountCode)

@@ -24,7 +24,7 @@ namespace selteDor.Activities.TripTools.FlightTracker
         FlightTrackerDetails sf;
         private ProgressDialog dialog;
         private EditText SearchText;
-        private List<string> airline_elements2;
+        private List<string> airlineEntries;
         /// <summary>The binding of the latest lookup; replies from earlier ones are dropped.</summary>
         private object lastLookup;
         /// <summary>
@@ -37,9 +37,9 @@ namespace selteDor.Activities.TripTools.FlightTracker
             base.OnCreate(bundle);
             // RequestWindowFeature must come before SetContentView, so the custom title bar is
             // only inflated when the request succeeded.
-            bool feature = this.RequestWindowFeature(WindowFeatures.CustomTitle);
+            bool customTitleSupported = this.RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.Airport_Search);
-            if (feature == true)
+            if (customTitleSupported == true)
             {
 
                 this.Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TopBar);
@@ -61,7 +61,7 @@ namespace selteDor.Activities.TripTools.FlightTracker
 
               SearchText = FindViewById<EditText>(Resource.Id.FlightText);
                var buttonSearch = FindViewById<Button>(Resource.Id.buttonSearch);
-                airline_elements2 = new List<string>();
+                airlineEntries = new List<string>();
                 var airline_listview = FindViewById<ListView>(Resource.Id.FlightListview);
                 SearchText.TextChanged += new EventHandler<TextChangedEventArgs>(SearchText_TextChanged);
                 // Read once here and passed forward on every route back to the tracker, so the
@@ -73,13 +73,13 @@ namespace selteDor.Activities.TripTools.FlightTracker
                 {
                     try
                     {
-                        if (airline_elements2 != null)
+                        if (airlineEntries != null)
                         {
                             // The list is rebuilt from the same results, so Position normally
                             // falls inside it; a position outside it is ignored.
-                            if (airline_elements2.Count > args.Position)
+                            if (airlineEntries.Count > args.Position)
                             {
-                                string full_airline = airline_elements2[args.Position].ToString();
+                                string full_airline = airlineEntries[args.Position].ToString();
                                 // Entries look like "CODE( Name) IATA,ICAO", so the text before
                                 // the first '(' is the airline code; for "AB( Some Air) AB,ABC"
                                 // this yields "AB".
@@ -163,11 +163,11 @@ namespace selteDor.Activities.TripTools.FlightTracker
             var smallData = Intent.GetStringExtra("select");
             var mainData = Intent.GetStringExtra("key");
             SearchText = (EditText)sender;
-            string s1 = SearchText.Text;
+            string typedText = SearchText.Text;
 
             // Below the threshold no request is made and no dialog is shown, so there is nothing
             // to dismiss later.
-            if (s1.Length >= keyCount)
+            if (typedText.Length >= keyCount)
             {
                 // Dismissed in the completion handler; a second keystroke before the first reply
                 // closes the earlier dialog before this field takes the new one.
@@ -194,9 +194,9 @@ namespace selteDor.Activities.TripTools.FlightTracker
                     selteDor.FlightTrackerAirlineService.SpecificationMatching SpecMatch = new selteDor.FlightTrackerAirlineService.SpecificationMatching();
                     // The same text is matched against the general string, the airline name and
                     // the airline code, so either a name fragment or a code finds the airline.
-                    SpecMatch.MatchString = s1;
-                    SpecMatch.MatchAirlineName = s1;
-                    SpecMatch.MatchAirlineCode = s1;
+                    SpecMatch.MatchString = typedText;
+                    SpecMatch.MatchAirlineName = typedText;
+                    SpecMatch.MatchAirlineCode = typedText;
                     getairlineInfo.SpecificationMatching = SpecMatch;
                     getAirlineRequest.AirlineGetAirlinesInfo = getairlineInfo;
                     // A new binding is made per keystroke, so each handler attaches to its own
@@ -262,7 +262,7 @@ namespace selteDor.Activities.TripTools.FlightTracker
                 dialog.Dismiss();
                 // Cleared before filling so a click never picks an entry from an earlier search,
                 // and the list shows none of its rows.
-                airline_elements2 = new List<string>();
+                airlineEntries = new List<string>();
                 FindViewById<ListView>(Resource.Id.FlightListview).Adapter = null;
 
               
@@ -273,7 +273,7 @@ namespace selteDor.Activities.TripTools.FlightTracker
                         // This format is what the item click parses; changing it means changing
                         // the '(' split as well.
                         string dataToBeWritten = "" + e.Result.Airline[i].AirlineCode + "( " + e.Result.Airline[i].Name + ") " + e.Result.Airline[i].IATACode + "," + e.Result.Airline[i].ICAOCode + "";
-                        airline_elements2.Add(dataToBeWritten);
+                        airlineEntries.Add(dataToBeWritten);
                     }
 
                 }
@@ -285,7 +285,7 @@ namespace selteDor.Activities.TripTools.FlightTracker
                     RunOnUiThread(() =>
                     {
                         List<string> elements = new List<string>();
-                        // With zero matches the list stays empty, as airline_elements2 is.
+                        // With zero matches the list stays empty, as airlineEntries is.
                         if (e.Result.Airline.ToList().Count > 0)
                         {
                             for (int i = 0; i < e.Result.Airline.Count(); i++)
