@@ -74,13 +74,13 @@ namespace selteDor.Activities.CustomerCare
             btnSubmit.Click += delegate(object c , EventArgs e)
                  {
 
-                     // Each failed check clears the flag and shows its own alert, so an empty
+                     // Each failed check clears isValid and shows its own alert, so an empty
                      // comment with a bad address can show two dialogs; nothing is sent unless all
                      // checks pass.
-                     bool flag = true;
+                     bool isValid = true;
                      if (Email.Text == "" || Comment.Text == "")
                      {
-                         flag = false;
+                         isValid = false;
                          new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("No field can be empty.").SetNeutralButton("OK", delegate
                          {
                          }).Show();
@@ -99,7 +99,7 @@ namespace selteDor.Activities.CustomerCare
                          {
                          }else
                          {
-                             flag = false;
+                             isValid = false;
                              new AlertDialog.Builder(this).SetTitle("Alert").SetMessage("Enter a valid Email address.").SetNeutralButton("OK", delegate {
                              }).Show();
                          }
@@ -164,7 +164,7 @@ namespace selteDor.Activities.CustomerCare
                      objBook.AuthenticationDataValue = authData;
 
                     
-                     if (flag)
+                     if (isValid)
                      {
                          try
                          {

@@ -146,7 +146,7 @@ namespace selteDor.Activities.CustomerCare
 			// failure path.
 			dialog.Dismiss ();
 			try {
-				List<FaqElement> faqAdpterList = new List<FaqElement> ();
+				List<FaqElement> faqList = new List<FaqElement> ();
 				FaqElement objFaq = new FaqElement ();
 				// An empty result still yields one placeholder row, so the FAQ screen always gets
 				// at least one entry.
@@ -154,18 +154,18 @@ namespace selteDor.Activities.CustomerCare
 					for (int i = 0; i < args.Result.Length; i++) {
 						objFaq.lblQuestion = args.Result [i].Question;
 						objFaq.lblAnswer = args.Result [i].Answer;
-						faqAdpterList.Add (objFaq);
+						faqList.Add (objFaq);
 					}
 				} else {
 					objFaq.lblQuestion = "No Question Added";
 					objFaq.lblAnswer = "";
-					faqAdpterList.Add (objFaq);
+					faqList.Add (objFaq);
 				}
 
 
 				// The FAQ activity gets its data from this global, so it must be set before
 				// StartActivity.
-				GlobalVariables.FaqList = faqAdpterList;
+				GlobalVariables.FaqList = faqList;
 
 				var intent = new Intent (this, typeof(FAQ));
 				intent.SetFlags (ActivityFlags.NoAnimation);

@@ -50,7 +50,7 @@ namespace selteDor.Activities.TripTools
         }
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            var singleItem = FlightInfo;
+            var response = FlightInfo;
             var view = convertView;
             try
             {
@@ -71,16 +71,16 @@ namespace selteDor.Activities.TripTools
 
                 // Shown as code, number and name, e.g. airline "AB", flight 123 and name "Example
                 // Air" give "AB 123 (Example Air)".
-                tvAirline.SetText(singleItem.FlightHistory[position].Airline.AirlineCode + " " + singleItem.FlightHistory[position].FlightNumber + " (" + singleItem.FlightHistory[position].Airline.Name + ")", TextView.BufferType.Normal);
-                tvflightTrackerOrigin.SetText(singleItem.FlightHistory[position].Origin.AirportCode + " to " + singleItem.FlightHistory[position].Destination.AirportCode, TextView.BufferType.Normal);
-                tvFlightTrackerOriginAirport.SetText(singleItem.FlightHistory[position].Origin.AirportCode, TextView.BufferType.Normal);
+                tvAirline.SetText(response.FlightHistory[position].Airline.AirlineCode + " " + response.FlightHistory[position].FlightNumber + " (" + response.FlightHistory[position].Airline.Name + ")", TextView.BufferType.Normal);
+                tvflightTrackerOrigin.SetText(response.FlightHistory[position].Origin.AirportCode + " to " + response.FlightHistory[position].Destination.AirportCode, TextView.BufferType.Normal);
+                tvFlightTrackerOriginAirport.SetText(response.FlightHistory[position].Origin.AirportCode, TextView.BufferType.Normal);
                 // Short time and date strings follow the device culture, so the format changes
                 // with the phone's locale.
-                tvDepatureTime.SetText(singleItem.FlightHistory[position].DepartureDate.ToShortTimeString(), TextView.BufferType.Normal);
-                tvDepatureDate.SetText(singleItem.FlightHistory[position].DepartureDate.ToShortDateString(), TextView.BufferType.Normal);
-                tvFlightTrackerDestination.SetText(singleItem.FlightHistory[position].Destination.AirportCode, TextView.BufferType.Normal);
-                tvFlightTrackerArrivalTime.SetText(singleItem.FlightHistory[position].ArrivalDate.ToShortTimeString(), TextView.BufferType.Normal);
-                tvFlightTrackerArrivalDate.SetText(singleItem.FlightHistory[position].ArrivalDate.ToShortDateString(), TextView.BufferType.Normal);
+                tvDepatureTime.SetText(response.FlightHistory[position].DepartureDate.ToShortTimeString(), TextView.BufferType.Normal);
+                tvDepatureDate.SetText(response.FlightHistory[position].DepartureDate.ToShortDateString(), TextView.BufferType.Normal);
+                tvFlightTrackerDestination.SetText(response.FlightHistory[position].Destination.AirportCode, TextView.BufferType.Normal);
+                tvFlightTrackerArrivalTime.SetText(response.FlightHistory[position].ArrivalDate.ToShortTimeString(), TextView.BufferType.Normal);
+                tvFlightTrackerArrivalDate.SetText(response.FlightHistory[position].ArrivalDate.ToShortDateString(), TextView.BufferType.Normal);
             }
             catch (Exception error)
             {
