@@ -72,7 +72,7 @@ namespace selteDor.Activities.TripTools {
 			}
 
 			TextView tabFlight = new TextView (this);
-			var paramss = new LinearLayout.LayoutParams (120, 50, 0.5f);
+			var tabParams = new LinearLayout.LayoutParams (120, 50, 0.5f);
 			// The tab that starts selected uses the other background and white text. The click
 			// handlers below swap these two looks between the tabs.
 			tabFlight.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.passive));
@@ -80,7 +80,7 @@ namespace selteDor.Activities.TripTools {
 			tabFlight.SetTypeface (Android.Graphics.Typeface.SansSerif, Android.Graphics.TypefaceStyle.Normal);
 			tabFlight.SetTextColor (Android.Graphics.Color.Black);
 			tabFlight.Gravity = Android.Views.GravityFlags.Center;
-			tabFlight.LayoutParameters = paramss;
+			tabFlight.LayoutParameters = tabParams;
 
 			TextView tabAirport = new TextView (this);
 			tabAirport.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.act));
@@ -88,7 +88,7 @@ namespace selteDor.Activities.TripTools {
 			tabAirport.SetTypeface (Android.Graphics.Typeface.SansSerif, Android.Graphics.TypefaceStyle.Normal);
 			tabAirport.SetTextColor (Android.Graphics.Color.White);
 			tabAirport.Gravity = Android.Views.GravityFlags.Center;
-			tabAirport.LayoutParameters = paramss;
+			tabAirport.LayoutParameters = tabParams;
 
 			TextView tabRoute = new TextView (this);
 			tabRoute.SetBackgroundDrawable (Resources.GetDrawable (Resource.Drawable.passive));
@@ -96,7 +96,7 @@ namespace selteDor.Activities.TripTools {
 			tabRoute.SetTypeface (Android.Graphics.Typeface.SansSerif, Android.Graphics.TypefaceStyle.Normal);
 			tabRoute.SetTextColor (Android.Graphics.Color.Black);
 			tabRoute.Gravity = Android.Views.GravityFlags.Center;
-			tabRoute.LayoutParameters = paramss;
+			tabRoute.LayoutParameters = tabParams;
 
 			TabHost.TabSpec spec;
 

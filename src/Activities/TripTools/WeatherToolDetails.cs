@@ -28,7 +28,7 @@ namespace selteDor.Activities.TripTools
                 this.Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TitleBar_WithEarth_WithoutTrip);
 
                 Button buttonBack = FindViewById<Button>(Resource.Id.btnBack);
-                Button buttonNext = FindViewById<Button>(Resource.Id.btnHelp);
+                Button buttonHelp = FindViewById<Button>(Resource.Id.btnHelp);
 
                 buttonBack.Click += (object sender, EventArgs e) =>
                 {
@@ -40,7 +40,7 @@ namespace selteDor.Activities.TripTools
     
                 };
 
-                buttonNext.Click += (object sender, EventArgs e) =>
+                buttonHelp.Click += (object sender, EventArgs e) =>
                 {
                     var activity2 = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
                     this.StartActivity(activity2);
