@@ -31,9 +31,7 @@ namespace selteDor.Activities.Flight
 
             if (isTitleDisplayed)
             {
-                // Uses a literal resource id rather than Resource.Layout.title, so it depends on
-                // the generated resource numbering staying the same.
-                Window.SetFeatureInt(WindowFeatures.CustomTitle, 2130903113);
+                Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.TitleBar);
 
                 Button cancel = FindViewById<Button>(Resource.Id.btnCancel);
                 Button help = FindViewById<Button>(Resource.Id.btnHelp);
