@@ -32,9 +32,9 @@ namespace selteDor.Activities.Flight
         Button Return, OneWayBtn;
         ProgressDialog dialog;
         TextView Dep, Arr;
-        TextView dateDisplay, datedisplay;
+        TextView dateDisplay, returnDateDisplay;
         DateTime date;
-        ImageButton pickdate;
+        ImageButton pickReturnDate;
         TextView CheckInDay, CheckOutDay;
         ImageButton PickDate;
         TextView CheckOut;
@@ -51,7 +51,7 @@ namespace selteDor.Activities.Flight
             base.OnCreate(bundle);
             // RequestWindowFeature must run before SetContentView, and its result decides whether
             // the title bar and most views are set up below.
-            bool FlagIntroButton = base.RequestWindowFeature(WindowFeatures.CustomTitle);
+            bool isTitleSupported = base.RequestWindowFeature(WindowFeatures.CustomTitle);
             GlobalVariables.list.Add(this);
             SetContentView(Resource.Layout.FlightSearch);
             
@@ -64,17 +64,17 @@ namespace selteDor.Activities.Flight
            {
                // Dep, Arr, the date views, the spinners and depStr are looked up only in this
                // branch, so the code after it relies on the custom title having been granted.
-               if (FlagIntroButton)
+               if (isTitleSupported)
                {
                    Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.Title);
                    Button btnBackHome = FindViewById<Button>(Resource.Id.btnPBackHome);
                    Button btnHelp = FindViewById<Button>(Resource.Id.btnPhelp);
-                   datedisplay = FindViewById<TextView>(Resource.Id.datedisplay);
-                   datedisplay.Visibility = ViewStates.Invisible;
+                   returnDateDisplay = FindViewById<TextView>(Resource.Id.datedisplay);
+                   returnDateDisplay.Visibility = ViewStates.Invisible;
                    dateDisplay = FindViewById<TextView>(Resource.Id.dateDisplay);
                    PickDate = FindViewById<ImageButton>(Resource.Id.PickDate);
-                   pickdate = FindViewById<ImageButton>(Resource.Id.pickDate);
-                   pickdate.Visibility = ViewStates.Invisible;
+                   pickReturnDate = FindViewById<ImageButton>(Resource.Id.pickDate);
+                   pickReturnDate.Visibility = ViewStates.Invisible;
                    CheckInDay = FindViewById<TextView>(Resource.Id.CheckInDay);
                    CheckOutDay = FindViewById<TextView>(Resource.Id.CheckOutDay);
                    CheckOutDay.Visibility = ViewStates.Invisible;
@@ -206,7 +206,7 @@ namespace selteDor.Activities.Flight
                {
                    ShowDialog(DATE_DIALOG_ID);
                };
-               pickdate.Click += delegate
+               pickReturnDate.Click += delegate
                {
                    ShowDialog(DATE_DIALOG_ID_2);
                };
@@ -264,7 +264,7 @@ namespace selteDor.Activities.Flight
         {
             GlobalVariables.currentDate2 = dateReturn.ToString("ddd dd MMM yyyy");
             CheckOutDay.Text =dateReturn.DayOfWeek.ToString().Substring(0, 3)+"\r\n"+ dateReturn.ToString("MMM");
-            datedisplay.Text = dateReturn.Day.ToString();
+            returnDateDisplay.Text = dateReturn.Day.ToString();
         }
        /// <summary>
        /// Each picker writes its own date field (departure: date, return: dateReturn) and the
@@ -275,7 +275,7 @@ namespace selteDor.Activities.Flight
             date = e.Date;
             UpdateDisplayCheckIn();
         }
-       private void OnDateSet2(object sender, DatePickerDialog.DateSetEventArgs e)
+       private void OnReturnDateSet(object sender, DatePickerDialog.DateSetEventArgs e)
        {
            dateReturn = e.Date;
            UpdateDisplayCheckOut();
@@ -332,8 +332,8 @@ namespace selteDor.Activities.Flight
             OneWayBtn.SetTextColor(Color.Black);
             OneWayBtn.SetBackgroundResource(Resource.Drawable.button_deactive);
             selteDor.App_Code.GlobalVariables.searchType = selteDor.LorraLor.SearchType.Return;
-            datedisplay.Visibility  = Android.Views.ViewStates.Visible;
-            pickdate.Visibility =Android.Views.ViewStates.Visible;
+            returnDateDisplay.Visibility  = Android.Views.ViewStates.Visible;
+            pickReturnDate.Visibility =Android.Views.ViewStates.Visible;
             CheckOutDay.Visibility = Android.Views.ViewStates.Visible;
             CheckOut.Visibility = Android.Views.ViewStates.Visible;
            
@@ -355,8 +355,8 @@ namespace selteDor.Activities.Flight
             OneWayBtn.SetTextColor(Color.White);
             OneWayBtn.SetBackgroundResource(Resource.Drawable.button_active);
             selteDor.App_Code.GlobalVariables.searchType = selteDor.LorraLor.SearchType.OneWay;
-            datedisplay.Visibility = Android.Views.ViewStates.Invisible;
-            pickdate.Visibility = Android.Views.ViewStates.Invisible;
+            returnDateDisplay.Visibility = Android.Views.ViewStates.Invisible;
+            pickReturnDate.Visibility = Android.Views.ViewStates.Invisible;
             CheckOutDay.Visibility = Android.Views.ViewStates.Invisible;
             CheckOut.Visibility = Android.Views.ViewStates.Invisible;
         }
@@ -595,7 +595,7 @@ namespace selteDor.Activities.Flight
                         return builder2.Create();
                     case DATE_DIALOG_ID_2:
                         {
-                            return new DatePickerDialog(this, OnDateSet2, date.Year, date.Month - 1, date.Day);
+                            return new DatePickerDialog(this, OnReturnDateSet, date.Year, date.Month - 1, date.Day);
                         }
 
 
@@ -613,9 +613,8 @@ namespace selteDor.Activities.Flight
         {
             // The stored entry is never read back. OnCreate only tests whether a bundle was
             // restored.
-            String strTemp = "dasd";
             base.OnSaveInstanceState(outState);
-            outState.PutString("del", strTemp);
+            outState.PutString("del", "dasd");
         }
 
        
@@ -628,40 +627,40 @@ namespace selteDor.Activities.Flight
             base.OnActivityResult(requestCode, resultCode, data);
             if (selteDor.App_Code.GlobalVariables.txtCity.Text != null)
             { cityName = selteDor.App_Code.GlobalVariables.selectedCity; }
-            string[] split2 = null;
+            string[] cityParts = null;
             if (cityName != null)
-            { split2 = cityName.Split(','); }
+            { cityParts = cityName.Split(','); }
             // A cancelled pick leaves the buttons, labels and codes unchanged.
-            if (((int)resultCode == (int)Android.App.Result.Ok))
+            if (resultCode == Android.App.Result.Ok)
             {
-                if (split2 != null)
+                if (cityParts != null)
                 {
                     // selectedCity needs at least three comma parts. The code is the text between
                     // the first "(" and the next ")", so "...(ABC)..." gives "ABC", and the label
                     // gets the text before the first comma.
-                    if (split2.Length > 2)
+                    if (cityParts.Length > 2)
                     {
                         switch (requestCode)
                         {
                             case 1:
 
-                                String[] abc = selteDor.App_Code.GlobalVariables.selectedCity.Split('(');
-                                String[] efg = abc[1].Split(')');
+                                String[] originByParen = selteDor.App_Code.GlobalVariables.selectedCity.Split('(');
+                                String[] originCodeParts = originByParen[1].Split(')');
 
-                                selteDor.App_Code.GlobalVariables.displaycity = efg[0];
+                                selteDor.App_Code.GlobalVariables.displaycity = originCodeParts[0];
                                 FromCity.Text = selteDor.App_Code.GlobalVariables.displaycity;
-                                String[] ab = selteDor.App_Code.GlobalVariables.selectedCity.Split(',');
-                                Dep.Text = ab[0];
+                                String[] originNameParts = selteDor.App_Code.GlobalVariables.selectedCity.Split(',');
+                                Dep.Text = originNameParts[0];
                                 origin = selteDor.App_Code.GlobalVariables.displaycity;
                                 break;
                             case 2:
-                                String[] abcd = selteDor.App_Code.GlobalVariables.selectedCity.Split('(');
-                                String[] efgh = abcd[1].Split(')');
+                                String[] destByParen = selteDor.App_Code.GlobalVariables.selectedCity.Split('(');
+                                String[] destCodeParts = destByParen[1].Split(')');
 
-                                selteDor.App_Code.GlobalVariables.displaycity = efgh[0];
+                                selteDor.App_Code.GlobalVariables.displaycity = destCodeParts[0];
                                 ToCity.Text = selteDor.App_Code.GlobalVariables.displaycity;
-                                String[] aa = selteDor.App_Code.GlobalVariables.selectedCity.Split(',');
-                                Arr.Text = aa[0];
+                                String[] destNameParts = selteDor.App_Code.GlobalVariables.selectedCity.Split(',');
+                                Arr.Text = destNameParts[0];
                                 destination = selteDor.App_Code.GlobalVariables.displaycity;
                                 break;
                         }
