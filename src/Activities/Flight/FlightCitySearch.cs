@@ -68,10 +68,10 @@ namespace selteDor.Activities.Flight
                         GlobalVariables.selectedCity = cityList[args.Position];
                         // Entries are expected to look like "Name (CODE)". With "Paris (CDG)", the
                         // text between the parentheses is "CDG". An entry without "(" makes
-                        // _cnarr[1] throw.
-                        string[] _cnarr = GlobalVariables.selectedCity.Split(new char[] { '(' });
-                        string[] _cnarr1 = _cnarr[1].Split(new char[] { ')' });
-                        GlobalVariables.displaycity = _cnarr1[0];
+                        // byParen[1] throw.
+                        string[] byParen = GlobalVariables.selectedCity.Split(new char[] { '(' });
+                        string[] codeParts = byParen[1].Split(new char[] { ')' });
+                        GlobalVariables.displaycity = codeParts[0];
 
                         Intent returnIntent = new Intent();
                         returnIntent.PutExtra("key", GlobalVariables.displaycity);

@@ -50,17 +50,17 @@ namespace selteDor.Activities.Flight
                 this.Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout._title_bar_withearthwithouttrip);
 
                 Button buttonBack = FindViewById<Button>(Resource.Id.btnBack);
-                Button buttonNext = FindViewById<Button>(Resource.Id.btnHelp);
+                Button buttonHelp = FindViewById<Button>(Resource.Id.btnHelp);
 
                 buttonBack.Click += (object sender, EventArgs e) =>
                 {
                     Finish();
                 };
 
-                buttonNext.Click += (object sender, EventArgs e) =>
+                buttonHelp.Click += (object sender, EventArgs e) =>
                     {
-                        var activity2 = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
-                        this.StartActivity(activity2);
+                        var helpIntent = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
+                        this.StartActivity(helpIntent);
                         OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
                     };
             }
@@ -85,17 +85,17 @@ namespace selteDor.Activities.Flight
                     // Example: "India (IN)" splits on '(' into "India " and "IN)", and the split
                     // on ')' then gives "IN". A name that itself contains '(' would move the code
                     // to a later piece.
-                    string[] names = name.Split('(');
-                    string code = names[1].Split(')')[0];
+                    string[] nameParts = name.Split('(');
+                    string code = nameParts[1].Split(')')[0];
                     Intent return_intent = new Intent();
                     return_intent.PutExtra("key", code);
                     // The code goes back to the caller as a Result.Ok intent with the extra "key".
                     SetResult(Result.Ok, return_intent);
 
 
-                    var activity2 = new Intent(this, (typeof(FlightPassengerDetail)));
+                    var detailIntent = new Intent(this, (typeof(FlightPassengerDetail)));
 
-                    activity2.PutExtra("country", code);
+                    detailIntent.PutExtra("country", code);
                     OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
                     Finish();
                 }
@@ -138,12 +138,12 @@ namespace selteDor.Activities.Flight
                             List<string> list = new List<string>();
 
 
-                            foreach (string temp in dataArray)
+                            foreach (string entry in dataArray)
                             {
-                                if (!(string.IsNullOrEmpty(temp)))
+                                if (!(string.IsNullOrEmpty(entry)))
                                 {
-                                    string[] temps = temp.Split('|');
-                                    list.Add(temps[1] + " (" + temps[0].Trim() + ")");
+                                    string[] entryParts = entry.Split('|');
+                                    list.Add(entryParts[1] + " (" + entryParts[0].Trim() + ")");
                                 }
 
                             }
