@@ -25,49 +25,49 @@ namespace selteDor.Activities.Flight
             string[] split = { "\">" };
             // Five empty parts are added, so a receipt of fewer than six parts reads the missing
             // ones as empty.
-            string[] one = html.Split(split, StringSplitOptions.None).Concat(new[] { "", "", "", "", "" }).ToArray();
-            Hashtable test = new Hashtable();
-            test.Add("decision", ValueOf(one[0]));
-            test.Add("paymentID", ValueOf(one[1]));
-            test.Add("abc", ValueOf(one[2]));
-            test.Add("paymentMsg", ValueOf(one[3]));
-            test.Add("pqr", ValueOf(one[4]));
-            test.Add("xyz", ValueOf(one[5]));
+            string[] parts = html.Split(split, StringSplitOptions.None).Concat(new[] { "", "", "", "", "" }).ToArray();
+            Hashtable fields = new Hashtable();
+            fields.Add("decision", ValueOf(parts[0]));
+            fields.Add("paymentID", ValueOf(parts[1]));
+            fields.Add("abc", ValueOf(parts[2]));
+            fields.Add("paymentMsg", ValueOf(parts[3]));
+            fields.Add("pqr", ValueOf(parts[4]));
+            fields.Add("xyz", ValueOf(parts[5]));
 
-            if (one[0].Contains("decision"))
+            if (parts[0].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)test["decision"];
+                GlobalVariables.Dec = (string)fields["decision"];
             }
-            else if (one[1].Contains("decision"))
+            else if (parts[1].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)test["paymentID"];
+                GlobalVariables.Dec = (string)fields["paymentID"];
             }
-            else if (one[2].Contains("decision"))
+            else if (parts[2].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)test["abc"];
+                GlobalVariables.Dec = (string)fields["abc"];
             }
-            else if (one[3].Contains("decision"))
+            else if (parts[3].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)test["paymentMsg"];
+                GlobalVariables.Dec = (string)fields["paymentMsg"];
             }
-            else if (one[4].Contains("decision"))
+            else if (parts[4].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)test["pqr"];
+                GlobalVariables.Dec = (string)fields["pqr"];
             }
-            else if (one[5].Contains("decision"))
+            else if (parts[5].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)test["xyz"];
+                GlobalVariables.Dec = (string)fields["xyz"];
             }
 
-            if (one[1].Contains("req_reference_number"))
+            if (parts[1].Contains("req_reference_number"))
             {
-                GlobalVariables.paymentID = (string)test["paymentID"];
+                GlobalVariables.paymentID = (string)fields["paymentID"];
             }
-            else if (one[0].Contains("req_reference_number"))
+            else if (parts[0].Contains("req_reference_number"))
             {
-                GlobalVariables.paymentID = (string)test["decision"];
+                GlobalVariables.paymentID = (string)fields["decision"];
             }
-            GlobalVariables.paymentMsg = (string)test["paymentMsg"];
+            GlobalVariables.paymentMsg = (string)fields["paymentMsg"];
         }
 
         /// <summary>
