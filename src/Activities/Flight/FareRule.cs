@@ -63,8 +63,8 @@ namespace selteDor.Activities.Flight
                 // For AirArabia only the text after the last '-' is sent as the fare basis code.
                 if ((BookingSource)Enum.Parse(typeof(BookingSource), Result.Source.ToString(), true) == BookingSource.AirArabia)
                 {
-                    String[] temp = Sectors[i].Split(new Char[] { '-' });
-                    fReq.FareRules[i].FareBasisCode = temp[temp.Length - 1];
+                    String[] basisParts = Sectors[i].Split(new Char[] { '-' });
+                    fReq.FareRules[i].FareBasisCode = basisParts[basisParts.Length - 1];
                 }
                 else
                     fReq.FareRules[i].FareBasisCode = Sectors[i];
@@ -135,7 +135,7 @@ namespace selteDor.Activities.Flight
                 if (_obj is FlightPaxReview)
                 {
                     string message = null;
-                    ((FlightPaxReview)fp).RunOnUiThread(() =>
+                    fp.RunOnUiThread(() =>
                     {
                         message = FareResult(args);
                     });
@@ -143,7 +143,7 @@ namespace selteDor.Activities.Flight
                 else if (_obj is FlightPassengerDetail)
                 {
                     string message = null;
-                    ((FlightPassengerDetail)fpd).RunOnUiThread(() =>
+                    fpd.RunOnUiThread(() =>
                     {
                         message = FareResult(args);
                     });

@@ -59,10 +59,10 @@ namespace selteDor.Activities.Flight
                     OverridePendingTransition(Resource.Animation.animation, Resource.Animation.animation2);
                 };
             }
-            var btnFinish = FindViewById<TextView>(Resource.Id.pnrTitle);
+            var pnrTitle = FindViewById<TextView>(Resource.Id.pnrTitle);
             // Throws if GlobalVariables.PNR is null, which the back key on this or the error page
             // sets.
-            btnFinish.Text = "PNR: " + GlobalVariables.PNR.ToString() + "  ";
+            pnrTitle.Text = "PNR: " + GlobalVariables.PNR.ToString() + "  ";
             var btnMyResults = FindViewById<Button>(Resource.Id.btnMyResults);
             btnMyResults.Click += delegate
             {
