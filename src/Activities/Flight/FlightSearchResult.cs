@@ -92,13 +92,13 @@ namespace selteDor.Activities.Flight
             {
                 // Positions refer to the current sorted or filtered list, not to the original
                 // response order.
-                var t = listAdapter.GetItemAtPosition(e.Position);
+                var selected = listAdapter.GetItemAtPosition(e.Position);
                 GlobalVariables.selectedResult = e.Position;
 
                 #region To get the Indexed record
                 // The sorted or filtered list holds the same result objects as the unsorted
                 // response, so the tapped row's own result is the one chosen, fare included.
-                GlobalVariables.fSelectedResult = t;
+                GlobalVariables.fSelectedResult = selected;
 
                 #endregion
                 Intent intent = new Intent(this, typeof(FlightPassengerDetail));
@@ -119,8 +119,8 @@ namespace selteDor.Activities.Flight
             dpHeight = dpHeight - 50;
             if (dpHeight > 500)
             {
-                // -1 is MatchParent for the width; the height in dp is turned back into pixels.
-                LinearLayout.LayoutParams parms = new LinearLayout.LayoutParams(-1, (int)(dpHeight * density));
+                // The width matches the parent; the height in dp is turned back into pixels.
+                LinearLayout.LayoutParams parms = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, (int)(dpHeight * density));
                 searchResultList.LayoutParameters = parms;
             }
 
@@ -257,7 +257,7 @@ namespace selteDor.Activities.Flight
             WSFare IBpriceCalculation;
             var response = GlobalVariables.Resp.ToArray();
             int arraySize = response.Length;
-            int flag = 0;
+            int sortedThisCall = 0;
             if (price_flag == 0)
             {
                 // Swap-based O(n squared) pass with comparisons over every pair (i, j), which
@@ -286,11 +286,11 @@ namespace selteDor.Activities.Flight
 
                     }
                 price_flag = 1;
-                // flag stops the descending branch below from running in the same call after
-                // price_flag was just set to 1.
-                flag = 1;
+                // sortedThisCall stops the descending branch below from running in the same call
+                // after price_flag was just set to 1.
+                sortedThisCall = 1;
             }
-            if ((price_flag == 1) && (flag == 0))
+            if ((price_flag == 1) && (sortedThisCall == 0))
             {
                 for (int i = 1; i < arraySize; i++)
                     for (int j = 0; j < arraySize - 1; j++)
@@ -330,21 +330,21 @@ namespace selteDor.Activities.Flight
         /// </summary>
         public void SortByTime()
         {
-            DateTime obpriceactual;
-            DateTime ibpriceactual;
+            DateTime obDepTime;
+            DateTime ibDepTime;
             WSResult temp;
             var responseTime = GlobalVariables.Resp.ToArray();
             int arraySize = responseTime.Length;
-            int flag = 0;
+            int sortedThisCall = 0;
             if (time_flag == 0)
             {
                 for (int i = 1; i < arraySize; i++)
                 {
                     for (int j = 0; j < arraySize - 1; j++)
                     {
-                        obpriceactual = responseTime[i].Segment[0].DepTIme;
-                        ibpriceactual = responseTime[j].Segment[0].DepTIme;
-                        if (ibpriceactual > obpriceactual)
+                        obDepTime = responseTime[i].Segment[0].DepTIme;
+                        ibDepTime = responseTime[j].Segment[0].DepTIme;
+                        if (ibDepTime > obDepTime)
                         {
                             temp = responseTime[j];
                             responseTime[j] = responseTime[i];
@@ -355,21 +355,21 @@ namespace selteDor.Activities.Flight
                     // Setting the flags inside the outer loop means an array of 0 or 1 items never
                     // changes the flags, so the direction does not flip.
                     time_flag = 1;
-                    flag = 1;
+                    sortedThisCall = 1;
                 }
             }
 
 
             //Sort By Max Time
-            if ((time_flag == 1) && (flag == 0))
+            if ((time_flag == 1) && (sortedThisCall == 0))
             {
                 for (int i = 1; i < arraySize; i++)
                 {
                     for (int j = 0; j < arraySize - 1; j++)
                     {
-                        obpriceactual = responseTime[i].Segment[0].DepTIme;
-                        ibpriceactual = responseTime[j].Segment[0].DepTIme;
-                        if (ibpriceactual < obpriceactual)
+                        obDepTime = responseTime[i].Segment[0].DepTIme;
+                        ibDepTime = responseTime[j].Segment[0].DepTIme;
+                        if (ibDepTime < obDepTime)
                         {
                             temp = responseTime[j];
                             responseTime[j] = responseTime[i];
@@ -404,12 +404,12 @@ namespace selteDor.Activities.Flight
             GlobalVariables.Resp = new List<WSResult>();
             int response_size = searchResponse.Result.Length;
 
-            List<WSResult> temp = new List<WSResult>();
+            List<WSResult> filtered = new List<WSResult>();
             for (int i = 0; i < response_size; i++)
             {
                 if (selected_filter == "All")
                 {
-                    temp.Add(searchResponse.Result[i]);
+                    filtered.Add(searchResponse.Result[i]);
                 }
                 else if (selected_filter == "Non-Stop")
                 {
@@ -417,32 +417,32 @@ namespace selteDor.Activities.Flight
                     // 1 segment means non-stop, "3" means four or more segments.
                     if (searchResponse.Result[i].ObSegCount == 1)
                     {
-                        temp.Add(searchResponse.Result[i]);
+                        filtered.Add(searchResponse.Result[i]);
                     }
                 }
                 else if (selected_filter == "1")
                 {
                     if (searchResponse.Result[i].ObSegCount == 2)
                     {
-                        temp.Add(searchResponse.Result[i]);
+                        filtered.Add(searchResponse.Result[i]);
                     }
                 }
                 else if (selected_filter == "2")
                 {
                     if (searchResponse.Result[i].ObSegCount == 3)
                     {
-                        temp.Add(searchResponse.Result[i]);
+                        filtered.Add(searchResponse.Result[i]);
                     }
                 }
                 else if (selected_filter == "3")
                 {
                     if (searchResponse.Result[i].ObSegCount >= 4)
                     {
-                        temp.Add(searchResponse.Result[i]);
+                        filtered.Add(searchResponse.Result[i]);
                     }
                 }
             }
-            GlobalVariables.Resp = temp;
+            GlobalVariables.Resp = filtered;
             //Bind Search Result list to the Result and Search Result Activity
 
             ListView searchResultList = FindViewById<ListView>(Resource.Id.SearchResultListView);
