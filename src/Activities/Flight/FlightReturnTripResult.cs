@@ -232,14 +232,14 @@ namespace selteDor.Activities.Flight
 					// Climbs five parents from the tapped button to reach the row that is a direct
 					// child of tableLayout. That row's index is used as the result index, so this
 					// depends on the row layout's nesting depth.
-					var vall = (View)sender;
-					var valll = (View)vall.Parent;
-					var vallln = (View)valll.Parent;
-					var vallconnn = (View)vallln.Parent;
-					var vallconnn1 = (View)vallconnn.Parent;
-					var vallconnn2 = (View)vallconnn1.Parent;
-					int no = tableLayout.IndexOfChild(vallconnn2);
-					FareRules(no);
+					var button = (View)sender;
+					var parent1 = (View)button.Parent;
+					var parent2 = (View)parent1.Parent;
+					var parent3 = (View)parent2.Parent;
+					var parent4 = (View)parent3.Parent;
+					var row = (View)parent4.Parent;
+					int rowIndex = tableLayout.IndexOfChild(row);
+					FareRules(rowIndex);
 				}
 				else{
 					ShowDialog (0);
@@ -452,7 +452,7 @@ namespace selteDor.Activities.Flight
 			decimal fare2;
 			// Set to 1 when the ascending branch runs, so the descending branch below is skipped
 			// in the same call.
-			int flag=0;
+			int sortedThisCall=0;
 
 			WSResult[] Res = GlobalVariables.Resp.ToArray();
 			int Size = Res.Length;
@@ -485,11 +485,11 @@ namespace selteDor.Activities.Flight
 					}
 				}
 				price_flag = 1;
-				flag = 1;
+				sortedThisCall = 1;
 			}
 
 
-			if (price_flag == 1&&flag==0)
+			if (price_flag == 1&&sortedThisCall==0)
 			{
 				for (int k = 0; k < Size; k++)
 				{
@@ -525,7 +525,7 @@ namespace selteDor.Activities.Flight
 
 			DateTime time1;
 			DateTime time2;
-			int flag=0;
+			int sortedThisCall=0;
 			WSResult[] Res = GlobalVariables.Resp.ToArray();
 			int Size = Res.Length;
 			// Like price, this toggles. With time_flag 0 the latest departure comes first
@@ -549,9 +549,9 @@ namespace selteDor.Activities.Flight
 					}
 				}
 				time_flag = 1;
-				flag = 1;
+				sortedThisCall = 1;
 			}
-			if (time_flag == 1&&flag==0)
+			if (time_flag == 1&&sortedThisCall==0)
 			{
 				for (int k = 0; k < Size; k++)
 				{
@@ -591,47 +591,47 @@ namespace selteDor.Activities.Flight
 			GlobalVariables.Resp= new List<WSResult>();
 			int Size = searchResp.Result.Length;
 
-			List<WSResult>temp_resp=new List<WSResult>();
+			List<WSResult>filtered=new List<WSResult>();
 
 			for (int k = 0; k < Size; k++)
 			{
 				// A null selected_filter matches no branch and leaves the list empty.
 				if (selected_filter == "All")
 				{
-					temp_resp.Add (searchResp.Result [k]);
+					filtered.Add (searchResp.Result [k]);
 
 
 				} 
 				else if (selected_filter == "Non-Stop")
 				{
 					if (searchResp.Result [k].ObSegCount == 1 && searchResp.Result [k].IbSegCount == 1) {
-						temp_resp.Add (searchResp.Result [k]);
+						filtered.Add (searchResp.Result [k]);
 					}
 
 				} 
 				else if (selected_filter == "1")
 				{
 					if (searchResp.Result [k].ObSegCount== 2 && searchResp.Result [k].IbSegCount == 2) {
-						temp_resp.Add (searchResp.Result [k]);
+						filtered.Add (searchResp.Result [k]);
 					}
 				}
 
 				else if (selected_filter == "2")
 				{
 					if (searchResp.Result [k].ObSegCount== 3 && searchResp.Result [k].IbSegCount == 3) {
-						temp_resp.Add (searchResp.Result [k]);
+						filtered.Add (searchResp.Result [k]);
 					}
 				}
 				else if (selected_filter == "3")
 				{
 					if (searchResp.Result [k].ObSegCount >= 4 && searchResp.Result [k].IbSegCount >= 4) {
-						temp_resp.Add (searchResp.Result [k]);
+						filtered.Add (searchResp.Result [k]);
 					}
 				}
 
 			}
 
-			GlobalVariables.Resp = temp_resp;
+			GlobalVariables.Resp = filtered;
 
 
 
