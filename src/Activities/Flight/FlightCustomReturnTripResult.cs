@@ -175,11 +175,11 @@ namespace selteDor.Activities.Flight
 
             // Reuses the recycled row when Android supplies one; every field below is set again so
             // no value carries over from another result.
-            LinearLayout _dummyDetails = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.FlightCustomListRow, parent, false)) as LinearLayout;
+            LinearLayout row = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.FlightCustomListRow, parent, false)) as LinearLayout;
             Bitmap img = null;
             WSAirline NewAirline = searchResponse[position].Segment[0].Airline;
 
-            ImageView imgView = _dummyDetails.FindViewById(Resource.Id.imgAirline) as ImageView;
+            ImageView imgView = row.FindViewById(Resource.Id.imgAirline) as ImageView;
             imgView.SetMaxWidth(50);
             imgView.SetMaxHeight(50);
             imgView.SetAdjustViewBounds(true);
@@ -210,28 +210,28 @@ namespace selteDor.Activities.Flight
             imgView.SetImageBitmap(img);
 
 
-            TextView toptext = _dummyDetails.FindViewById(Resource.Id.rtAirline) as TextView;
+            TextView toptext = row.FindViewById(Resource.Id.rtAirline) as TextView;
             toptext.Text = NewAirline.AirlineCode + "-" + Segment.FlightNumber;
 
-            TextView txtdepCity = _dummyDetails.FindViewById(Resource.Id.depCity) as TextView;
+            TextView txtdepCity = row.FindViewById(Resource.Id.depCity) as TextView;
             txtdepCity.Text = GlobalVariables.Depart;
 
-            TextView txtarrCity = _dummyDetails.FindViewById(Resource.Id.arrCity) as TextView;
+            TextView txtarrCity = row.FindViewById(Resource.Id.arrCity) as TextView;
             txtarrCity.Text = GlobalVariables.Arrive;
 
-            TextView lblCurrency = _dummyDetails.FindViewById(Resource.Id.lblTotalCurrency) as TextView;
+            TextView lblCurrency = row.FindViewById(Resource.Id.lblTotalCurrency) as TextView;
             lblCurrency.Text = fare.AgentCurrency;
 
-            TextView lblGrossFare = _dummyDetails.FindViewById(Resource.Id.txtPrice) as TextView;
+            TextView lblGrossFare = row.FindViewById(Resource.Id.txtPrice) as TextView;
             lblGrossFare.Text = totalFare.ToString("F");
 
-            TextView lblCabin = _dummyDetails.FindViewById(Resource.Id.lblCabin) as TextView;
+            TextView lblCabin = row.FindViewById(Resource.Id.lblCabin) as TextView;
             lblCabin.Text = GlobalVariables.searchRequest.CabinClass.ToString();
 
-            TextView lblDepartureTime = _dummyDetails.FindViewById(Resource.Id.depTime) as TextView;
+            TextView lblDepartureTime = row.FindViewById(Resource.Id.depTime) as TextView;
             lblDepartureTime.Text = Segment.DepTIme.ToString("HH:mm") + "Hrs";
 
-            TextView lbltotalDuration = _dummyDetails.FindViewById(Resource.Id.lblTotalDuration) as TextView;
+            TextView lbltotalDuration = row.FindViewById(Resource.Id.lblTotalDuration) as TextView;
             lbltotalDuration.Text = searchResponse[position].ObDuration.ToString();
 
             string obString = null;
@@ -260,12 +260,12 @@ namespace selteDor.Activities.Flight
                 default:
                     break;
             }
-            TextView ObFlights = _dummyDetails.FindViewById(Resource.Id.depStop) as TextView;
+            TextView ObFlights = row.FindViewById(Resource.Id.depStop) as TextView;
             ObFlights.Text = obString;
 
             // Starts as empty rather than null, so an unmapped inbound count shows a blank label.
             string ibString = "";
-            TextView ibFlights = _dummyDetails.FindViewById(Resource.Id.returnStop) as TextView;
+            TextView ibFlights = row.FindViewById(Resource.Id.returnStop) as TextView;
             switch (searchResponse[position].IbSegCount)
             {
                 case 1:
@@ -294,7 +294,7 @@ namespace selteDor.Activities.Flight
             // Cleared so the outbound logo is not reused for the return leg when the cache has no
             // match.
             img = null;
-            ImageView returnImgView = _dummyDetails.FindViewById(Resource.Id.returnimgAirline) as ImageView;
+            ImageView returnImgView = row.FindViewById(Resource.Id.returnimgAirline) as ImageView;
             returnImgView.SetMaxWidth(50);
             returnImgView.SetMaxHeight(50);
             returnImgView.SetAdjustViewBounds(true);
@@ -321,17 +321,17 @@ namespace selteDor.Activities.Flight
             returnImgView.SetImageBitmap(img);
 
 
-            TextView returntoptext = _dummyDetails.FindViewById(Resource.Id.rtAirline2) as TextView;
+            TextView returntoptext = row.FindViewById(Resource.Id.rtAirline2) as TextView;
             returntoptext.Text = returnSegment.Airline.AirlineCode + "-" + returnSegment.FlightNumber;
 
-            TextView returnDepTime = _dummyDetails.FindViewById(Resource.Id.rtdepTime) as TextView;
+            TextView returnDepTime = row.FindViewById(Resource.Id.rtdepTime) as TextView;
 
             returnDepTime.Text = returnSegment.DepTIme.ToString("HH:mm") + "Hrs";
 
-            TextView txtReturnDuration = _dummyDetails.FindViewById(Resource.Id.rtDepDuration) as TextView;
+            TextView txtReturnDuration = row.FindViewById(Resource.Id.rtDepDuration) as TextView;
             txtReturnDuration.Text = searchResponse[position].IbDuration.ToString();
 
-            return _dummyDetails;
+            return row;
         }
     }
 }

@@ -77,10 +77,10 @@ namespace selteDor.Activities.Flight
 
             // The airline, flight number, origin and departure time shown all come from the first
             // segment only.
-            WSAirline ResJourdet = searchResponse[position].Segment[0].Airline;
-            WSSegment ResFinalStop = searchResponse[position].Segment[0];
+            WSAirline firstAirline = searchResponse[position].Segment[0].Airline;
+            WSSegment firstSegment = searchResponse[position].Segment[0];
 
-            WSFare ResFoperLap = searchResponse[position].Fare;
+            WSFare fare = searchResponse[position].Fare;
 
             DateTime DepartureTime = searchResponse[position].Segment[0].DepTIme;
 
@@ -99,14 +99,14 @@ namespace selteDor.Activities.Flight
             decimal otherCharges1 = 0;
             decimal otherCharges1C = 0;
             decimal otherCharges1I = 0;
-            int adult2 = 0;
+            int adult = 0;
             int child = 0;
             int infant = 0;
             int total = 0;
             for (int ii = 0; ii < searchResponse[position].FareBreakdown.Length; ii++)
             {
                 if (searchResponse[position].FareBreakdown[ii].PassengerType == PassengerType.Adult)
-                    adult2 = adult2 + searchResponse[position].FareBreakdown[ii].PassengerCount;
+                    adult = adult + searchResponse[position].FareBreakdown[ii].PassengerCount;
                 if (searchResponse[position].FareBreakdown[ii].PassengerType == PassengerType.Child)
                     child = child + searchResponse[position].FareBreakdown[ii].PassengerCount;
                 if (searchResponse[position].FareBreakdown[ii].PassengerType == PassengerType.Infant)
@@ -115,8 +115,8 @@ namespace selteDor.Activities.Flight
 
             // Passenger total across all types; a breakdown with no passengers makes it zero and
             // the division below throws.
-            total = adult2 + child + infant;
-            adult2 = 0;
+            total = adult + child + infant;
+            adult = 0;
             child = 0;
             infant = 0;
             // Share per passenger; e.g. 30 of charges over 3 passengers is 10 each, then
@@ -132,20 +132,20 @@ namespace selteDor.Activities.Flight
             {
                 if (searchResponse[position].FareBreakdown[iii].PassengerType == PassengerType.Adult)
                 {
-                    adult2 = searchResponse[position].FareBreakdown[iii].PassengerCount;
+                    adult = searchResponse[position].FareBreakdown[iii].PassengerCount;
                     // Base fare and tax are converted by the agent rate of exchange; WLCharge and
                     // agent markup are added unconverted.
                     fareBasic = ((searchResponse[position].FareBreakdown[iii].BaseFare)) * roe;
                     // Only the shared charge and markup are multiplied by the count, while
                     // BaseFare and Tax are taken as given for the whole type.
-                    otherCharges1 = ((searchResponse[position].FareBreakdown[iii].Tax + (otherChargesFare * (decimal)adult2)) * roe) + searchResponse[position].FareBreakdown[iii].WLCharge + (searchResponse[position].FareBreakdown[iii].AgentMarkUp) * (decimal)adult2;
+                    otherCharges1 = ((searchResponse[position].FareBreakdown[iii].Tax + (otherChargesFare * adult)) * roe) + searchResponse[position].FareBreakdown[iii].WLCharge + (searchResponse[position].FareBreakdown[iii].AgentMarkUp) * adult;
                 }
 
                 if (searchResponse[position].FareBreakdown[iii].PassengerType == PassengerType.Child)
                 {
                     child = searchResponse[position].FareBreakdown[iii].PassengerCount;
                     fareBasicC = ((searchResponse[position].FareBreakdown[iii].BaseFare)) * roe;
-                    otherCharges1C = ((searchResponse[position].FareBreakdown[iii].Tax + (otherChargesFare * (decimal)child)) * roe) + searchResponse[position].FareBreakdown[iii].WLCharge + (searchResponse[position].FareBreakdown[iii].AgentMarkUp) * (decimal)child;
+                    otherCharges1C = ((searchResponse[position].FareBreakdown[iii].Tax + (otherChargesFare * child)) * roe) + searchResponse[position].FareBreakdown[iii].WLCharge + (searchResponse[position].FareBreakdown[iii].AgentMarkUp) * child;
 
                 }
 
@@ -153,7 +153,7 @@ namespace selteDor.Activities.Flight
                 {
                     infant = searchResponse[position].FareBreakdown[iii].PassengerCount;
                     fareBasicI = ((searchResponse[position].FareBreakdown[iii].BaseFare)) * roe;
-                    otherCharges1I = ((searchResponse[position].FareBreakdown[iii].Tax + (otherChargesFare * (decimal)infant)) * roe) + searchResponse[position].FareBreakdown[iii].WLCharge + (searchResponse[position].FareBreakdown[iii].AgentMarkUp) * (decimal)infant;
+                    otherCharges1I = ((searchResponse[position].FareBreakdown[iii].Tax + (otherChargesFare * infant)) * roe) + searchResponse[position].FareBreakdown[iii].WLCharge + (searchResponse[position].FareBreakdown[iii].AgentMarkUp) * infant;
 
 
                 }
@@ -170,7 +170,7 @@ namespace selteDor.Activities.Flight
             textViewFlightNumber.SetTextColor(Color.Black);
             textViewFlightNumber.SetTextSize(Android.Util.ComplexUnitType.Sp, 18);
             textViewFlightNumber.SetPadding(2, 10, 15, 2);
-            textViewFlightNumber.Text = ResJourdet.AirlineCode + "-" + ResFinalStop.FlightNumber;
+            textViewFlightNumber.Text = firstAirline.AirlineCode + "-" + firstSegment.FlightNumber;
             textViewFlightNumber.SetTypeface(Android.Graphics.Typeface.DefaultBold, TypefaceStyle.Bold);
 
             var imageView = view.FindViewById<ImageView>(Resource.Id.FlightListImageview);
@@ -180,7 +180,7 @@ namespace selteDor.Activities.Flight
 
             foreach (AirLineImage aeroplane in AirlineCode)
             {
-                if (aeroplane.airlineCode.Equals(ResJourdet.AirlineCode))
+                if (aeroplane.airlineCode.Equals(firstAirline.AirlineCode))
                 {
                     picture = aeroplane.image;
                     break;
@@ -188,16 +188,16 @@ namespace selteDor.Activities.Flight
             }
             if (picture == null)
             {
-                picture = BitmapFactory.DecodeResource(context.Resources, AirLineIcon.GetAirLineIcon(ResJourdet.AirlineCode));
+                picture = BitmapFactory.DecodeResource(context.Resources, AirLineIcon.GetAirLineIcon(firstAirline.AirlineCode));
                 AirLineImage aeroplane = new AirLineImage();
                 aeroplane.image = picture;
-                aeroplane.airlineCode = ResJourdet.AirlineCode;
+                aeroplane.airlineCode = firstAirline.AirlineCode;
                 AirlineCode.Add(aeroplane);
             }
 
             imageView.SetImageBitmap(picture);
             // Setting the resource afterwards replaces the cached bitmap set on the line above.
-            imageView.SetImageResource(AirLineIcon.GetAirLineIcon(ResJourdet.AirlineCode));
+            imageView.SetImageResource(AirLineIcon.GetAirLineIcon(firstAirline.AirlineCode));
             imageView.SetAdjustViewBounds(true);
             imageView.SetPadding(10, 2, 10, 2);
 
@@ -211,20 +211,20 @@ namespace selteDor.Activities.Flight
             
             textViewAirLineFrom.SetTextSize(Android.Util.ComplexUnitType.Sp, 15);
             
-            textViewAirLineFrom.Text = ResFinalStop.Origin.CityName.ToString();
+            textViewAirLineFrom.Text = firstSegment.Origin.CityName.ToString();
             String obTime;
             int stops = stopnumber;
             // ObSegCount counts outbound segments, so stops are one fewer; 1 segment shows
             // "[Non-Stop]", 3 show "[2-Stop]".
             stops = stops - 1;
-            TextView textViewAirLinesTo = view.FindViewById<TextView>(Resource.Id.FlightListText13);
+            TextView textViewStops = view.FindViewById<TextView>(Resource.Id.FlightListText13);
             if (stops == 0)
             {
-                textViewAirLinesTo.Text = "[Non-Stop]";
+                textViewStops.Text = "[Non-Stop]";
             }
             else
             {
-                textViewAirLinesTo.Text = "[" + stops + "-Stop]";
+                textViewStops.Text = "[" + stops + "-Stop]";
             }
 
             TextView textViewDepTKOTime = view.FindViewById<TextView>(Resource.Id.FlightListTextTime);
