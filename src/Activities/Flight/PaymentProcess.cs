@@ -36,11 +36,11 @@ namespace selteDor.Activities.Flight
             base.OnCreate(bundle);
             GlobalVariables.list.Add(this);
             // Requested before SetContentView, as Android requires for window features.
-            bool enabled = base.RequestWindowFeature(WindowFeatures.CustomTitle);
+            bool isTitleSupported = base.RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.PaymentProcess);
             // All booking and payment setup sits inside this branch, so without the custom title
             // no pending booking is saved and no page is loaded.
-            if (enabled)
+            if (isTitleSupported)
             {
                 #region Title Bar click events
                 Window.SetFeatureInt(WindowFeatures.CustomTitle, Resource.Layout.CustomTitleBar);
@@ -54,8 +54,8 @@ namespace selteDor.Activities.Flight
                 });
                 btnHelp.Click += new EventHandler((sender, e) =>
                 {
-                    Intent intent2 = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
-                    this.StartActivity(intent2);
+                    Intent intent = new Intent(this, typeof(selteDor.Activities.CustomerCare.Help));
+                    this.StartActivity(intent);
                     base.OverridePendingTransition(Resource.Animation.zoom_enter, Resource.Animation.zoom_exit);
                 });
                 #endregion

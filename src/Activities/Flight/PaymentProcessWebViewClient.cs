@@ -206,8 +206,7 @@ namespace selteDor.Activities.Flight
                     {
                         view.Visibility = ViewStates.Invisible;
                         AlertDialog.Builder builder = new AlertDialog.Builder(context).SetTitle("").SetMessage("Payment  not done successfuly. Please try again latter.");
-                        string positiveText = "OK";
-                        builder.SetNeutralButton(positiveText, new EventHandler<DialogClickEventArgs>((sender, args) =>
+                        builder.SetNeutralButton("OK", new EventHandler<DialogClickEventArgs>((sender, args) =>
                         {
                             context.Finish();
                             GlobalVariables.adultCount = 0;
@@ -238,8 +237,7 @@ namespace selteDor.Activities.Flight
                 {
                     view.Visibility = ViewStates.Invisible;
                     AlertDialog.Builder builder = new AlertDialog.Builder(context).SetTitle("").SetMessage("Payment order Cancelled.");
-                    string positiveText = "OK";
-                    builder.SetNeutralButton(positiveText, new EventHandler<DialogClickEventArgs>((sender, args) =>
+                    builder.SetNeutralButton("OK", new EventHandler<DialogClickEventArgs>((sender, args) =>
                     {
                         context.Finish();
                         GlobalVariables.adultCount = 0;
@@ -395,82 +393,82 @@ namespace selteDor.Activities.Flight
        {
 
 
-           WSAddBookingResponse AddBookingResponse = new WSAddBookingResponse();
-           WSAddBookingRequest addbookYingrequest = new WSAddBookingRequest();
+           WSAddBookingResponse addBookingResponse = new WSAddBookingResponse();
+           WSAddBookingRequest addBookingRequest = new WSAddBookingRequest();
             
-          addbookYingrequest.AirlineCodeOut = GlobalVariables.bookRequest.Segment[0].Airline.AirlineCode;
+          addBookingRequest.AirlineCodeOut = GlobalVariables.bookRequest.Segment[0].Airline.AirlineCode;
 
            if (GlobalVariables.re.BookingId == null)
            {
                if (tResponse != null)
                {
-                   addbookYingrequest.BookingIdOut = tResponse.BookingId;
+                   addBookingRequest.BookingIdOut = tResponse.BookingId;
                    if (tResponse.PNR != null && tResponse.PNR != "")
                    {
-                       addbookYingrequest.OutPNR = tResponse.PNR;
+                       addBookingRequest.OutPNR = tResponse.PNR;
                    }
                }
            }
            else
            {
-               addbookYingrequest.BookingIdOut = GlobalVariables.re.BookingId;
+               addBookingRequest.BookingIdOut = GlobalVariables.re.BookingId;
                if (GlobalVariables.re.PNR != null && GlobalVariables.re.PNR != "")
                {
-                   addbookYingrequest.OutPNR = GlobalVariables.re.PNR;
+                   addBookingRequest.OutPNR = GlobalVariables.re.PNR;
                }
            }
          
-           addbookYingrequest.DepDate = GlobalVariables.bookRequest.Segment[0].DepTIme;
+           addBookingRequest.DepDate = GlobalVariables.bookRequest.Segment[0].DepTIme;
            if (GlobalVariables.fSelectedResult.IbSegCount > 0)
            {
-               addbookYingrequest.ReturnDate = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].DepTIme;
-               addbookYingrequest.FlightNumberIn = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].FlightNumber;
-               addbookYingrequest.AirlineCodeIn = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].Airline.AirlineCode;
+               addBookingRequest.ReturnDate = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].DepTIme;
+               addBookingRequest.FlightNumberIn = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].FlightNumber;
+               addBookingRequest.AirlineCodeIn = GlobalVariables.fSelectedResult.Segment[GlobalVariables.fSelectedResult.ObSegCount].Airline.AirlineCode;
            }
-           addbookYingrequest.FlightNumberOut = GlobalVariables.bookRequest.Segment[0].FlightNumber;
-           addbookYingrequest.IsDomesticReturn = false;
+           addBookingRequest.FlightNumberOut = GlobalVariables.bookRequest.Segment[0].FlightNumber;
+           addBookingRequest.IsDomesticReturn = false;
            if (GlobalVariables.fSelectedResult.IbSegCount > 0)
            {
 
-               addbookYingrequest.Sector = GlobalVariables.bookRequest.Origin + "-" + GlobalVariables.bookRequest.Destination + "-" + GlobalVariables.bookRequest.Origin;
+               addBookingRequest.Sector = GlobalVariables.bookRequest.Origin + "-" + GlobalVariables.bookRequest.Destination + "-" + GlobalVariables.bookRequest.Origin;
            }
            else
            {
 
-               addbookYingrequest.Sector = GlobalVariables.bookRequest.Origin + "-" + GlobalVariables.bookRequest.Destination;
+               addBookingRequest.Sector = GlobalVariables.bookRequest.Origin + "-" + GlobalVariables.bookRequest.Destination;
            }
-           addbookYingrequest.PassengerInfo = GetPassengerResponseXml(GlobalVariables.bookRequest.Passenger);
-           addbookYingrequest.PaymentAmount = payment.Amount;
-           addbookYingrequest.PaymentId = payment.PaymentId;
-           addbookYingrequest.PaySource = payment.PaymentGateway;
-           addbookYingrequest.Phone = GlobalVariables.bookRequest.Passenger[0].Phone;
-           addbookYingrequest.IsDomestic = false;
-           addbookYingrequest.OrderId = payment.TrackId.ToString();
-           addbookYingrequest.Email = GlobalVariables.bookRequest.Passenger[0].Email;
-           addbookYingrequest.IPAddress = "Android";
+           addBookingRequest.PassengerInfo = GetPassengerResponseXml(GlobalVariables.bookRequest.Passenger);
+           addBookingRequest.PaymentAmount = payment.Amount;
+           addBookingRequest.PaymentId = payment.PaymentId;
+           addBookingRequest.PaySource = payment.PaymentGateway;
+           addBookingRequest.Phone = GlobalVariables.bookRequest.Passenger[0].Phone;
+           addBookingRequest.IsDomestic = false;
+           addBookingRequest.OrderId = payment.TrackId.ToString();
+           addBookingRequest.Email = GlobalVariables.bookRequest.Passenger[0].Email;
+           addBookingRequest.IPAddress = "Android";
 
 
             if (tResponse.Status != null)
             {
                 if (tResponse.Status.StatusCode == "09" || tResponse.Status.StatusCode == "14")
                 {
-                    addbookYingrequest.OutTicketed = true;
-                    addbookYingrequest.BookingStatus = ITimesBookingStatus.Ticketed;
+                    addBookingRequest.OutTicketed = true;
+                    addBookingRequest.BookingStatus = ITimesBookingStatus.Ticketed;
                 }
                 else
                 {
 
                     if (GlobalVariables.fSelectedResult.IsLcc)
                     {
-                        addbookYingrequest.OutTicketed = false;
-                        addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
-                        addbookYingrequest.BookingStatus = ITimesBookingStatus.Failed;
+                        addBookingRequest.OutTicketed = false;
+                        addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                        addBookingRequest.BookingStatus = ITimesBookingStatus.Failed;
                     }
                     else
                     {
-                        addbookYingrequest.OutTicketed = false;
-                        addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
-                        addbookYingrequest.BookingStatus = ITimesBookingStatus.Booked;
+                        addBookingRequest.OutTicketed = false;
+                        addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                        addBookingRequest.BookingStatus = ITimesBookingStatus.Booked;
                     }
 
 
@@ -481,15 +479,15 @@ namespace selteDor.Activities.Flight
 
                 if (GlobalVariables.fSelectedResult.IsLcc)
                 {
-                    addbookYingrequest.OutTicketed = false;
-                    addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
-                    addbookYingrequest.BookingStatus = ITimesBookingStatus.Failed;
+                    addBookingRequest.OutTicketed = false;
+                    addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                    addBookingRequest.BookingStatus = ITimesBookingStatus.Failed;
                 }
                 else
                 {
-                    addbookYingrequest.OutTicketed = false;
-                    addbookYingrequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
-                    addbookYingrequest.BookingStatus = ITimesBookingStatus.Booked;
+                    addBookingRequest.OutTicketed = false;
+                    addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                    addBookingRequest.BookingStatus = ITimesBookingStatus.Booked;
                 }
 
 
@@ -511,8 +509,8 @@ namespace selteDor.Activities.Flight
                     adData.SiteName = GlobalVariables.siteName;
                 }
                 bookingApi.AuthenticationDataValue = adData;
-				AddBookingResponse = bookingApi.AddBookingDetail(addbookYingrequest);
-				referenceId = AddBookingResponse.ReferenceId;
+				addBookingResponse = bookingApi.AddBookingDetail(addBookingRequest);
+				referenceId = addBookingResponse.ReferenceId;
             }
             catch (Exception ex)
             {
@@ -686,8 +684,8 @@ namespace selteDor.Activities.Flight
           bookingApi.AuthenticationDataValue = adData;
 
           
-          string[] str = new string[1];
-          str[0] = GlobalVariables.bookRequest.Passenger[0].Email;
+          string[] toAddresses = new string[1];
+          toAddresses[0] = GlobalVariables.bookRequest.Passenger[0].Email;
           WSGetBookingResponse bResponse = new WSGetBookingResponse();
 
           WSGetBookingRequest bRequest = new WSGetBookingRequest();
@@ -703,7 +701,7 @@ namespace selteDor.Activities.Flight
               SaveTicketRequest.CustomerId = 0;
               SaveTicketRequest.FromEmail = GlobalVariables.AgencyEmail;
               SaveTicketRequest.Trip_Id = referenceId;
-              SaveTicketRequest.ToArray = str;
+              SaveTicketRequest.ToArray = toAddresses;
 
               bookingApi.SaveAndEmailTicketDetails(SaveTicketRequest);
           }
