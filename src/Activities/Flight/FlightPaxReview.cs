@@ -50,19 +50,19 @@ namespace selteDor.Activities.Flight
 			base.OnCreate (bundle);
 			// Registers this activity in the shared list so other screens can reach it.
 			GlobalVariables.list.Add (this);
-			var progressBar = RequestWindowFeature (WindowFeatures.CustomTitle);
+			var isTitleSupported = RequestWindowFeature (WindowFeatures.CustomTitle);
 			SetContentView (Resource.Layout.FlightPaxReview);
-			var txtC = FindViewById<TextView> (Resource.Id.txtsearch);
-			txtC.Click += new EventHandler (txtSearch_Click);
+			var txtSearch = FindViewById<TextView> (Resource.Id.txtsearch);
+			txtSearch.Click += new EventHandler (txtSearch_Click);
 
-			var txtNS = FindViewById<TextView> (Resource.Id.txtnewsearch);
-			txtNS.Click += new EventHandler (txtNewSearch_Click);
+			var txtNewSearch = FindViewById<TextView> (Resource.Id.txtnewsearch);
+			txtNewSearch.Click += new EventHandler (txtNewSearch_Click);
 
 			var fareRule = FindViewById<Button> (Resource.Id.farerule);
 			fareRule.Click += new EventHandler (FareRuleOneWay);
 
 			// The Back and Home buttons are wired only when the window accepted the custom title.
-			if (progressBar) {
+			if (isTitleSupported) {
 				Window.SetFeatureInt (WindowFeatures.CustomTitle, Resource.Layout.Progress);
 				var back = FindViewById<Button> (Resource.Id.Back);
 				var home = FindViewById<Button> (Resource.Id.Home);
@@ -252,8 +252,7 @@ namespace selteDor.Activities.Flight
 			}
 			var headrow = new TableRow (this);
 			headrow.SetMinimumHeight (30);
-			// A height of -1 is MatchParent.
-			var headlay = new TableLayout.LayoutParams (LayoutParams.WrapContent, -1);
+			var headlay = new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.MatchParent);
 			headlay.SetMargins (5, 5, 5, 2);
 			headrow.LayoutParameters = headlay;
 			var head = new TextView (this);
@@ -365,24 +364,24 @@ namespace selteDor.Activities.Flight
 				paxContainer.AddView (taxrow, new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent));
 
 				var atrow = new TableRow (this);
-				var atitlaylay = new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
-				atitlaylay.SetMargins (5, 1, 5, 5);
-				atrow.LayoutParameters = atitlaylay;
-				var atitlay = new TextView (this);
-				atitlay.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C2_R, GlobalVariables.C2_G, GlobalVariables.C2_B));
-				atitlay.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
-				atitlay.Text = "  Adult Total";
-				atitlay.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
-				atitlay.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
-				atrow.AddView (atitlay);
-				var attay = new TextView (this);
-				attay.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C2_R, GlobalVariables.C2_G, GlobalVariables.C2_B));
-				attay.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
-				attay.Text = (adultb + adultt).ToString ("F");
-				attay.Gravity = GravityFlags.Right;
-				attay.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
-				attay.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
-				atrow.AddView (attay);
+				var atotallay = new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
+				atotallay.SetMargins (5, 1, 5, 5);
+				atrow.LayoutParameters = atotallay;
+				var atotalTitle = new TextView (this);
+				atotalTitle.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C2_R, GlobalVariables.C2_G, GlobalVariables.C2_B));
+				atotalTitle.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
+				atotalTitle.Text = "  Adult Total";
+				atotalTitle.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
+				atotalTitle.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
+				atrow.AddView (atotalTitle);
+				var atotalValue = new TextView (this);
+				atotalValue.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C2_R, GlobalVariables.C2_G, GlobalVariables.C2_B));
+				atotalValue.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
+				atotalValue.Text = (adultb + adultt).ToString ("F");
+				atotalValue.Gravity = GravityFlags.Right;
+				atotalValue.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
+				atotalValue.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
+				atrow.AddView (atotalValue);
 				paxContainer.AddView (atrow, new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent));
 			}
 			if (GlobalVariables.childCount > 0) {
@@ -442,14 +441,14 @@ namespace selteDor.Activities.Flight
 				chtotaltitle.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
 				chtotaltitle.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
 				chttotrow.AddView (chtotaltitle);
-				var ctoalt = new TextView (this);
-				ctoalt.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C2_R, GlobalVariables.C2_G, GlobalVariables.C2_B));
-				ctoalt.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
-				ctoalt.Text = (childb + childt).ToString ("F");
-				ctoalt.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
-				ctoalt.Gravity = GravityFlags.Right;
-				ctoalt.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
-				chttotrow.AddView (ctoalt);
+				var ctotalValue = new TextView (this);
+				ctotalValue.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C2_R, GlobalVariables.C2_G, GlobalVariables.C2_B));
+				ctotalValue.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
+				ctotalValue.Text = (childb + childt).ToString ("F");
+				ctotalValue.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
+				ctotalValue.Gravity = GravityFlags.Right;
+				ctotalValue.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
+				chttotrow.AddView (ctotalValue);
 				paxContainer.AddView (chttotrow, new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent));
 			}
 
@@ -466,14 +465,14 @@ namespace selteDor.Activities.Flight
 				infTitle.SetTypeface (Typeface.SansSerif, TypefaceStyle.Normal);
 				infTitle.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
 				infrow.AddView (infTitle);
-				var infotal = new TextView (this);
-				infotal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C4_R, GlobalVariables.C4_G, GlobalVariables.C4_B));
-				infotal.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
-				infotal.Text = infantb.ToString ("F");
-				infotal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Normal);
-				infotal.Gravity = GravityFlags.Right;
-				infotal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
-				infrow.AddView (infotal);
+				var inftotal = new TextView (this);
+				inftotal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C4_R, GlobalVariables.C4_G, GlobalVariables.C4_B));
+				inftotal.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
+				inftotal.Text = infantb.ToString ("F");
+				inftotal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Normal);
+				inftotal.Gravity = GravityFlags.Right;
+				inftotal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
+				infrow.AddView (inftotal);
 				paxContainer.AddView (infrow, new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent));
 
 				var inftaxrow = new TableRow (this);
@@ -537,15 +536,15 @@ namespace selteDor.Activities.Flight
 			adultTotalT.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
 			adultTotalT.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
 			adultTotalRow.AddView (adultTotalT);
-			var adulyTotal = new TextView (this);
-			adulyTotal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C4_R, GlobalVariables.C4_G, GlobalVariables.C4_B));
-			adulyTotal.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
+			var adultTotal = new TextView (this);
+			adultTotal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C4_R, GlobalVariables.C4_G, GlobalVariables.C4_B));
+			adultTotal.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
 			// For example, 95 + 26 = 121 per adult, times 2 adults gives 242.00.
-			adulyTotal.Text = "" + ((adultb + adultt) * (decimal)GlobalVariables.adultCount).ToString ("F");
-			adulyTotal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
-			adulyTotal.Gravity = GravityFlags.Right;
-			adulyTotal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
-			adultTotalRow.AddView (adulyTotal);
+			adultTotal.Text = "" + ((adultb + adultt) * GlobalVariables.adultCount).ToString ("F");
+			adultTotal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
+			adultTotal.Gravity = GravityFlags.Right;
+			adultTotal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
+			adultTotalRow.AddView (adultTotal);
 			paxContainer.AddView (adultTotalRow, new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent));
 			if (GlobalVariables.childCount > 0) {
 				var childTotalRow = new TableRow (this);
@@ -563,7 +562,7 @@ namespace selteDor.Activities.Flight
 				var childTotal = new TextView (this);
 				childTotal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C4_R, GlobalVariables.C4_G, GlobalVariables.C4_B));
 				childTotal.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
-				childTotal.Text = "" + ((childb + childt) * (decimal)GlobalVariables.childCount).ToString ("F");
+				childTotal.Text = "" + ((childb + childt) * GlobalVariables.childCount).ToString ("F");
 				childTotal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
 				childTotal.Gravity = GravityFlags.Right;
 				childTotal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
@@ -586,7 +585,7 @@ namespace selteDor.Activities.Flight
 				var infantTotal = new TextView (this);
 				infantTotal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C4_R, GlobalVariables.C4_G, GlobalVariables.C4_B));
 				infantTotal.SetTextSize (Android.Util.ComplexUnitType.Sp, 14);
-				infantTotal.Text = "" + ((infantb + infantt) * (decimal)GlobalVariables.infantCount).ToString ("F");
+				infantTotal.Text = "" + ((infantb + infantt) * GlobalVariables.infantCount).ToString ("F");
 				infantTotal.Gravity = GravityFlags.Right;
 				infantTotal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
 				infantTotal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
@@ -598,25 +597,25 @@ namespace selteDor.Activities.Flight
 			var totallay = new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
 			totallay.SetMargins (5, 5, 5, 5);
 			totalrow.LayoutParameters = totallay;
-			var totall = new TextView (this);
-			totall.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C1_R, GlobalVariables.C1_G, GlobalVariables.C1_B));
-			totall.SetTextSize (Android.Util.ComplexUnitType.Sp, 16);
-			totall.Gravity = GravityFlags.Left;
-			totall.Text = "  Total";
-			totall.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
-			totall.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
-			totalrow.AddView (totall);
-			var toal = new TextView (this);
-			toal.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C1_R, GlobalVariables.C1_G, GlobalVariables.C1_B));
-			toal.SetTextSize (Android.Util.ComplexUnitType.Sp, 16);
+			var totalTitle = new TextView (this);
+			totalTitle.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C1_R, GlobalVariables.C1_G, GlobalVariables.C1_B));
+			totalTitle.SetTextSize (Android.Util.ComplexUnitType.Sp, 16);
+			totalTitle.Gravity = GravityFlags.Left;
+			totalTitle.Text = "  Total";
+			totalTitle.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
+			totalTitle.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.16f);
+			totalrow.AddView (totalTitle);
+			var totalValue = new TextView (this);
+			totalValue.SetTextColor (Android.Graphics.Color.Rgb (GlobalVariables.C1_R, GlobalVariables.C1_G, GlobalVariables.C1_B));
+			totalValue.SetTextSize (Android.Util.ComplexUnitType.Sp, 16);
 			// The grand total multiplies by PassengerCount from the fare breakdown, not by the
 			// global counts used in the subtotal rows above. The two agree only when those counts
 			// match.
-			toal.Text = "" + fare.AgentCurrency + "   " + (((adultb + adultt) * adultC) + ((childb + childt) * childC) + ((infantb + infantt) * infantC)).ToString ("F");
-			toal.Gravity = GravityFlags.Right;
-			toal.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
-			toal.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
-			totalrow.AddView (toal);
+			totalValue.Text = "" + fare.AgentCurrency + "   " + (((adultb + adultt) * adultC) + ((childb + childt) * childC) + ((infantb + infantt) * infantC)).ToString ("F");
+			totalValue.Gravity = GravityFlags.Right;
+			totalValue.SetTypeface (Typeface.SansSerif, TypefaceStyle.Bold);
+			totalValue.LayoutParameters = new TableRow.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent, 0.84f);
+			totalrow.AddView (totalValue);
 			paxContainer.AddView (totalrow, new TableLayout.LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent));
 
 			Button btnBook = FindViewById<Button> (Resource.Id.btnBook);
