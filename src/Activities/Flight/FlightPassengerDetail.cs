@@ -74,7 +74,7 @@ namespace selteDor.Activities.Flight
         public DateTime DOB;
         public static string eMailString;
         public static string AdultMobileNumber;
-        int flag = 0;
+        int paxLookupDone = 0;
         ProgressDialog dialog;
         bool isDOBinfanterror = false, isDOBchilderror = false,isValidDateError=false,isDOBFormatError=false,isDOBadulterror=false,isDOBfuturedate = false;
         TextView totalFare;
@@ -84,10 +84,10 @@ namespace selteDor.Activities.Flight
         public static EditText[] DOBArray;
         protected EditText _currentDOB;
         protected EditText[] Country, PassportNo, PassportExp;
-        protected static int tagno;
+        protected static int countrySlot;
         int passCount = 0;
 
-        int FistTimeInvoke = 0;
+        int FirstTimeInvoke = 0;
         
         protected override void OnCreate(Bundle bundle)
 		{
@@ -188,8 +188,8 @@ namespace selteDor.Activities.Flight
 
             decimal adultBaseFare = 0, childBaseFare = 0, infantBaseFare = 0, adultTax = 0, childTax = 0, infantTax = 0;
             decimal otherfare = result.Fare.OtherCharges + result.Fare.ServiceTax + result.Fare.AdditionalTxnFee + result.Fare.AirTransFee;
-            int a = 0, c = 0, i1 = 0;
-            a = 0; c = 0; i1 = 0;
+            int adults = 0, children = 0, infants = 0;
+            adults = 0; children = 0; infants = 0;
             // Fare-level fees are split evenly per passenger. For example, 30 in fees across 3
             // passengers gives 10 each.
             decimal totalTransFee = otherfare / this.totalPax;
@@ -199,24 +199,24 @@ namespace selteDor.Activities.Flight
             {
                 if (result.FareBreakdown[i].PassengerType == PassengerType.Adult)
                 {
-                    a = a + result.FareBreakdown[i].PassengerCount;
+                    adults = adults + result.FareBreakdown[i].PassengerCount;
                     adultBaseFare = adultBaseFare + result.FareBreakdown[i].BaseFare * agentRoe;
-                    // The fee share and markup are multiplied by a, the running count of this type
+                    // The fee share and markup are multiplied by adults, the running count of this type
                     // seen so far, not by this row's count. With a single adult row of count 2,
                     // the fee share adds 10 × 2 = 20 before the exchange rate is applied.
-                    adultTax = adultTax + ((result.FareBreakdown[i].Tax + result.FareBreakdown[i].AdditionalTxnFee + result.FareBreakdown[i].AirlineTransFee + totalTransFee * a) * agentRoe + result.FareBreakdown[i].WLCharge + result.FareBreakdown[i].AgentMarkUp * a);
+                    adultTax = adultTax + ((result.FareBreakdown[i].Tax + result.FareBreakdown[i].AdditionalTxnFee + result.FareBreakdown[i].AirlineTransFee + totalTransFee * adults) * agentRoe + result.FareBreakdown[i].WLCharge + result.FareBreakdown[i].AgentMarkUp * adults);
                 }
                 if (result.FareBreakdown[i].PassengerType == PassengerType.Child)
                 {
-                    c = c + result.FareBreakdown[i].PassengerCount;
+                    children = children + result.FareBreakdown[i].PassengerCount;
                     childBaseFare = childBaseFare + result.FareBreakdown[i].BaseFare * agentRoe;
-                    childTax = childTax + ((result.FareBreakdown[i].Tax + result.FareBreakdown[i].AdditionalTxnFee + result.FareBreakdown[i].AirlineTransFee + totalTransFee * c) * agentRoe + result.FareBreakdown[i].WLCharge + result.FareBreakdown[i].AgentMarkUp * c);
+                    childTax = childTax + ((result.FareBreakdown[i].Tax + result.FareBreakdown[i].AdditionalTxnFee + result.FareBreakdown[i].AirlineTransFee + totalTransFee * children) * agentRoe + result.FareBreakdown[i].WLCharge + result.FareBreakdown[i].AgentMarkUp * children);
                 }
                 if (result.FareBreakdown[i].PassengerType == PassengerType.Infant)
                 {
-                    i1 = i1 + result.FareBreakdown[i].PassengerCount;
+                    infants = infants + result.FareBreakdown[i].PassengerCount;
                     infantBaseFare = infantBaseFare + result.FareBreakdown[i].BaseFare * agentRoe;
-                    infantTax = infantTax + ((result.FareBreakdown[i].Tax + result.FareBreakdown[i].AdditionalTxnFee + result.FareBreakdown[i].AirlineTransFee + totalTransFee * i1) * agentRoe + result.FareBreakdown[i].WLCharge + result.FareBreakdown[i].AgentMarkUp * i1);
+                    infantTax = infantTax + ((result.FareBreakdown[i].Tax + result.FareBreakdown[i].AdditionalTxnFee + result.FareBreakdown[i].AirlineTransFee + totalTransFee * infants) * agentRoe + result.FareBreakdown[i].WLCharge + result.FareBreakdown[i].AgentMarkUp * infants);
                 }
             }
             decimal tFare = (adultBaseFare + adultTax + childBaseFare + childTax + infantBaseFare + infantTax);
@@ -476,7 +476,7 @@ namespace selteDor.Activities.Flight
                 var inflator = (LayoutInflater)this.GetSystemService(Context.LayoutInflaterService);
                 var view = inflator.Inflate(Resource.Layout.SpinnerLayout, null);
                 view.SetPadding(3, 1, 2, 1);
-                l1.AddView(view as View);
+                l1.AddView(view);
 
                 FirstName = new AutoCompleteTextView(this);
                 FirstName.SetWidth(text_box_width);
@@ -759,7 +759,7 @@ namespace selteDor.Activities.Flight
                 var inflator = (LayoutInflater)this.GetSystemService(Context.LayoutInflaterService);
                 var view = inflator.Inflate(Resource.Layout.SpinnerLayoutChild, null);
                 view.SetPadding(0, 1, 2, 1);
-                l1.AddView(view as View);
+                l1.AddView(view);
 
                 EditText FirstName = new EditText(this);
                 FirstName.Hint = "  First Name  ";
@@ -896,7 +896,7 @@ namespace selteDor.Activities.Flight
                 var inflator = (LayoutInflater)this.GetSystemService(Context.LayoutInflaterService);
                 var view = inflator.Inflate(Resource.Layout.SpinnerLayoutChild, null);
                 view.SetPadding(0, 1, 2, 1);
-                l1.AddView(view as View);
+                l1.AddView(view);
 
                 EditText FirstName = new EditText(this);
                 FirstName.Hint = "  First Name  ";
@@ -1134,7 +1134,7 @@ namespace selteDor.Activities.Flight
             this.Country[passCount] = country;
            this.Country[passCount].Click += (sender, e) => { 
                
-                tagno  = ((View)country).Id;
+                countrySlot = country.Id;
                 Intent countryInt = new Intent(this,typeof(FlightCountrySearch));
                 countryInt.PutExtra("key", "good");
                 // Request code 1 is what OnActivityResult matches to route the picked country back
@@ -1687,16 +1687,16 @@ namespace selteDor.Activities.Flight
         /// </summary>
         public void btnBook_Click(object sender, EventArgs arg)
         {
-            string amt1 = "";
-            string amt = totalFare.Text.ToString();
+            string plainAmount = "";
+            string amount = totalFare.Text;
             // The total was shown as "0,0.000" in the invariant culture, so group separators are
             // removed to leave a plain number. For example, "12,345.678" becomes "12345.678".
-            if (amt.Contains(","))
-                amt1 = amt.Replace(",", string.Empty);
+            if (amount.Contains(","))
+                plainAmount = amount.Replace(",", string.Empty);
             else
-                amt1 = amt;
+                plainAmount = amount;
 
-            GlobalVariables.TotalAmount = amt1;
+            GlobalVariables.TotalAmount = plainAmount;
             // These statics must be refreshed before Validate, which reads them instead of the
             // fields.
             AdultMobileNumber = MobileNo.Text.ToString();
@@ -1737,8 +1737,8 @@ namespace selteDor.Activities.Flight
                         GlobalVariables.DobArray[i] = DOBArray[i].Text.ToString();
                         // The date is split as day/month/year. For example, "05/11/1990" gives
                         // year 1990, month 11 and day 5.
-                        string[] d = DOBArray[i].Text.Split('/');
-                        pax.DateOfBirth = new DateTime(Convert.ToInt32(d[2]), Convert.ToInt32(d[1]), Convert.ToInt32(d[0]));
+                        string[] dobParts = DOBArray[i].Text.Split('/');
+                        pax.DateOfBirth = new DateTime(Convert.ToInt32(dobParts[2]), Convert.ToInt32(dobParts[1]), Convert.ToInt32(dobParts[0]));
                     }
 
                     if (pax.Title == "Mr." || pax.Title == "Mstr.")
@@ -1833,8 +1833,8 @@ namespace selteDor.Activities.Flight
                         // The passport expiry is split the same day/month/year way as the birth
                         // date. Validate blanks this field if it does not parse, so it holds three
                         // parts by the time it gets here.
-                        string[] e = this.PassportExp[i].Text.Split('/');
-                        pax.PassportExpiry = new DateTime(Convert.ToInt32(e[2]), Convert.ToInt32(e[1]), Convert.ToInt32(e[0]));
+                        string[] expiryParts = this.PassportExp[i].Text.Split('/');
+                        pax.PassportExpiry = new DateTime(Convert.ToInt32(expiryParts[2]), Convert.ToInt32(expiryParts[1]), Convert.ToInt32(expiryParts[0]));
                     }
                     pax.PinCode = "6fgyf7";
                     pax.Country = Country[i].Text;
@@ -2346,15 +2346,15 @@ namespace selteDor.Activities.Flight
         protected void firstname_textchanged(object sender, EventArgs arg)
         {
             FirstName = (AutoCompleteTextView)sender;
-            if (FirstName.Text.Length >= keyCount && flag == 0)
+            if (FirstName.Text.Length >= keyCount && paxLookupDone == 0)
             {
                 loadPaxAutoData();
-                flag = 1;
+                paxLookupDone = 1;
             }
-            else if (FirstName.Text.Length == 0 && flag == 1)
+            else if (FirstName.Text.Length == 0 && paxLookupDone == 1)
             {
                 
-                flag = 0;
+                paxLookupDone = 0;
             }
             
         }
@@ -2747,13 +2747,13 @@ namespace selteDor.Activities.Flight
                     case (1):
                         // The first pick made from the first passenger's field fills every country
                         // field at once. After that, each pick fills only the field recorded in
-                        // tagno.
-                        if (tagno == 0 && FistTimeInvoke==0)
+                        // countrySlot.
+                        if (countrySlot == 0 && FirstTimeInvoke==0)
                         {
                             Country.ToList().ForEach(e => { e.Text = data.GetStringExtra("key"); });
-                            FistTimeInvoke++;
+                            FirstTimeInvoke++;
                         }else
-                            Country[tagno].Text = data.GetStringExtra("key");
+                            Country[countrySlot].Text = data.GetStringExtra("key");
                         break;
                     default:
                         break;
