@@ -1267,7 +1267,7 @@ namespace selteDor.Activities.Flight
             string fname = "First Name";
             string lname = "Last Name";
             string DOB = "", PassExp="";
-            bool nameStatus = true, lnamestatus = true, dobStatus = true, listatus_fname = true, listatus_lname = true, dob = true;
+            bool nameStatus = true, emailStatus = true, dobStatus = true, fnameLongEnough = true, lnameLongEnough = true, dob = true;
             isDOBinfanterror = false;
             isDOBchilderror = false;
             isValidDateError = false;
@@ -1291,7 +1291,7 @@ namespace selteDor.Activities.Flight
                 }
                 else if (FNameArray[i].Text.ToString().Length < 2)
                 {
-                    listatus_fname = false;
+                    fnameLongEnough = false;
 
                 }
 
@@ -1301,7 +1301,7 @@ namespace selteDor.Activities.Flight
                 }
                 else if (LNameArray[i].Text.ToString().Length < 2)
                 {
-                    listatus_lname = false;
+                    lnameLongEnough = false;
 
                 }
                 // Dates of birth are typed in when passenger details are not defaulted, and also
@@ -1427,11 +1427,11 @@ namespace selteDor.Activities.Flight
             }
             else if (!EmailValid(eMailString))
             {
-                lnamestatus = false;
+                emailStatus = false;
             }
             else
             {
-                lnamestatus = true;
+                emailStatus = true;
             }
 
             if (CCNo.Text.ToString().Equals(""))
@@ -1479,27 +1479,27 @@ namespace selteDor.Activities.Flight
             }
 
             Android.Util.Log.Debug("Checking Valid", nameStatus.ToString());
-            Android.Util.Log.Debug("Checking Valid", lnamestatus.ToString());
+            Android.Util.Log.Debug("Checking Valid", emailStatus.ToString());
             Android.Util.Log.Debug("Checking Valid", isMobileValid.ToString());
             // A missing required field shows only the generic dialog. The finer-grained dialogs
             // appear only once every required field has a value.
             if (!nameStatus)
             {
-                ShowDialog(0);
+                ShowDialog(Empty_field_Dialog_Id);
             }
             else
             {
-                if (!listatus_fname || !listatus_lname)
+                if (!fnameLongEnough || !lnameLongEnough)
                 {
-                    ShowDialog(1);
+                    ShowDialog(Name_Dialog_Id);
                 }
-                if (!lnamestatus)
+                if (!emailStatus)
                 {
-                    ShowDialog(3);
+                    ShowDialog(Email_Dialog_Id);
                 }
                 if (!isMobileValid)
                 {
-                    ShowDialog(2);
+                    ShowDialog(Mob_Dialog_Id);
                 }
                 if(!isCCValid)
                 {
@@ -1582,15 +1582,15 @@ namespace selteDor.Activities.Flight
             }
 
             // The nested tests add up to one rule: every check must be true to proceed to booking.
-            if (nameStatus && listatus_fname && listatus_lname)
+            if (nameStatus && fnameLongEnough && lnameLongEnough)
             {
-                if (lnamestatus)
+                if (emailStatus)
                 {
                     if (dobStatus)
                     {
                         if (dob)
                         {
-                            if ((lnamestatus && isMobileValid && isCCValid))
+                            if ((emailStatus && isMobileValid && isCCValid))
                             {
                                 if (address && isPassportExpValid)
                                 {
