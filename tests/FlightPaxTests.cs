@@ -196,7 +196,7 @@ public class FlightPaxTests
         Lead(p, "Bella", "Booked");
         Book(p);
         Assert.Equal("FlightBookingConfirmation", p.Top.GetType().Name);
-        var b = Svc.Bookings[GlobalVariables.re.BookingId];
+        var b = Svc.Bookings[GlobalVariables.bookResponse.BookingId];
         Assert.Equal("PNR: " + b.PNR + "  ", Text(p, "pnrTitle"));
         Assert.Same(b, Svc.FindBooking(b.PNR.ToLower()));
         Assert.Equal(("Bella", "Booked", "BA", "304", Wed.AddHours(7.25)), (b.Passenger[0].FirstName, b.Passenger[0].LastName, b.Segment[0].Airline.AirlineCode, b.Segment[0].FlightNumber, b.Segment[0].DepTIme));
@@ -221,11 +221,11 @@ public class FlightPaxTests
                 "~15 Sue", "~16 Seats", "~17 15/04/1986", "~19 20/06/2040", "~21 P987654321", "#1 GB");
         Book(p);
         Assert.Equal("Can not create Booking right now. Please try again", Text(p, "txtErrorMsg"));
-        Assert.Contains(App.Server.Printed, l => l.EndsWith("CancelItinerary " + GlobalVariables.re.BookingId + ": cancelled"));
+        Assert.Contains(App.Server.Printed, l => l.EndsWith("CancelItinerary " + GlobalVariables.bookResponse.BookingId + ": cancelled"));
         p = OneWay(4);   // BA 308: its live fare is above the searched one
         Lead(p, "Fay", "Fares");
         Book(p);
-        Assert.Equal("04", GlobalVariables.re.Status.StatusCode);
+        Assert.Equal("04", GlobalVariables.bookResponse.Status.StatusCode);
         Assert.Equal("Fare has been changed, Please try again", Text(p, "txtErrorMsg"));
     }
 
@@ -236,13 +236,13 @@ public class FlightPaxTests
         Lead(p, "Ol1ver", "Digits");
         Book(p);
         Assert.Equal("PaymentError", p.Top.GetType().Name);
-        Assert.Equal("02", GlobalVariables.re.Status.StatusCode);
+        Assert.Equal("02", GlobalVariables.bookResponse.Status.StatusCode);
         p = OneWay(0, to: "Mad");   // IB 3167: the airline confirms later
         Lead(p, "Ramon", "Request");
         Book(p);
         Assert.Equal("FlightErrorPNR", p.Top.GetType().Name);
-        Assert.Equal("Booking " + GlobalVariables.re.BookingId + " is on request: the airline has not confirmed it yet, its PNR will be sent to ramon@mail.example.", Text(p, "lblPNRNotCreatedError"));
-        Assert.Equal("", Svc.Bookings[GlobalVariables.re.BookingId].PNR);
+        Assert.Equal("Booking " + GlobalVariables.bookResponse.BookingId + " is on request: the airline has not confirmed it yet, its PNR will be sent to ramon@mail.example.", Text(p, "lblPNRNotCreatedError"));
+        Assert.Equal("", Svc.Bookings[GlobalVariables.bookResponse.BookingId].PNR);
     }
 
     [Fact]
@@ -256,7 +256,7 @@ public class FlightPaxTests
         Type(p, "#100 Dora", "~2 Default", "~3 dora@mail.example", "~4 44", "~5 7700900555", "~6 3 Mill Lane, Hull");
         Book(p);
         Assert.Equal("FlightBookingConfirmation", p.Top.GetType().Name);
-        Assert.Equal("GB", Svc.Bookings[GlobalVariables.re.BookingId].Passenger[0].Country);
+        Assert.Equal("GB", Svc.Bookings[GlobalVariables.bookResponse.BookingId].Passenger[0].Country);
     }
 
     [Fact]
@@ -271,7 +271,7 @@ public class FlightPaxTests
         p.Run("pick ~12 1");   // Miss
         Book(p);
         Assert.Equal("FlightBookingConfirmation", p.Top.GetType().Name);
-        var b = Svc.Bookings[GlobalVariables.re.BookingId];
+        var b = Svc.Bookings[GlobalVariables.bookResponse.BookingId];
         Assert.Equal(new[] { Gender.Female, Gender.Male, Gender.Female }, b.Passenger.Select(x => x.Gender).ToArray());
         Assert.Equal(new DateTime(Wed.Year - 8, 6, 5), b.Passenger[2].DateOfBirth);
     }

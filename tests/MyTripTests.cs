@@ -186,7 +186,7 @@ public class MyTripTests
     public void CheckMyTripShowsTheBookingForItsPnrAndSurnameAndClosesItsProgress()
     {
         PaymentTests.Book("Lookup");
-        string booked = selteDor.App_Code.GlobalVariables.re.PNR;
+        string booked = selteDor.App_Code.GlobalVariables.bookResponse.PNR;
         var phone = App.Open("Check My Trip");
         foreach (var (pnr, name, message) in new[] { ("", "", "Please enter details."), ("", "Lee", "Please enter Reservation number."), ("DVLF6N", "", "Please enter Last Name."), ("DVL", "Lee", "Please enter a 6 digit Registration number."), ("DVLF6N", "L", "Please enter a valid Last Name.") })
         {

@@ -34,7 +34,7 @@ public class PaymentTests
     }
 
     static string Dialog(Phone p) => p.Screen().Split('\n').FirstOrDefault(l => l.Contains("message:"))?.Trim();
-    static WSGetBookingResponse Booking() => Svc.Bookings[GlobalVariables.re.BookingId];
+    static WSGetBookingResponse Booking() => Svc.Bookings[GlobalVariables.bookResponse.BookingId];
 
     [Fact]
     public void BookOpensTheGatewayPageForTheAmountAfterQueueingThePendingBooking()
@@ -94,7 +94,7 @@ public class PaymentTests
         var trip = Svc.Trips.Single(t => t.Value.OrderId == order.OrderId);
         Assert.Equal(new[] { "TrackID: " + order.OrderId + "  ", "PaymentID: " + order.PaymentId + "  ", "Amount: 135.000  ", "TripID: " + trip.Key + " ", "Contact us: +445550100200  " },
                      new[] { "TrackID", "PnrNo", "ToPay", "ReferenceID", "ContactUs" }.Select(id => Text(p, id)));
-        Assert.False(Svc.Tickets.ContainsKey(GlobalVariables.re.BookingId));
+        Assert.False(Svc.Tickets.ContainsKey(GlobalVariables.bookResponse.BookingId));
     }
 
     [Fact]
@@ -140,9 +140,9 @@ public class PaymentTests
     [Fact]
     public void ReceiptOfFewerPartsIsRead()
     {
-        GlobalVariables.Dec = "";
+        GlobalVariables.paymentDecision = "";
         new selteDor.Activities.Flight.MyJavaScriptInterface().processHTML("<head><input type=\"hidden\" name=\"decision\" value=\"ACCEPT\"><input type=\"hidden\" name=\"req_reference_number\" value=\"4711\"></head>");
-        Assert.Equal(("ACCEPT", "4711"), (GlobalVariables.Dec, GlobalVariables.paymentID));
+        Assert.Equal(("ACCEPT", "4711"), (GlobalVariables.paymentDecision, GlobalVariables.paymentID));
     }
 
     [Fact]

@@ -27,7 +27,7 @@ namespace selteDor.Activities
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.TravelForceLiveMainPage);
             if (customTitleSupported)

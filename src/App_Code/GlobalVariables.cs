@@ -42,14 +42,14 @@ namespace selteDor.App_Code
         /// <summary>
         /// Every activity shown adds itself here in OnCreate.
         /// </summary>
-        public static List<object> list = new List<object>();
+        public static List<object> activities = new List<object>();
         
         public static OtherSettings ots;
         public static List<MainListItem> mainList;
         public static List<HelpListItem> helpList;
         public static List<FaqElement> FaqList;
 
-        public static ProgressDialog dialog1;
+        public static ProgressDialog progressDialog;
 
         public static FlightHistoryGetRecordsResponse serviceResponseFlight;
         public static FlightHistoryGetRecordsResponse serviceResponseAirport;
@@ -174,7 +174,7 @@ namespace selteDor.App_Code
 
         public static WSSearchRequest searchRequest = new WSSearchRequest();
         public static selteDor.LorraLor.WSBookRequest bookRequest;
-        public static WSBookResponse re;
+        public static WSBookResponse bookResponse;
 
         public static string selectedCity;
         public static string displaycity;
@@ -209,7 +209,7 @@ namespace selteDor.App_Code
         public static string orderId;
 
         // FOR TRAVEL TOOLS
-        public static string Dec = string.Empty;
+        public static string paymentDecision = string.Empty;
 
         /// <summary>
         /// Colour components as red, green and blue values, each within 0 to 255.
@@ -304,7 +304,7 @@ namespace selteDor.App_Code
             GlobalVariables.response = null;
             GlobalVariables.searchRequest = null;
             GlobalVariables.bookRequest = null;
-            GlobalVariables.re = null;
+            GlobalVariables.bookResponse = null;
             GlobalVariables.selectedCity = null;
         }
         #endregion Application Reset

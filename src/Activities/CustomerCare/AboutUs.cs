@@ -20,7 +20,7 @@ namespace selteDor.Activities.CustomerCare
         {
 
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // RequestWindowFeature must come before SetContentView, or Android throws; the result
             // decides whether the custom title bar with home and profile buttons exists.
             bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);

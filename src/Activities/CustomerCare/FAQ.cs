@@ -21,7 +21,7 @@ namespace selteDor.Activities.CustomerCare
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // Must come before SetContentView; the title bar buttons are wired only when the
             // custom title is granted.
             bool isTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);

@@ -32,7 +32,7 @@ namespace selteDor.Activities.CustomerCare
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // RequestWindowFeature must run before SetContentView, or Android throws; its result
             // decides whether the custom title bar and its buttons exist.
             bool isTitleDisplayed = this.RequestWindowFeature(WindowFeatures.CustomTitle);

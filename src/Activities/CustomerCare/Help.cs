@@ -18,8 +18,8 @@ namespace selteDor.Activities.CustomerCare
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
-			// Registers this activity in the shared GlobalVariables.list.
-			GlobalVariables.list.Add (this);
+			// Registers this activity in the shared GlobalVariables.activities.
+			GlobalVariables.activities.Add (this);
 			// The custom title must be requested before SetContentView; Android rejects the
 			// request once content is set.
 			bool customTitleSupported = RequestWindowFeature (WindowFeatures.CustomTitle);

@@ -35,7 +35,7 @@ namespace selteDor.Activities.Flight
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
 
             bool isTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
              SetContentView(Resource.Layout.PNREnd);
@@ -109,7 +109,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 GlobalVariables.searchType = SearchType.OneWay;
                 GlobalVariables.ReturnStopDetails = null;

@@ -19,7 +19,7 @@ namespace selteDor.Activities.Flight
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
 
             bool requestWindow = RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.BookingConfirmation);
@@ -75,7 +75,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 GlobalVariables.searchType = LorraLor.SearchType.OneWay;
                 GlobalVariables.ReturnStopDetails = null;
@@ -108,7 +108,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 GlobalVariables.searchType = LorraLor.SearchType.OneWay;
                 GlobalVariables.ReturnStopDetails = null;

@@ -31,7 +31,7 @@ namespace selteDor.Activities.Flight
         {
 
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             bool requestWindow = RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.CitySearch);
             if (requestWindow)

@@ -37,7 +37,7 @@ namespace selteDor.Activities.Flight
             base.OnCreate(bundle);
 
             // Adds this screen to the shared list of activities.
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
 
              
             // RequestWindowFeature must come before SetContentView. When it returns false, the

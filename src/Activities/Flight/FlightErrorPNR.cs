@@ -24,7 +24,7 @@ namespace selteDor.Activities.Flight
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             bool isTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
            
             SetContentView(Resource.Layout.PNR_Error);
@@ -46,9 +46,9 @@ namespace selteDor.Activities.Flight
                 };
             }
             var lblPNRNotCreatedError = FindViewById<TextView>(Resource.Id.lblPNRNotCreatedError);
-            // GlobalVariables.re must be set before this screen opens; the back key clears it, so
+            // GlobalVariables.bookResponse must be set before this screen opens; the back key clears it, so
             // it is read only here.
-            lblPNRNotCreatedError.Text = GlobalVariables.re.Status.Description.ToString();
+            lblPNRNotCreatedError.Text = GlobalVariables.bookResponse.Status.Description.ToString();
             var btnContinue = FindViewById<Button>(Resource.Id.btnContinue);
             //Event Handling for button Continue
 
@@ -80,7 +80,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 GlobalVariables.searchType = SearchType.OneWay;
                 GlobalVariables.ReturnStopDetails = null;

@@ -23,7 +23,7 @@ namespace selteDor.Activities.Flight
         {
             base.OnCreate(bundle);
             
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             bool isTitleDisplayed = this.RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.FlightError);
                 
@@ -86,7 +86,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 GlobalVariables.searchType = SearchType.OneWay;
                 GlobalVariables.ReturnStopDetails = null;

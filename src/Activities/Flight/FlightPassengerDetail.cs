@@ -98,7 +98,7 @@ namespace selteDor.Activities.Flight
             // opened.
             _currentDOB = new EditText(this);
             
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
 
             //Setting header
             bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);

@@ -49,7 +49,7 @@ namespace selteDor.Activities.Flight
 		{
 			base.OnCreate (bundle);
 			// Registers this activity in the shared list so other screens can reach it.
-			GlobalVariables.list.Add (this);
+			GlobalVariables.activities.Add (this);
 			var isTitleSupported = RequestWindowFeature (WindowFeatures.CustomTitle);
 			SetContentView (Resource.Layout.FlightPaxReview);
 			var txtSearch = FindViewById<TextView> (Resource.Id.txtsearch);
@@ -734,7 +734,7 @@ namespace selteDor.Activities.Flight
 					} else {
 						if (GlobalVariables.ots.IsPaymentGetewayOn) {
 							// No booking is made before payment: the ticket brings its id and PNR.
-							GlobalVariables.re = new WSBookResponse ();
+							GlobalVariables.bookResponse = new WSBookResponse ();
 							// This instance is never used. The activity is started from the
 							// intent.
 							var objPaymentProcess = new PaymentProcess ();
@@ -776,9 +776,9 @@ namespace selteDor.Activities.Flight
 			dialog.Dismiss ();
 			try {
 				if (bargs.Result != null) {
-					GlobalVariables.re = bargs.Result;
+					GlobalVariables.bookResponse = bargs.Result;
 					if (bargs.Result.Status.StatusCode == "06") {
-						GlobalVariables.re = bargs.Result;
+						GlobalVariables.bookResponse = bargs.Result;
 						// With status "06" and an empty PNR, FlightErrorPNR shows the status
 						// description.
 						if (!string.IsNullOrEmpty (bargs.Result.PNR)) {
@@ -793,8 +793,8 @@ namespace selteDor.Activities.Flight
 
 							} else {
 								// The PNR is copied to the global only on the confirmation path.
-								// The payment path reads it from GlobalVariables.re.
-								GlobalVariables.PNR = GlobalVariables.re.PNR;
+								// The payment path reads it from GlobalVariables.bookResponse.
+								GlobalVariables.PNR = GlobalVariables.bookResponse.PNR;
 								var intent = new Intent (this, typeof(FlightBookingConfirmation));
 								intent.SetFlags (ActivityFlags.NewTask);
 								StartActivity (intent);

@@ -61,7 +61,7 @@ namespace selteDor.Activities.Flight
 
 
 			// Registers this screen in the shared activity list.
-			GlobalVariables.list.Add(this);
+			GlobalVariables.activities.Add(this);
 			searchResp = GlobalVariables.response;
 			// Resp is the working copy that sorting and filtering replace. searchResp keeps the
 			// original order.

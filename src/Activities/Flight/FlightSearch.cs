@@ -52,7 +52,7 @@ namespace selteDor.Activities.Flight
             // RequestWindowFeature must run before SetContentView, and its result decides whether
             // the title bar and most views are set up below.
             bool isTitleSupported = base.RequestWindowFeature(WindowFeatures.CustomTitle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             SetContentView(Resource.Layout.FlightSearch);
             
            

@@ -50,7 +50,7 @@ namespace selteDor.Activities.Flight
         {
 
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             searchResponse = GlobalVariables.response;
             // Expects GlobalVariables.response to be set by the caller; if it is null, this line
             // throws.

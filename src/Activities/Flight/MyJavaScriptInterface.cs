@@ -36,27 +36,27 @@ namespace selteDor.Activities.Flight
 
             if (parts[0].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)fields["decision"];
+                GlobalVariables.paymentDecision = (string)fields["decision"];
             }
             else if (parts[1].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)fields["paymentID"];
+                GlobalVariables.paymentDecision = (string)fields["paymentID"];
             }
             else if (parts[2].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)fields["abc"];
+                GlobalVariables.paymentDecision = (string)fields["abc"];
             }
             else if (parts[3].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)fields["paymentMsg"];
+                GlobalVariables.paymentDecision = (string)fields["paymentMsg"];
             }
             else if (parts[4].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)fields["pqr"];
+                GlobalVariables.paymentDecision = (string)fields["pqr"];
             }
             else if (parts[5].Contains("decision"))
             {
-                GlobalVariables.Dec = (string)fields["xyz"];
+                GlobalVariables.paymentDecision = (string)fields["xyz"];
             }
 
             if (parts[1].Contains("req_reference_number"))

@@ -17,7 +17,7 @@ namespace selteDor.Activities.Flight
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
 
             bool requestWindow = RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.FlightBookingFailed);
@@ -72,7 +72,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 // OneWay is the default search type after a reset.
                 GlobalVariables.searchType = LorraLor.SearchType.OneWay;

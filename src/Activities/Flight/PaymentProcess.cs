@@ -34,7 +34,7 @@ namespace selteDor.Activities.Flight
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // Requested before SetContentView, as Android requires for window features.
             bool isTitleSupported = base.RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.PaymentProcess);
@@ -83,7 +83,7 @@ namespace selteDor.Activities.Flight
                     // Scripts in the loaded page can call the MyJavaScriptInterface object under
                     // the name HTMLOUT.
                     webView.AddJavascriptInterface(new MyJavaScriptInterface(), "HTMLOUT");
-                    GlobalVariables.dialog1 = ProgressDialog.Show(this, "", "Loading information.Please wait..", true);
+                    GlobalVariables.progressDialog = ProgressDialog.Show(this, "", "Loading information.Please wait..", true);
                     webView = FindViewById<WebView>(Resource.Id.Pay_Gateway_WebView);
                     // WebUrl is expected to end with the query parameter that takes the amount,
                     // since the amount is appended with no separator.
@@ -161,7 +161,7 @@ namespace selteDor.Activities.Flight
                 GlobalVariables.PNR = null;
                 GlobalVariables.response = null;
                 GlobalVariables.bookRequest = null;
-                GlobalVariables.re = null;
+                GlobalVariables.bookResponse = null;
                 GlobalVariables.selectedCity = null;
                 GlobalVariables.searchType = SearchType.OneWay;
                 GlobalVariables.ReturnStopDetails = null;
@@ -191,13 +191,13 @@ namespace selteDor.Activities.Flight
             // Outbound details are read from the first segment, so the request must hold at least
             // one segment and one passenger.
             pbRequest.AirlineCodeOut = wsBook.Segment[0].Airline.AirlineCode;
-            // GlobalVariables.re must be set before this activity opens; a null value throws here,
+            // GlobalVariables.bookResponse must be set before this activity opens; a null value throws here,
             // outside the try block.
-            if (GlobalVariables.re.BookingId != null)
+            if (GlobalVariables.bookResponse.BookingId != null)
             {
-                pbRequest.BookingIdOut = Convert.ToInt32(GlobalVariables.re.BookingId);
-                if (GlobalVariables.re.PNR != null && GlobalVariables.re.PNR != "")
-                    pbRequest.OutPNR = GlobalVariables.re.PNR;
+                pbRequest.BookingIdOut = Convert.ToInt32(GlobalVariables.bookResponse.BookingId);
+                if (GlobalVariables.bookResponse.PNR != null && GlobalVariables.bookResponse.PNR != "")
+                    pbRequest.OutPNR = GlobalVariables.bookResponse.PNR;
             }
             pbRequest.DepDate = wsBook.Segment[0].DepTIme;
             pbRequest.FlightNumberOut = wsBook.Segment[0].FlightNumber;

@@ -54,7 +54,7 @@ namespace selteDor.Activities.Flight
         public String referenceId = String.Empty;
         public override void OnPageFinished(WebView view, string url)
         {
-            GlobalVariables.dialog1.Dismiss();
+            GlobalVariables.progressDialog.Dismiss();
             if (url == GlobalVariables.PaymentGatewayUrl)
             {
                 view.LoadUrl("javascript:window.HTMLOUT.processHTML('<head>'+document.getElementsByTagName('form')[0].innerHTML+'</head>');");
@@ -85,11 +85,11 @@ namespace selteDor.Activities.Flight
                     GlobalVariables.PBUpdateRequest.BookingIdIn = GlobalVariables.pbRequest.BookingIdIn;
                     GlobalVariables.PBUpdateRequest.InPNR = GlobalVariables.pbRequest.InPNR;
                     GlobalVariables.PBUpdateRequest.InTicketed = GlobalVariables.pbRequest.InTicketed;
-                    GlobalVariables.PBUpdateRequest.OutPNR = GlobalVariables.re.PNR;
+                    GlobalVariables.PBUpdateRequest.OutPNR = GlobalVariables.bookResponse.PNR;
                     GlobalVariables.PBUpdateRequest.OutTicketed = GlobalVariables.pbRequest.OutTicketed;
                     GlobalVariables.PBUpdateRequest.BookingStatus = GlobalVariables.pbRequest.BookingStatus;
 
-                    if (GlobalVariables.Dec.ToUpper() == "ACCEPT")
+                    if (GlobalVariables.paymentDecision.ToUpper() == "ACCEPT")
                     {
                         GlobalVariables.PBUpdateRequest.PaymentStatus = PaymentStatus.Accepted;
                         GlobalVariables.PBUpdateRequest.PaymentId =  GlobalVariables.paymentID;
@@ -123,7 +123,7 @@ namespace selteDor.Activities.Flight
                         try { bookingApi.AuditMobile(wsamr); } catch (Exception) { }
                         Android.Util.Log.Debug("Fare Rules Error", ex.ToString());
                     }
-                    if (GlobalVariables.Dec.ToUpper() == "ACCEPT")
+                    if (GlobalVariables.paymentDecision.ToUpper() == "ACCEPT")
                     {
                         
                         payment = new WSPaymentInformation();
@@ -176,14 +176,14 @@ namespace selteDor.Activities.Flight
                         else
                         {
                             ticketRequest.Source = BookingSource.Amadeus;
-                            ticketRequest.BookingID = GlobalVariables.re.BookingId;
+                            ticketRequest.BookingID = GlobalVariables.bookResponse.BookingId;
                             ticketRequest.IsOneWayBooking = true;
                             ticketRequest.BookTypeId = BookingTypeId.Android;
                             try
                             {
                                 bookingApi.TicketCompleted += new TicketCompletedEventHandler(HandleTicketCompleted);
                                 bookingApi.TicketAsync(ticketRequest);
-                                GlobalVariables.dialog1 = ProgressDialog.Show(context, "", "Generating Ticket.Please wait..", true); 
+                                GlobalVariables.progressDialog = ProgressDialog.Show(context, "", "Generating Ticket.Please wait..", true); 
                             }
                             catch (Exception ex)
                             {
@@ -220,7 +220,7 @@ namespace selteDor.Activities.Flight
                             GlobalVariables.response = null;
                             GlobalVariables.bookRequest = null;
 
-                            GlobalVariables.re = null;
+                            GlobalVariables.bookResponse = null;
                             GlobalVariables.selectedCity = null;
                             GlobalVariables.searchType = SearchType.OneWay;
                             GlobalVariables.ReturnStopDetails = null;
@@ -251,7 +251,7 @@ namespace selteDor.Activities.Flight
                         GlobalVariables.response = null;
                         GlobalVariables.bookRequest = null;
 
-                        GlobalVariables.re = null;
+                        GlobalVariables.bookResponse = null;
                         GlobalVariables.selectedCity = null;
                         GlobalVariables.searchType = SearchType.OneWay;
                         GlobalVariables.ReturnStopDetails = null;
@@ -298,7 +298,7 @@ namespace selteDor.Activities.Flight
 
        public void HandleTicketCompleted(object sender, TicketCompletedEventArgs args)
         {
-            GlobalVariables.dialog1.Dismiss();
+            GlobalVariables.progressDialog.Dismiss();
             if (context != null)
             {
                 context.RunOnUiThread(
@@ -398,7 +398,7 @@ namespace selteDor.Activities.Flight
             
           addBookingRequest.AirlineCodeOut = GlobalVariables.bookRequest.Segment[0].Airline.AirlineCode;
 
-           if (GlobalVariables.re.BookingId == null)
+           if (GlobalVariables.bookResponse.BookingId == null)
            {
                if (tResponse != null)
                {
@@ -411,10 +411,10 @@ namespace selteDor.Activities.Flight
            }
            else
            {
-               addBookingRequest.BookingIdOut = GlobalVariables.re.BookingId;
-               if (GlobalVariables.re.PNR != null && GlobalVariables.re.PNR != "")
+               addBookingRequest.BookingIdOut = GlobalVariables.bookResponse.BookingId;
+               if (GlobalVariables.bookResponse.PNR != null && GlobalVariables.bookResponse.PNR != "")
                {
-                   addBookingRequest.OutPNR = GlobalVariables.re.PNR;
+                   addBookingRequest.OutPNR = GlobalVariables.bookResponse.PNR;
                }
            }
          
@@ -461,13 +461,13 @@ namespace selteDor.Activities.Flight
                     if (GlobalVariables.fSelectedResult.IsLcc)
                     {
                         addBookingRequest.OutTicketed = false;
-                        addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                        addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.bookResponse, tResponse);
                         addBookingRequest.BookingStatus = ITimesBookingStatus.Failed;
                     }
                     else
                     {
                         addBookingRequest.OutTicketed = false;
-                        addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                        addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.bookResponse, tResponse);
                         addBookingRequest.BookingStatus = ITimesBookingStatus.Booked;
                     }
 
@@ -480,13 +480,13 @@ namespace selteDor.Activities.Flight
                 if (GlobalVariables.fSelectedResult.IsLcc)
                 {
                     addBookingRequest.OutTicketed = false;
-                    addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                    addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.bookResponse, tResponse);
                     addBookingRequest.BookingStatus = ITimesBookingStatus.Failed;
                 }
                 else
                 {
                     addBookingRequest.OutTicketed = false;
-                    addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.re, tResponse);
+                    addBookingRequest.Remarks = GetStatusDesciption(GlobalVariables.fSelectedResult, GlobalVariables.bookResponse, tResponse);
                     addBookingRequest.BookingStatus = ITimesBookingStatus.Booked;
                 }
 
@@ -563,7 +563,7 @@ namespace selteDor.Activities.Flight
         {
              
 
-            if (GlobalVariables.re.BookingId == null)
+            if (GlobalVariables.bookResponse.BookingId == null)
             {
                 if (tResponse != null)
                 {
@@ -576,10 +576,10 @@ namespace selteDor.Activities.Flight
             }
             else
             {
-                GlobalVariables.PBUpdateRequest.BookingIdOut = Convert.ToInt32(GlobalVariables.re.BookingId);
-                if (GlobalVariables.re.PNR != null && GlobalVariables.re.PNR != "")
+                GlobalVariables.PBUpdateRequest.BookingIdOut = Convert.ToInt32(GlobalVariables.bookResponse.BookingId);
+                if (GlobalVariables.bookResponse.PNR != null && GlobalVariables.bookResponse.PNR != "")
                 {
-                    GlobalVariables.PBUpdateRequest.OutPNR = GlobalVariables.re.PNR;
+                    GlobalVariables.PBUpdateRequest.OutPNR = GlobalVariables.bookResponse.PNR;
                 }
             }
 
@@ -690,7 +690,7 @@ namespace selteDor.Activities.Flight
 
           WSGetBookingRequest bRequest = new WSGetBookingRequest();
           // An LCC fare has no booking before its ticket, which brings the booking id.
-          bRequest.BookingId = GlobalVariables.re.BookingId ?? tResponse.BookingId;
+          bRequest.BookingId = GlobalVariables.bookResponse.BookingId ?? tResponse.BookingId;
           // A failed fetch of the booking is audited like a failed save; the next page follows.
           try
           {

@@ -37,7 +37,7 @@ namespace selteDor.Activities.Hotel
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // The full result set, kept so the star filter can always rebuild from it rather than
             // from an already filtered list.
             ListItem = GlobalVariables.Item;

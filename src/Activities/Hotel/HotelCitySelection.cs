@@ -30,8 +30,8 @@ namespace selteDor.Activities.Hotel
 		{
          base.OnCreate (bundle);
        
-         // The activity is registered in GlobalVariables.list, which is kept outside this screen.
-         GlobalVariables.list.Add(this);
+         // The activity is registered in GlobalVariables.activities, which is kept outside this screen.
+         GlobalVariables.activities.Add(this);
          // RequestWindowFeature must be called before SetContentView, or Android throws. The
          // header is only set up if the custom title was granted.
          bool customTitle = RequestWindowFeature(WindowFeatures.CustomTitle);

@@ -27,8 +27,8 @@ namespace selteDor.Activities.Hotel
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            // Registered in GlobalVariables.list with the other open screens.
-            selteDor.App_Code.GlobalVariables.list.Add(this);
+            // Registered in GlobalVariables.activities with the other open screens.
+            selteDor.App_Code.GlobalVariables.activities.Add(this);
             // Create your application here
             bool isTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
           

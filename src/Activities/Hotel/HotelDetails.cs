@@ -21,8 +21,8 @@ namespace selteDor.Activities.Hotel
         {
             
             base.OnCreate(bundle);
-            // Each instance adds itself to the shared GlobalVariables.list when it is created.
-            GlobalVariables.list.Add(this);
+            // Each instance adds itself to the shared GlobalVariables.activities when it is created.
+            GlobalVariables.activities.Add(this);
 
             // Android only accepts a window feature request before SetContentView, so this call
             // has to stay ahead of it. The Home and Help buttons live in the custom title layout,

@@ -25,7 +25,7 @@ namespace selteDor.Activities.Hotel
         {
             base.OnCreate(bundle);
             
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // Must be requested before SetContentView; the title buttons only exist when it
             // succeeds.
             bool isTitleDisplayed = this.RequestWindowFeature(WindowFeatures.CustomTitle);

@@ -54,7 +54,7 @@ namespace selteDor.Activities.Hotel
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
-			GlobalVariables.list.Add (this);
+			GlobalVariables.activities.Add (this);
 
             // Android requires the custom title feature to be requested before SetContentView, so
             // these two calls must stay in this order.

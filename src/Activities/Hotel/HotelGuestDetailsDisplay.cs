@@ -34,7 +34,7 @@ namespace selteDor.Activities.Hotel
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             var customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
 
             SetContentView(Resource.Layout.HotelGuestDetailsDisplay);

@@ -40,7 +40,7 @@ namespace selteDor.Activities.Hotel
         {
             base.OnCreate(bundle);
 
-            App_Code.GlobalVariables.list.Add(this);
+            App_Code.GlobalVariables.activities.Add(this);
 
             // One slot per requested room. Each later selection handler writes the chosen
             // WSHotelRoomsDetails into the slot for its room, and the array is rebuilt every time

@@ -56,7 +56,7 @@ namespace selteDor.Activities.Hotel
             base.OnCreate(bundle);
             // The activity is registered in a shared list that other code can use to reach open
             // screens.
-            selteDor.App_Code.GlobalVariables.list.Add(this);
+            selteDor.App_Code.GlobalVariables.activities.Add(this);
             bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
 
             SetContentView(Resource.Layout.Tabhotelsearch);

@@ -22,7 +22,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             SetContentView(Resource.Layout.AirportSelection);
 
             FindViewById<EditText>(Resource.Id.AirportText).TextChanged += new EventHandler<Android.Text.TextChangedEventArgs>(AirportText_TextChanged);

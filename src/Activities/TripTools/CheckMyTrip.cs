@@ -37,7 +37,7 @@ namespace selteDor.Activities.TripTools
             base.OnCreate(bundle);
             
            
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             bool isTitleDisplayed = this.RequestWindowFeature(WindowFeatures.CustomTitle);
             SetContentView(Resource.Layout.checkmytrip);
 
@@ -73,7 +73,7 @@ namespace selteDor.Activities.TripTools
            
                 webView.Settings.JavaScriptEnabled = true;
                 //the progress dialog will show till the page is finished loading
-                GlobalVariables.dialog1 = ProgressDialog.Show(this, "", "Loading information.Please wait..", true);
+                GlobalVariables.progressDialog = ProgressDialog.Show(this, "", "Loading information.Please wait..", true);
 
                 string url = "https://www.checkmytrip.com/cmt/apf/cmtng/pnr_retrieve?SITE=NCMTNCMT&LANGUAGE=GB&R=";
                 // The name is URL-encoded, so spaces, apostrophes or '&' in it keep the query whole.
@@ -120,7 +120,7 @@ namespace selteDor.Activities.TripTools
         {
             // Runs on every page finish, including redirects, so Dismiss may be called again on an
             // already dismissed dialog.
-            GlobalVariables.dialog1.Dismiss();
+            GlobalVariables.progressDialog.Dismiss();
         }
         
     }

@@ -21,7 +21,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
 
             var customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
 

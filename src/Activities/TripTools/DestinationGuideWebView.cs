@@ -15,7 +15,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             SetContentView(Resource.Layout.DestinationGuideWebView);
 
             WebView webView = FindViewById<WebView>(Resource.Id.webView);

@@ -27,7 +27,7 @@ namespace selteDor.Activities.TripTools
             GlobalVariables.selectedItem = null;
             base.OnCreate(savedInstanceState);
             // Registered in the shared activity list like every other screen here.
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // RequestWindowFeature has to run before SetContentView. Its result decides whether
             // the custom title bar and its buttons exist at all.
             bool requestWindow = RequestWindowFeature(WindowFeatures.CustomTitle);

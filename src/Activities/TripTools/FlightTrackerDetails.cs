@@ -45,7 +45,7 @@ namespace selteDor.Activities.TripTools {
 		{
 			base.OnCreate (savedInstanceState);
 			// This instance is added to a global list. Nothing in this class removes it.
-			selteDor.App_Code.GlobalVariables.list.Add (this);
+			selteDor.App_Code.GlobalVariables.activities.Add (this);
 
 			bool customTitleSupported =
 				RequestWindowFeature (global::Android.Views.WindowFeatures.CustomTitle);

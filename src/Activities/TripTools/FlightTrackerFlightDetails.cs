@@ -22,7 +22,7 @@ namespace selteDor.Activities.TripTools
                 base.OnCreate(savedInstanceState);
 
                 // Registers this activity in the shared GlobalVariables list of open screens.
-                GlobalVariables.list.Add(this);
+                GlobalVariables.activities.Add(this);
                 var customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);
                 this.SetContentView(Resource.Layout.FlightDetail);
                 //To initialize title bar buttons

@@ -17,7 +17,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // The custom title feature must be requested before SetContentView; Android rejects
             // the request once content is set.
             bool enabled = base.RequestWindowFeature(WindowFeatures.CustomTitle);

@@ -17,7 +17,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             SetContentView(Resource.Layout.MyTripFareDetails);
             WSGetBookingResponse booking = GlobalVariables.item;
             // The summary is the booking's own list row, built by the list's adapter.

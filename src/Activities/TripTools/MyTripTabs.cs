@@ -22,7 +22,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             // RequestWindowFeature must run before SetContentView; Android throws if a window
             // feature is requested after the content is set.
             bool customTitleSupported = RequestWindowFeature(WindowFeatures.CustomTitle);

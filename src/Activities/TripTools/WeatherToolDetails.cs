@@ -16,7 +16,7 @@ namespace selteDor.Activities.TripTools
         {
 
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
              
             // The custom title must be requested before SetContentView. When it is not granted,
             // the back and help buttons are not wired up.

@@ -22,7 +22,7 @@ namespace selteDor.Activities.TripTools
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
             SetContentView(Resource.Layout.WeatherToolWeatherResults);
 
             string city = Intent.GetStringExtra("cityname");

@@ -20,7 +20,7 @@ namespace selteDor.Activities.TripTools.MyTrip
             base.OnCreate(bundle);
             // Registers this activity in the shared list so it can be reached or finished together
             // with the other open screens.
-            GlobalVariables.list.Add(this);
+            GlobalVariables.activities.Add(this);
            
             Button bResetPassword, bGoBack;
             // RequestWindowFeature must run before SetContentView, otherwise Android rejects the
